@@ -1,0 +1,10 @@
+namespace AdminYourTube.AdminYourTubeService {
+    using System.Xml.Serialization;
+    using System.Web.Services.Protocols;
+    using System.Web.Services;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    public delegate void DomainOwnerCompletedEventHandler(object sender, DomainOwnerCompletedEventArgs e);
+}

@@ -1,0 +1,366 @@
+#region
+
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using AdminYourTube.DataTypes;
+using AdminYourTube.Forms;
+using BrightIdeasSoftware;
+
+#endregion
+
+namespace AdminYourTube.UserControls
+{
+    public partial class ctrYouTubeVideo : IControl
+    {
+        private Project project;
+        private ExportMenuBuilder exportMenuBuilder;
+        private bool isLoading;
+        private object syncRoot;
+        private ContextMenuStrip cmButtons;
+        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem toolStripMenuItem2;
+        private Label lblAverages;
+        private ToolTip toolTip1;
+        private SplitContainer splitContainer1;
+        private ToolStripMenuItem toolStripMenuItem3;
+        private SplitContainer splitContainer4;
+        private FlowLayoutPanel flowLayoutPanelThumbnails;
+        private ContextMenuStrip cmThumbnails;
+        private ToolStripMenuItem toolStripMenuItem4;
+        private ToolStripMenuItem toolStripMenuItem5;
+        private SaveFileDialog saveFileDialog1;
+        private ToolStripMenuItem toolStripMenuItem6;
+        private ImageList imageList1;
+        private MappedImageRenderer mappedImageRenderer1;
+        private ImageList imageList2;
+        private SplitContainer splitContainer3;
+        private ToolStripMenuItem toolStripMenuItem7;
+        private ToolStripMenuItem toolStripMenuItem8;
+        private DataListView objectListView1;
+        private OLVColumn olvColTitle;
+        private OLVColumn olvColumn1;
+        private OLVColumn olvColumn2;
+        private OLVColumn olvColPageRank;
+        private OLVColumn olvColRating;
+        private OLVColumn olvColumn3;
+        private OLVColumn olvColumn4;
+        private OLVColumn olvColumn5;
+        private OLVColumn olvColumn6;
+        private OLVColumn olvColLength;
+        private OLVColumn olvColCommentsCount;
+        private OLVColumn olvColumn7;
+        private OLVColumn olvColumn8;
+        private OLVColumn olvColumn9;
+        private OLVColumn olvColumn10;
+        private OLVColumn olvColumn11;
+        private OLVColumn olvColumn12;
+        private ToolStripMenuItem toolStripMenuItem9;
+        private LinkLabel linkLabel1;
+        private LinkLabel linkLabel2;
+        private ToolStripMenuItem toolStripMenuItem10;
+        private ToolStripMenuItem toolStripMenuItem11;
+        private ToolStripMenuItem toolStripMenuItem12;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripMenuItem copyColumnToolStripMenuItem;
+        private ToolStripMenuItem toolStripMenuItem13;
+        private ToolStripMenuItem toolStripMenuItem14;
+        private ToolStripMenuItem toolStripMenuItem15;
+        private ToolStripMenuItem toolStripMenuItem16;
+        private ImageList imageList3;
+        private AbortableBackgroundWorker backgroundWorkerThumbnails;
+        private ToolStripMenuItem toolStripMenuItem17;
+        private SplitContainer splitContainer2;
+        private PropertyGrid propertyGrid1;
+        private LinkLabel linkLabel3;
+        private AbortableBackgroundWorker backgroundWorker1;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripSeparator toolStripSeparator4;
+        private ToolStripSeparator toolStripSeparator5;
+        private ToolStripMenuItem toolStripMenuItem18;
+        private ToolStrip toolStrip1;
+        private ToolStripButton toolStripButton1;
+        private ToolStripButton toolStripButton2;
+        private ToolStripButton toolStripButton3;
+        private ToolStripMenuItem toolStripMenuItem19;
+        private OLVColumn olvColCategory;
+        private ToolStripButton toolStripButton4;
+        private ToolStripMenuItem toolStripMenuItem20;
+        private AbortableBackgroundWorker backgroundWorker2;
+        private ToolStripMenuItem toolStripMenuItem21;
+        private ToolStripMenuItem toolStripMenuItem22;
+        private ToolStripMenuItem toolStripMenuItem23;
+        private ToolStripMenuItem toolStripMenuItem24;
+        private ToolStripMenuItem toolStripMenuItem25;
+        private ToolStripMenuItem toolStripMenuItem26;
+        private ContextMenuStrip contextMenuStrip1;
+        private ToolStripMenuItem toolStripMenuItem27;
+        private ToolStripMenuItem toolStripMenuItem28;
+        private ToolStripMenuItem toolStripMenuItem29;
+        private ToolStripMenuItem toolStripMenuItem30;
+        private ToolStripMenuItem toolStripMenuItem31;
+        private ToolStripMenuItem toolStripMenuItem32;
+        private ToolStripMenuItem toolStripMenuItem33;
+        private ToolStripMenuItem toolStripMenuItem34;
+        private ToolStripMenuItem toolStripMenuItem35;
+        private AbortableBackgroundWorker worker;
+        private ToolStripMenuItem toolStripMenuItem36;
+        private OLVColumn olvColumn13;
+        private ToolStripMenuItem toolStripMenuItem37;
+        private ToolStrip toolStrip2;
+        private ToolStripButton toolStripButton5;
+        private ToolStripButton toolStripButton6;
+        private ToolStripTextBox toolStripTextBox1;
+        private ToolStripButton toolStripButton7;
+        private ToolStripButton toolStripButton8;
+        private ToolStripButton toolStripButton9;
+        private ToolStripSeparator toolStripSeparator6;
+        private bool isMyVideos;
+        private bool isMyFavorite;
+        private int videosLoadChunk = 10;
+        private bool isShowAverages = true;
+        private IContainer components = null;
+
+        public ctrYouTubeVideo()
+        {
+            InitializeComponent();
+
+            // Rows sort by title and are always grouped by category. Sorting itself goes through
+            // HandleObjectListviewSorting.
+            objectListView1.PrimarySortColumn = olvColTitle;
+            objectListView1.AlwaysGroupByColumn = olvColCategory;
+            objectListView1.CustomSorter = HandleObjectListviewSorting;
+
+            Helper.GenerateCopyColumnsItems(copyColumnToolStripMenuItem, objectListView1);
+
+            exportMenuBuilder = new ExportMenuBuilder(this, true);
+            // Insert needs cmButtons to already hold at least 12 items, or it throws
+            // ArgumentOutOfRangeException; the export item then takes position 12 and pushes later
+            // items down.
+            cmButtons.Items.Insert(12, exportMenuBuilder.ExportItem);
+
+            Control.CheckForIllegalCrossThreadCalls = false;
+            backgroundWorkerThumbnails.RunWorkerAsync();
+            worker.RunWorkerAsync();
+
+            // All side panels start collapsed. They are opened later on demand.
+            splitContainer1.Panel2Collapsed = splitContainer4.Panel2Collapsed = splitContainer3.Panel2Collapsed = splitContainer2.Panel2Collapsed = true;
+
+            objectListView1.CellToolTipShowing += HandleObjectListviewToolTipsForImageColumns1;
+            // A comment count of -1 or less shows a blank cell instead of a number.
+            olvColCommentsCount.AspectToStringConverter = delegate(object x)
+                                                              {
+                                                                  double num = Convert.ToDouble(x);
+                                                                  if (num <= -1)
+                                                                      return "";
+                                                                  return Helper.FormatNum(num);
+                                                              };
+            // With hours, the cell shows hours and minutes and drops seconds. Under an hour it
+            // shows minutes only, and under a minute it shows seconds. For example, 1:05:30 gives
+            // "1 h 5 m ", 0:04:20 gives "4 m " and 0:00:45 gives "45 s".
+            olvColLength.AspectToStringConverter = delegate(object x)
+                                                       {
+                                                           var timespan = (TimeSpan)x;
+                                                           return timespan.Hours > 0
+                                                                      ?
+                                                                          String.Format("{0:0} h {1:0} m ", timespan.Hours, timespan.Minutes)
+                                                                      : timespan.Minutes > 0
+                                                                            ?
+                                                                                String.Format("{0:0} m ", timespan.Minutes)
+                                                                            : String.Format("{0:0} s", timespan.Seconds);
+                                                       };
+            olvColumn11.AspectToStringConverter = ConvertAspectToString;
+            // The mapped renderer draws image 0 for the female id and image 1 for the male id.
+            mappedImageRenderer1.Add(Strings.id_female, 0);
+            mappedImageRenderer1.Add(Strings.id_male, 1);
+            // PageRank maps to an index in the image list, two rank points per image. For example,
+            // PageRank 8 gives index 3. Rows that are not a YouTubeVideo get index 0.
+            olvColPageRank.ImageGetter = delegate(object row)
+                                             {
+                                                 YouTubeVideo ytChannel =
+                                                     (((DataRowView)row).Row as YouTubeVideo);
+                                                 if (ytChannel != null)
+                                                     return (ytChannel.PageRank / 2) - 1;
+                                                 return 0;
+                                             }
+                                             ;
+            // Rating maps to an image index at 1.5 rating points per image. For example, Rating
+            // 4.5 gives 2 and Rating 3 gives 1.
+            olvColRating.ImageGetter = delegate(object row)
+                                           {
+                                               YouTubeVideo ytChannel =
+                                                   (((DataRowView)row).Row as YouTubeVideo);
+                                               if (ytChannel != null)
+                                                   return (ytChannel.Rating / 1.5) - 1;
+                                               return 0;
+                                           }
+                                           ;
+            // In Details view the text is blanked so only the star image shows. Other views show
+            // the number with one decimal, so 7 gives "7.0". Values of -1 or less show nothing.
+            olvColPageRank.AspectToStringConverter = delegate(object x)
+                                                         {
+                                                             if (objectListView1.View == System.Windows.Forms.View.Details)
+                                                                 return String.Empty;
+                                                             double num = Convert.ToDouble(x);
+                                                             if (num <= -1)
+                                                                 return "";
+                                                             return String.Format("{0:0.0}", num);
+                                                         };
+            olvColRating.AspectToStringConverter = delegate(object x)
+                                                       {
+                                                           if (objectListView1.View == System.Windows.Forms.View.Details)
+                                                               return String.Empty;
+                                                           double num = Convert.ToDouble(x);
+                                                           if (num <= -1)
+                                                               return "";
+                                                           return String.Format("{0:0.0}", num);
+                                                       };
+
+            // This runs last because the setter binds objectListView1 and updates panels and
+            // buttons, all of which InitializeComponent must have created first.
+            Project = new Project(typeof (YouTubeVideo));
+        }
+
+        [Browsable(false)]
+        public override Project Project
+        {
+            get { return project; }
+            set
+            {
+                // The handler is detached from the old view before swapping. Otherwise the old
+                // project's list changes would keep recomputing averages here.
+                if (project != null)
+                    project.DataTableView.ListChanged -= DataTableView_ListChanged;
+                project = value;
+                // A null project clears the list instead of leaving stale rows bound.
+                if (project == null)
+                    objectListView1.DataSource = null;
+                else
+                {
+                    objectListView1.DataSource = project.DataTableView;
+                    project.DataTableView.ListChanged += DataTableView_ListChanged;
+                }
+                // Clears the video viewer and thumbnails so nothing from the previous project
+                // stays visible.
+                WatchVideo(null, false, true, false);
+                ShowThumbnails(null, false);
+                SetViewButtonsState();
+            }
+        }
+
+        /// <summary>
+        /// Averages are recomputed on every list change, but only at run time and only while the
+        /// averages panel is showing.
+        /// </summary>
+        private void DataTableView_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if ( !DesignMode )
+                if (!splitContainer1.Panel2Collapsed)
+                    ShowAverages(true);
+        }
+
+        [DefaultValue(true)]
+        public bool IsShowAverages
+        {
+            get { return isShowAverages; }
+            set
+            {
+                isShowAverages = value;
+                // Averages live in Panel2 of splitContainer1, so hiding them collapses that panel.
+                splitContainer1.Panel2Collapsed = !isShowAverages;
+            }
+        }
+
+        protected void HandleObjectListviewToolTipsForImageColumns1(object sender, ToolTipShowingEventArgs e)
+        {
+            // Cell tooltips show PageRank out of 9 and Rating out of 5, since those columns
+            // display only images in Details view. Other columns fall through to the shared
+            // handler.
+            YouTubeVideo vid = ((e.Item.RowObject as DataRowView).Row as YouTubeVideo);
+            if (e.Column.AspectName == "PageRank")
+            {
+                e.Text = vid.PageRank + " / 9";
+                return;
+            }
+            if (e.Column.AspectName == "Rating")
+            {
+                e.Text = vid.Rating + " / 5";
+                return;
+            }
+            HandleObjectListviewToolTipsForImageColumns(sender, e);
+        }
+
+        /// <summary>
+        /// Averages only the first videosLoadChunk rows in the view's current order, so sorting or
+        /// filtering changes the result. An empty view returns an empty string.
+        /// </summary>
+        private string GetAveragesText()
+        {
+            string text = "";
+            var dict = new Dictionary<String, double>();
+            int count = Project.DataTableView.Count;
+            if (count == 0)
+                return text;
+            for (int i = 0; i < videosLoadChunk && i < count; ++i)
+            {
+                var vid = Project.DataTableView[i].Row as YouTubeVideo;
+                if (!dict.ContainsKey("CommentCount")) dict["CommentCount"] = 0;
+                if (!dict.ContainsKey("Views")) dict["Views"] = 0;
+                if (!dict.ContainsKey("Favorites")) dict["Favorites"] = 0;
+                if (!dict.ContainsKey("Likes")) dict["Likes"] = 0;
+                if (!dict.ContainsKey("Rating")) dict["Rating"] = 0;
+                if (!dict.ContainsKey("PageRank")) dict["PageRank"] = 0;
+
+                dict["CommentCount"] += vid.Comments;
+                dict["Views"] += vid.Views;
+                dict["Favorites"] += vid.Favorites;
+                dict["Likes"] += vid.Likes;
+                dict["Rating"] += vid.Rating;
+                dict["PageRank"] += vid.PageRank;
+            }
+
+            // The divisor is clamped to the number of rows actually summed. For example, with 25
+            // rows and a chunk of 10, the sums of 10 rows are divided by 10.
+            if (count > videosLoadChunk)
+                count = videosLoadChunk;
+
+            text += String.Format("Averages (for first {0}): ", videosLoadChunk) + Environment.NewLine +
+                    "Comments: " + Helper.FormatNum(dict["CommentCount"] / count) +
+                    " - Views: " + Helper.FormatNum(dict["Views"] / count) +
+                    " - Favorites: " + Helper.FormatNum(dict["Favorites"] / count) +
+                    " - Likes " + (int)(dict["Likes"] / count) +
+                    ". Rating: " + Helper.FormatNum(dict["Rating"] / count) +
+                    Environment.NewLine;
+            if (count > 0)
+            {
+                // The average page rank is bucketed: 7 or more is Great, 4 up to 7 is Average, and
+                // below 4 is Bad. For example, 5.5 reads Average.
+                double pageRank = dict["PageRank"] / count;
+                string rank;
+                if (pageRank >= 7)
+                    rank = "Great";
+                else if (pageRank >= 4)
+                    rank = "Average";
+                else
+                    rank = "Bad";
+                text += ". Page Rank: " + rank + Environment.NewLine;
+            }
+            return text;
+        }
+
+        public bool IsMyVideos
+        {
+            get { return isMyVideos; }
+            set { isMyVideos = value; }
+        }
+
+        public bool IsMyFavorite
+        {
+            get { return isMyFavorite; }
+            set { isMyFavorite = value; }
+        }
+    }
+}
