@@ -70,13 +70,14 @@ namespace AdminYourTube
             if (!found)
                 return null;
 
-            // SHGFI_ICON asks the shell to fill info.hIcon. cbSizeFileInfo must be the marshalled
-            // struct size. The return value is ignored, and a zero hIcon is treated as "no icon".
-            ShellApi.SHGetFileInfo(fName, 0, ref info, (uint)Marshal.SizeOf(info), ShellApi.SHGFI_ICON | ShellApi.SHGFI_DISPLAYNAME);
-
-
             try
             {
+                // SHGFI_ICON asks the shell to fill info.hIcon. cbSizeFileInfo must be the
+                // marshalled struct size. The return value is ignored, and a zero hIcon is treated
+                // as "no icon". Without shell32 (Mono on other systems) the call throws, and there
+                // is no icon either.
+                ShellApi.SHGetFileInfo(fName, 0, ref info, (uint)Marshal.SizeOf(info), ShellApi.SHGFI_ICON | ShellApi.SHGFI_DISPLAYNAME);
+
                 // Icon.FromHandle wraps the native handle without owning it, so disposing the Icon
                 // does not release it. DestroyIcon is the call that releases it.
                 if (info.hIcon != IntPtr.Zero)

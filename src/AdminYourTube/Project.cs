@@ -8,7 +8,6 @@ using AdminYourTube.DataTypes;
 using AdminYourTube.Forms;
 using Google.GData.Client;
 using Google.GData.YouTube;
-using Video = AdminYourTube.Video;
 
 
 namespace AdminYourTube

@@ -315,6 +315,19 @@ namespace AdminYourTube
 			Video result = youTubeRequest.Insert<Video>(new Uri(atomUri), item);
 		}
 
+		/// <summary>
+		/// Uploads a video file to the logged-in user's channel and returns the new entry.
+		/// </summary>
+		public Video UploadVideo(string fileName, string title, string description)
+		{
+			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
+			Video video = new Video();
+			video.Title = title;
+			video.Description = description;
+			video.MediaSource = new MediaFileSource(fileName, "video/quicktime");
+			return youTubeRequest.Upload(video);
+		}
+
 		public void DeleteVideo(Video item)
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
@@ -363,6 +376,35 @@ namespace AdminYourTube
             return result;
         }
 
+		/// <summary>
+		/// The YouTube user logged in on the main page.
+		/// </summary>
+		public static string YouTubeUserName
+		{
+			get { return Globals.YoutubeUserName; }
+		}
+
+		/// <summary>
+		/// A channel's page is this address followed by the user name.
+		/// </summary>
+		public const string BaseUrl = "http://www.youtube.com/user/";
+
+		/// <summary>
+		/// The most playlists the playlist editor loads.
+		/// </summary>
+		public static int MaxResults = 50;
+
+		/// <summary>
+		/// The logged-in user's playlists, at most maxResults of them.
+		/// </summary>
+		public List<Playlist> GetPlayLists(int maxResults)
+		{
+			List<Playlist> list = this.GetPlayLists(WebHelper.YouTubeUserName);
+			if (list.Count > maxResults)
+				list.RemoveRange(maxResults, list.Count - maxResults);
+			return list;
+		}
+
 		public List<Playlist> GetPlayLists(string UserName)
 		{
             YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
@@ -382,7 +424,7 @@ namespace AdminYourTube
 		public Feed<PlayListMember> GetPlayListVideos(Playlist playlist)
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(true);
-			return youTubeRequest.GetPlaylist(playlist);
+			return youTubeRequest.GetPlaylist<PlayListMember>(playlist);
 		}
 
 		public Playlist AddPlayList(Playlist playlist)
@@ -561,8 +603,9 @@ namespace AdminYourTube
 				}
 				youTubeVideo.Tags = video.Keywords;
 				youTubeVideo.Published = video.YouTubeEntry.Published;
-				youTubeVideo.Rating = ((video.YouTubeEntry.Rating != null) ? video.YouTubeEntry.Rating.Average : 0.0);
-				youTubeVideo.Raters = ((video.YouTubeEntry.Rating != null) ? video.YouTubeEntry.Rating.NumRaters : 0);
+				Rating rating = video.YouTubeEntry.FindExtension<Rating>();
+				youTubeVideo.Rating = ((rating != null) ? rating.Average : 0.0);
+				youTubeVideo.Raters = ((rating != null) ? rating.NumRaters : 0);
 				youTubeVideo.Title = video.Title;
 				youTubeVideo.User = video.Uploader;
 				// Only the part of the watch address after the standard watch prefix is kept.
@@ -613,7 +656,7 @@ namespace AdminYourTube
 			// agent.
 			httpWebRequest.Proxy = WebHelper.InitialProxy();
 			httpWebRequest.UserAgent = AppBase.UserAgent;
-			WebResponse response = httpWebRequest.GetResponse();
+			System.Net.WebResponse response = httpWebRequest.GetResponse();
 			Stream responseStream = response.GetResponseStream();
 			StreamReader streamReader = new StreamReader(responseStream);
 			string text = "";

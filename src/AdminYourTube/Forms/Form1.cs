@@ -14,6 +14,7 @@ namespace AdminYourTube.Forms {
     using AdminYourTube.UserControls;
     using AdminYourTube.AdminYourTubeService;
     using AdminYourTube.Licensee;
+    using AdminYourTube.Properties;
 
     public class Form1 : Form {
 
@@ -289,7 +290,7 @@ namespace AdminYourTube.Forms {
         /// <returns>
         /// The requested image
         /// </returns>
-        internal static Image GetImage(Type TypeControl, int index) {
+        internal static Image GetProjectIcon(Type TypeControl, int index) {
             // The image from the type's UI attribute wins. The resource fallbacks use the key name
             // followed by the size, for example "GoToWeb32".
             UITypeAttribute _ui = Helper.GetUIType(TypeControl);
@@ -567,7 +568,7 @@ namespace AdminYourTube.Forms {
             // and no new one is created.
             ToolStripButton _NewTab = GetControlTab(search, false) ??
                 new ToolStripButton(
-                    GetImage(ObjectControlType, 32));
+                    GetProjectIcon(ObjectControlType, 32));
             
             
             _NewTab.TextImageRelation = TextImageRelation.ImageAboveText;

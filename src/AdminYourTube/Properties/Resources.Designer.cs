@@ -764,5 +764,115 @@ namespace AdminYourTube.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+
+        // The strings below are read under their own names.
+
+        internal static string Msg_ControlIsBusy {
+            get {
+                return ResourceManager.GetString("Msg_ControlIsBusy", resourceCulture);
+            }
+        }
+
+        internal static string Msg_Please_Wait {
+            get {
+                return ResourceManager.GetString("Msg_Please_Wait", resourceCulture);
+            }
+        }
+
+        internal static string Msg_NoItemSeleced {
+            get {
+                return ResourceManager.GetString("Msg_NoItemSeleced", resourceCulture);
+            }
+        }
+
+        internal static string Err001 {
+            get {
+                return ResourceManager.GetString("Err001", resourceCulture);
+            }
+        }
+
+        internal static string Msg_ExportFileDialogFilter {
+            get {
+                return ResourceManager.GetString("Msg_ExportFileDialogFilter", resourceCulture);
+            }
+        }
+
+        internal static string Msg_SaveProjectFileDialogFilter {
+            get {
+                return ResourceManager.GetString("Msg_SaveProjectFileDialogFilter", resourceCulture);
+            }
+        }
+
+        internal static string Msg_ReportColumnsDlgText {
+            get {
+                return ResourceManager.GetString("Msg_ReportColumnsDlgText", resourceCulture);
+            }
+        }
+
+        internal static string Msg_ExportTitle {
+            get {
+                return ResourceManager.GetString("Msg_ExportTitle", resourceCulture);
+            }
+        }
+
+        internal static string Lbl_Waiting {
+            get {
+                return ResourceManager.GetString("Lbl_Waiting", resourceCulture);
+            }
+        }
+
+        internal static string _records_are_processed {
+            get {
+                return ResourceManager.GetString("_records_are_processed", resourceCulture);
+            }
+        }
+
+        internal static string PageRank {
+            get {
+                return ResourceManager.GetString("PageRank", resourceCulture);
+            }
+        }
+
+        internal static string Subscribed {
+            get {
+                return ResourceManager.GetString("Subscribed", resourceCulture);
+            }
+        }
+
+        internal static string YouAllDone {
+            get {
+                return ResourceManager.GetString("YouAllDone", resourceCulture);
+            }
+        }
+
+        internal static string AreYouSureUnSubscribeThismem {
+            get {
+                return ResourceManager.GetString("AreYouSureUnSubscribeThismem", resourceCulture);
+            }
+        }
+
+        internal static string ApplicationName {
+            get {
+                return ResourceManager.GetString("ApplicationName", resourceCulture);
+            }
+        }
+
+        internal static string Management {
+            get {
+                return ResourceManager.GetString("Management", resourceCulture);
+            }
+        }
+
+        internal static string Individual {
+            get {
+                return ResourceManager.GetString("Individual", resourceCulture);
+            }
+        }
+
+        internal static string HD {
+            get {
+                return ResourceManager.GetString("HD", resourceCulture);
+            }
+        }
     }
 }

@@ -38,7 +38,7 @@ namespace AdminYourTube.UserControls
 				this.comboBox4.Items.Add(i);
 
 			XmlDocument xmlDocument = new XmlDocument();
-			xmlDocument.LoadXml(AdminYourTubeService.Instance.YouTubeCategories);
+			xmlDocument.LoadXml(Properties.Resources.YouTubeCategories);
 
 			int index = this.comboBox2.Items.Add(new CBItem("<All>", null));
 			foreach (XmlNode item in xmlDocument.DocumentElement)

@@ -12,6 +12,8 @@ namespace AdminYourTube.UserControls
         /// </summary>
         public DataTableManger LastResult { get; private set; }
         public bool IsNewKeyword{get;private set;}
+        public const string AdwordsKeyWordURL = "https://adwords.google.com/o/KeywordTool";
+        public const string AdwordsBaseURL = "https://adwords.google.com/";
 
 
         public ctrAdwordPage()

@@ -1,5 +1,7 @@
 namespace AdminYourTube.UserControls
 {
+    using AdminYourTube.Properties;
+
     partial class ctrMain
     {
         private System.ComponentModel.IContainer components = null;

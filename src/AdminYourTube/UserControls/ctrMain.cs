@@ -9,12 +9,34 @@ using System.Threading;
 using System.ComponentModel;
 using AdminYourTube.Forms;
 using AdminYourTube.AdminYourTubeService;
+using AdminYourTube.Properties;
 #endregion
 
 namespace AdminYourTube.UserControls
 {
     public partial class ctrMain : UserControl
     {
+        // The tags of the tiles: each is the tile's ImageKey, which the tiles, the pinned buttons
+        // and Form1.ServeMainControl pass around. Each value is the tile whose case it serves in
+        // ServeMainControl.
+        public const string OpenTag = "open";
+        public const string YTKeywordTag = "youtube";
+        public const string YTVideoTag = "youtubefile";
+        public const string YTBacklinkTag = "keyword";
+        public const string YTVideoQualityReportTag = "backlinks";
+        public const string YTUserChannelIdTag = "channel";
+        public const string YTMyChannel = "mychannel";
+        public const string YTUserInfoViaekeywordTag = "download";
+        public const string ADWPageTag = "adword";
+        public const string ADWStartListTag = "adwordcsv";
+        public const string BLWUrlrankTag = "urlrank";
+        public const string BLWNewUrlRankReportTag = "urlrankfile";
+        public const string BLWFindSearchEngineTag = "searchengine";
+        public const string SettingsTag = "settings";
+        public const string HelpTag = "help";
+        public const string GoToWebTag = "explorer";
+        public const string ContactUsTag = "contactus";
+        public const string BuyNowTag = "buynow";
 
         private struct SponsoredAd
         {

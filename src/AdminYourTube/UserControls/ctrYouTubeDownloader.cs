@@ -86,6 +86,7 @@ namespace AdminYourTube.UserControls
         #region Properties
 
         static string confirmFinish = "Tous les téléchargements en cours seront arrêtés.\r\n Êtes-vous sûr de vouloir sortir du logiciel ? ";
+        static string confirmSuppr = "Les lignes sélectionnées et leurs téléchargements en cours seront supprimés.\r\n Êtes-vous sûr ? ";
 
 		Project _project;
 		Dictionary<string, FileDownloader> downloaders;
@@ -361,7 +362,7 @@ namespace AdminYourTube.UserControls
 				}
 			}
 
-			IControl.NotificationSound.Play();
+			IControl.Player.Play();
 			UpdateDataListeView();
 		}
 

@@ -18,6 +18,8 @@ namespace AdminYourTube.UserControls
     {
         #region Data
 
+        // Which view the embedded player shows: true the video, false its statistics page.
+        private bool state;
 
         public int TotalFeedResult
         {
@@ -123,17 +125,25 @@ namespace AdminYourTube.UserControls
         {
             // Paging controls are enabled only when the results exceed one page.
             bool enabled = TotalFeedResult > Project.WebHelper.ResultsCount;
-            tsTextPage.Enabled = enabled;
+            filterToolStripTextBox.Enabled = enabled;
 
-            tsbFirst.Enabled = enabled && PageIndex > 0;
-            tsbNext.Enabled = enabled && PageIndex < PagesCount - 1;
-            tsbP.Enabled = enabled && PageIndex > 0;
-            tsbLast.Enabled = enabled && PageIndex < PagesCount - 1;
+            moveFirstToolStripButton.Enabled = enabled && PageIndex > 0;
+            moveNextToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
+            movePreviousToolStripButton.Enabled = enabled && PageIndex > 0;
+            moveLastToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
 
-            tsTextPage.Text = (PageIndex + 1) + "";
-            tsbFirstLoad.Enabled = enabled;
+            filterToolStripTextBox.Text = (PageIndex + 1) + "";
+            toggleToolStripButton.Enabled = enabled;
 
 
+        }
+        /// <summary>
+        /// The paging buttons follow the bound project; without one they keep their state.
+        /// </summary>
+        void SetViewButtonsState()
+        {
+            if (Project != null)
+                updatePaginBar();
         }
         void tsTextPage_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -145,7 +155,7 @@ namespace AdminYourTube.UserControls
                 if (e.KeyChar == (char)13)
                 {
                     // An empty box makes Parse throw, and the catch below shows the error.
-                    int toolStripTextPage = int.Parse(tsTextPage.Text) - 1;
+                    int toolStripTextPage = int.Parse(filterToolStripTextBox.Text) - 1;
 
 
                     if (toolStripTextPage < 0)
@@ -160,7 +170,7 @@ namespace AdminYourTube.UserControls
                     if (Project.ExtendedProperties["Parameters"] is Parameters)
                     {
                         var f = FillDataAsy(
-                            tsbFirstLoad.Checked,
+                            toggleToolStripButton.Checked,
                             true, Project.ExtendedProperties["Parameters"] as Parameters
                                             );
                     }
@@ -179,39 +189,39 @@ namespace AdminYourTube.UserControls
         }
         void tsTextPage_Leave(object sender, EventArgs e)
         {
-            if (tsTextPage.Text == "")
-                tsTextPage.Text = "1";
+            if (filterToolStripTextBox.Text == "")
+                filterToolStripTextBox.Text = "1";
         }
         void tsTextPage_MouseHover(object sender, EventArgs e)
         {
-            tsTextPage.ToolTipText = "Pages Count is " + PagesCount;
+            filterToolStripTextBox.ToolTipText = "Pages Count is " + PagesCount;
         }
         void tsbPNavigation_Click(object sender, ToolStripItemClickedEventArgs e)
         {
             int toolStripTextPage = 0;
 
-            if (e.ClickedItem == tsbFirst)
+            if (e.ClickedItem == moveFirstToolStripButton)
             {
                 toolStripTextPage = 0;
             }
             else
-                if (e.ClickedItem == tsbLast)
+                if (e.ClickedItem == moveLastToolStripButton)
                 {
                     toolStripTextPage = PagesCount - 1;
                 }
                 else
-                    if (e.ClickedItem == tsbNext)
+                    if (e.ClickedItem == moveNextToolStripButton)
                     {
                         toolStripTextPage = PageIndex + 1;
                     }
                     else
-                        if (e.ClickedItem == tsbP)
+                        if (e.ClickedItem == movePreviousToolStripButton)
                         {
                             toolStripTextPage = PageIndex - 1;
                         }
                         else
                             return;
-            tsTextPage.Text = (toolStripTextPage + 1) + "";
+            filterToolStripTextBox.Text = (toolStripTextPage + 1) + "";
             // Putting the one-based target in the box and simulating Enter reuses its clamping and
             // loading. Previous from page 0 gives -1, which is clamped to 0.
             tsTextPage_KeyPress(null, new KeyPressEventArgs((char)13));
@@ -222,15 +232,15 @@ namespace AdminYourTube.UserControls
             try
             {
                 // Both menus are closed before the post so they do not stay open while it runs.
-                cmsVideoPage.Hide();
-                cmsVideoMenu.Hide();
+                videoContextMenuStrip.Hide();
+                ratingContextMenuStrip.Hide();
 
-                if (lvVideoView.SelectedItems.Count == 0)
+                if (olvVideos.SelectedItems.Count == 0)
                     return;
 
 
 
-                YouTubeVideo ytv = selectedRowData;
+                YouTubeVideo ytv = SelectedVideo;
                 // The clicked item's Tag is parsed as the value to post. A non-numeric Tag throws
                 // and is shown.
                 new WebHelper().PostComments_Ratings(ytv.GetVideo,
@@ -250,7 +260,7 @@ namespace AdminYourTube.UserControls
 
         public void ShowThumbnails(object row, bool YesNo)
         {
-            this.scThumbnails.Panel2Collapsed = !YesNo;
+            this.listSplitContainer.Panel2Collapsed = !YesNo;
             if (!YesNo)
                 return;
             var _row = row as System.Data.DataRowView;
@@ -267,28 +277,28 @@ namespace AdminYourTube.UserControls
             if (v.Thumbnails == null)
                 return;
 
-            scThumbnails.Panel2Collapsed = false;
+            listSplitContainer.Panel2Collapsed = false;
 
-            flpThumbnails.Controls.Clear();
+            thumbnailsFlowLayoutPanel.Controls.Clear();
 
             foreach (var item in v.Thumbnails)
             {
                 var img = new PictureBox();
                 img.SizeMode = PictureBoxSizeMode.StretchImage;
-                img.ContextMenuStrip = cmsThumbnails;
+                img.ContextMenuStrip = selectionContextMenuStrip;
                 img.Size = new System.Drawing.Size(120, 85);
                 // The thumbnail item is kept in Tag. The copy and save menu use it as the URL and
                 // file name.
                 img.Tag = item;
 
-                flpThumbnails.Controls.Add(img);
+                thumbnailsFlowLayoutPanel.Controls.Add(img);
             }
 
             // A load already running is only cancelled here, not restarted.
-            if (!bwLoadThumbnails.IsBusy)
-                bwLoadThumbnails.RunWorkerAsync();
+            if (!menuBackgroundWorker.IsBusy)
+                menuBackgroundWorker.RunWorkerAsync();
             else
-                bwLoadThumbnails.CancelAsync();
+                menuBackgroundWorker.CancelAsync();
         }
         void cmsThumbnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -296,13 +306,13 @@ namespace AdminYourTube.UserControls
             {
                 // Each click grows or shrinks every thumbnail by 10 px per side, and the reset
                 // item restores 120x85.
-                int heightWidth = e.ClickedItem == tsbPlus ? 10 : -10;
+                int heightWidth = e.ClickedItem == thumbnailsToolStripButton1 ? 10 : -10;
 
-                foreach (Control t in flpThumbnails.Controls)
+                foreach (Control t in thumbnailsFlowLayoutPanel.Controls)
                     if (t is PictureBox)
                     {
                         var i = t as PictureBox;
-                        if (e.ClickedItem == tsbLoad)
+                        if (e.ClickedItem == thumbnailsToolStripButton3)
                             i.Size = new System.Drawing.Size(120, 85);
                         else
                         {
@@ -326,7 +336,7 @@ namespace AdminYourTube.UserControls
         #region >>>>>>>>>>>> Properties <<<<<<<<<<<<
         public void ShowProerties(object row, bool YesNo)
         {
-            scProperties.Panel2Collapsed = !YesNo;
+            gridSplitContainer.Panel2Collapsed = !YesNo;
             if (!YesNo)
                 return;
             var _row = row as System.Data.DataRowView;
@@ -340,7 +350,7 @@ namespace AdminYourTube.UserControls
 
             var v = row as YouTubeVideo;
 
-            propertyGrid1.SelectedObject = v;
+            propertyGridVideo.SelectedObject = v;
         }
         #endregion
 
@@ -351,15 +361,15 @@ namespace AdminYourTube.UserControls
             if (!NewTab)
             {
                 state = VideoOrState;
-                scVideo.Panel2Collapsed = !YesNo;
-                var webBrowser = scVideo.Panel2.Controls["webBrowser1"] as WebBrowser;
+                contentSplitContainer.Panel2Collapsed = !YesNo;
+                var webBrowser = contentSplitContainer.Panel2.Controls["webBrowser1"] as WebBrowser;
                 if (webBrowser != null)
                 {
                     webBrowser.Stop();
                     webBrowser.Url = null;
                     // The link is detached before the browser is disposed, so it is not disposed
                     // along with it and can be reused.
-                    webBrowser.Parent = lnkMozillaPlugin.Parent = null;
+                    webBrowser.Parent = detailsCloseLinkLabel.Parent = null;
                     webBrowser.Dispose();
                 }
             }//if
@@ -393,8 +403,8 @@ namespace AdminYourTube.UserControls
                 }
                 else
                 {
-                    scVideo.Panel2.Controls.Add(browser);
-                    browser.Controls.Add(lnkMozillaPlugin);
+                    contentSplitContainer.Panel2.Controls.Add(browser);
+                    browser.Controls.Add(detailsCloseLinkLabel);
                 }
 
                 // True embeds the player by URL. False renders the statistics HTML directly.
@@ -411,12 +421,12 @@ namespace AdminYourTube.UserControls
 
         public void ShowAverages(bool YesNo)
         {
-            scAverages.Panel2Collapsed = !YesNo;
-            tsbAverages.Text = (YesNo ? "Hide" : "Show") + " Averages";
+            mainSplitContainer.Panel2Collapsed = !YesNo;
+            tsmiShowAverages.Text = (YesNo ? "Hide" : "Show") + " Averages";
             if (!YesNo)
                 return;
 
-            lblAverages.Text = this.calculateAverages();
+            statusLabel.Text = this.GetAveragesText();
         }
 
 
@@ -426,21 +436,21 @@ namespace AdminYourTube.UserControls
         {
             try
             {
-                var pictBox = cmsThumbnails.SourceControl as PictureBox;
+                var pictBox = selectionContextMenuStrip.SourceControl as PictureBox;
                 if (pictBox == null)
                     return;
-                cmsThumbnails.Hide();
+                selectionContextMenuStrip.Hide();
 
-                if (e.ClickedItem == copyURLToolStripMenuItem)
+                if (e.ClickedItem == selectionToolStripMenuItem1)
                 {
                     Clipboard.SetText(pictBox.Tag + "");
                 }//if
                 else
-                    if (e.ClickedItem == saveAsToolStripMenuItem)
+                    if (e.ClickedItem == selectionToolStripMenuItem2)
                     {
-                        sfdThumnails.FileName = Path.GetFileName(pictBox.Tag + "");
-                        if (System.Windows.Forms.DialogResult.OK == sfdThumnails.ShowDialog(this))
-                            pictBox.Image.Save(sfdThumnails.FileName);
+                        exportSaveFileDialog.FileName = Path.GetFileName(pictBox.Tag + "");
+                        if (System.Windows.Forms.DialogResult.OK == exportSaveFileDialog.ShowDialog(this))
+                            pictBox.Image.Save(exportSaveFileDialog.FileName);
                     }
             }
             catch (Exception ex)

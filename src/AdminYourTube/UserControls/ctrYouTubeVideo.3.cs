@@ -1,10 +1,20 @@
 using System;
 using System.Windows.Forms;
+using AdminYourTube.DataTypes;
 
 namespace AdminYourTube.UserControls
 {
     public partial class ctrYouTubeVideo : IControl
     {
+        // The action items the handlers below test for. Which of the menu items InitializeComponent
+        // creates carries which action is not settled yet, so these stay unassigned until then.
+        private ToolStripMenuItem tsmiShowAverages, tsmiShowHeader, tsmiReload, tsmiUpload, tsmiWatchOnline,
+            tsmiOpenUserChannel, tsmiAddToFavorites, tsmiBackLinks, tsmiThumbnails, tsmiCopyVideo, tsmiDownload,
+            tsmiWatch, tsmiWatchHigh, tsmiWatchSmall, tsmiProperties, tsmiDelete, tsmiComments, tsmiEdit,
+            tsmiSubscribe, tsmiAccountAction, tsmiDetailsView, tsmiTileView, tsmiLargeIconView;
+        private ToolStripItem selectionItem1, selectionItem2, selectionItem3;
+        private ToolStripSeparator tssUserSeparator, propertiesSeparator;
+        private object lastSelectedObject;
 
         #region UI Event handlers
         /// <summary>
@@ -18,11 +28,11 @@ namespace AdminYourTube.UserControls
             {
                 // The popup is hidden before any action runs, so a dialog or new tab never opens
                 // beneath it.
-                pnlPopup.Hide();
+                videoContextMenuStrip.Hide();
 
                 if (e.ClickedItem == tsmiShowAverages)
                 {// show averages
-                    ShowAverages(splitAverages.Panel2Collapsed);
+                    ShowAverages(mainSplitContainer.Panel2Collapsed);
                 }
                 else if (e.ClickedItem == tsmiShowHeader)
                 {//  show hideheader
@@ -56,7 +66,7 @@ namespace AdminYourTube.UserControls
                     else if (e.ClickedItem == tsmiAddToFavorites)
                     {// add to favorite
                         new WebHelper().AddToFav(y.GetVideo);
-                        Forms.Form1.Instance.SetStatusText(y.Title + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481545));
+                        Forms.Form1.Instance.SetStatusText(y.Title + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481545), null);
                     }
                     else if (e.ClickedItem == tsmiBackLinks)
                     {// backlink video
@@ -117,7 +127,7 @@ namespace AdminYourTube.UserControls
                     else if (e.ClickedItem == tsmiComments)
                     {// comments
                         if (DialogResult.OK == new Forms.frmPostComments(y).ShowDialog(this))
-                            Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481816));
+                            Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481816), null);
                     }
                     else if (e.ClickedItem == tsmiEdit)
                     {// Edit
@@ -127,7 +137,7 @@ namespace AdminYourTube.UserControls
                     else if (e.ClickedItem == tsmiSubscribe)
                     {//subscribe
                         Google.YouTube.Subscription s = new WebHelper().AddSubscription(Google.GData.YouTube.SubscriptionEntry.SubscriptionType.channel, y.User);
-                        Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41142) + y.User + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41346));
+                        Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41142) + y.User + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41346), null);
                     }
                 }
             }
@@ -167,7 +177,7 @@ namespace AdminYourTube.UserControls
             tsmiOpenUserChannel.Visible = !IsMyVideo && SelectCount == 1;
             tsmiBackLinks.Visible = SelectCount == 1;
             tsmiDownload.Visible = SelectCount > 0;
-            tsmiSendMessage.Visible = !IsMyVideo && SelectCount == 1;
+            videoToolStripMenuItem11.Visible = !IsMyVideo && SelectCount == 1;
             tsmiThumbnails.Visible = SelectCount == 1;
             tsmiWatchSmall.Visible = SelectCount == 1;
             tsmiWatchHigh.Visible = tsmiWatch.Visible = SelectCount == 1;
@@ -175,7 +185,7 @@ namespace AdminYourTube.UserControls
             selectionItem2.Visible = SelectCount > 0;
             tssUserSeparator.Visible = SelectCount == 1 && !IsMyVideo;
             selectionItem3.Visible = SelectCount > 0;
-            exportMenu.ExportItem.Visible = SelectCount > 0;
+            exportMenuBuilder.ExportItem.Visible = SelectCount > 0;
             tsmiShowHeader.Visible = SelectCount == 0 && olvVideos.View != View.Details;
             // Reload is offered only when nothing is selected and this control sits inside a
             // ctrUserChannelInfo.
@@ -220,15 +230,15 @@ namespace AdminYourTube.UserControls
         }
 
 
-        void linkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        void closeLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            if (sender == lnkHideAverages)
+            if (sender == statusCloseLinkLabel)
             {
                 ShowAverages(false);
                 return;
             }
 
-            if (sender == lnkHidePlayer)
+            if (sender == detailsCloseLinkLabel)
             {// hide
                 // Both player sizes are hidden, because either one may be the one showing.
                 WatchVideo(null, false, true, false);
@@ -244,7 +254,7 @@ namespace AdminYourTube.UserControls
 
         void viewMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            pnlPopup.Hide();
+            videoContextMenuStrip.Hide();
 
             if (e.ClickedItem == tsmiDetailsView)
             {// list view
@@ -276,13 +286,13 @@ namespace AdminYourTube.UserControls
         void tsmiSendMessage_DropDownOpening(object sender, EventArgs e)
         {
             //load MessageTemplates
-            tsmiSendMessage.DropDownItems.Clear();
-            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890));
+            videoToolStripMenuItem11.DropDownItems.Clear();
+            videoToolStripMenuItem11.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890));
             foreach (var t in MessageTemplateManger.Instance.FetchAll())
-                tsmiSendMessage.DropDownItems.Add(t.Subject).Tag = t;
+                videoToolStripMenuItem11.DropDownItems.Add(t.Subject).Tag = t;
 
-            tsmiSendMessage.DropDownItems.Add(new ToolStripSeparator());
-            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917));
+            videoToolStripMenuItem11.DropDownItems.Add(new ToolStripSeparator());
+            videoToolStripMenuItem11.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917));
         }
 
         void tsmiSendMessage_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -327,10 +337,10 @@ namespace AdminYourTube.UserControls
                                 var v = dataRow.Row as YouTubeVideo;
                                 // Both image lists are keyed by URL. A video that already has a
                                 // key is skipped, so each thumbnail is fetched once.
-                                if (!imlThumbnailsSmall.Images.ContainsKey(v.URL))
+                                if (!extraImageList.Images.ContainsKey(v.URL))
                                 {
-                                    imlThumbnailsSmall.Images.Add(v.URL, v.GetFirstThumbnail());
-                                    imlThumbnailsLarge.Images.Add(v.URL, v.GetFirstThumbnail());
+                                    extraImageList.Images.Add(v.URL, v.GetFirstThumbnail());
+                                    largeImageList.Images.Add(v.URL, v.GetFirstThumbnail());
                                     olvVideos.RefreshObject(dataRow);
                                     // The short pause after each new image spaces out downloads
                                     // and list refreshes.
@@ -399,16 +409,16 @@ namespace AdminYourTube.UserControls
             lastSelectedObject = u[0];
 
             // Only panels that are already open are refreshed.
-            if (!splitThumbnails.Panel2Collapsed)
+            if (!listSplitContainer.Panel2Collapsed)
                 ShowThumbnails(u[0], true);
 
-            if (!splitProperties.Panel2Collapsed)
+            if (!gridSplitContainer.Panel2Collapsed)
                 ShowProerties(u[0], true);
         }
 
         void lnkHideProperties_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            splitProperties.Panel2Collapsed = true;
+            gridSplitContainer.Panel2Collapsed = true;
         }
 
 

@@ -14,6 +14,9 @@ namespace AdminYourTube.UserControls
 	
 	public partial class ctrYouTubeVideo : IControl
 	{
+		// The URL and title columns the converters below read their formats from; no column is
+		// assigned to them yet.
+		private OLVColumn VideoURL, VideoTitle;
 
 		#region Methods
 
@@ -48,7 +51,7 @@ namespace AdminYourTube.UserControls
 				sDisplay = "" + cellValue;
 
 			// add some ...'s if we are not in details mode
-			if (tvPlayListAndVideoList.View != View.Details)
+			if (olvVideos.View != View.Details)
 			{
 				return sDisplay = sDisplay + My.Resources.General.Message_Truncated;
 			}
@@ -58,7 +61,7 @@ namespace AdminYourTube.UserControls
 		private string osDescriptionOverlayAspectToStringConverter(object cellValue)
 		{
 			string sReturn;
-			if (tvPlayListAndVideoList.View == View.Details)
+			if (olvVideos.View == View.Details)
 				sReturn = "" + cellValue;
 			else
 				sReturn = My.Resources.Filter.Message_BeginOverlay + cellValue;
@@ -104,7 +107,7 @@ namespace AdminYourTube.UserControls
 			if (DialogResult.OK != ffPlayListFrom.ShowDialog(this))
 				return;
 			// do this to pass the selected playlist back into the process loop.
-			fnbuildPlayListListeForUpload(sender, new RunWorkerCompletedEventArgs(ffPlayListFrom.ResultsPlayLists, null, false));
+			bwGetPlayLists_RunWorkerCompleted(sender, new RunWorkerCompletedEventArgs(ffPlayListFrom.ResultsPlayLists, null, false));
 
 		}
 

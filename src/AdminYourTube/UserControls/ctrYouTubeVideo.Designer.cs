@@ -16,7 +16,7 @@ namespace AdminYourTube.UserControls
     {
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            foreach (PictureBox pb in fplThumbnails.Controls)
+            foreach (PictureBox pb in thumbnailsFlowLayoutPanel.Controls)
             {
                 try
                 {
@@ -28,7 +28,7 @@ namespace AdminYourTube.UserControls
                     pb.Image = pb.ErrorImage;
                     pb.SizeMode = PictureBoxSizeMode.CenterImage;
                 }
-                if (bw.CancellationPending)
+                if (menuBackgroundWorker.CancellationPending)
                     break;
             }
         }
@@ -41,23 +41,17 @@ namespace AdminYourTube.UserControls
         {
             if (e.Cancelled)
             {
-                bw.RunWorkerAsync();
+                menuBackgroundWorker.RunWorkerAsync();
             }
         }
 
-        private void dlvVideos_KeyDown(object sender, KeyEventArgs e)
+        private void olvVideos_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
-            {
-                dlvDescription_AfterEditing(null, null);
-                return;
-            }
-
             if (e.KeyCode == Keys.F2)
             {
-                if (dlvVideos.SelectedItems.Count == 1)
+                if (olvVideos.SelectedItems.Count == 1)
                 {
-                    dlvVideos.SelectedItem.BeginEdit();
+                    olvVideos.SelectedItem.BeginEdit();
                 }
             }
         }
@@ -86,12 +80,12 @@ namespace AdminYourTube.UserControls
 
             if (col.Count == 0)
             {
-                col.Add(loginToolStripMenuItem);
+                col.Add(addToPlaylistLoadingToolStripMenuItem);
             }
-            ToolStrip owner = loginToolStripMenuItem.Owner;
-            if ((owner != null) && (!bwGetPlayLists.IsBusy))
+            ToolStrip owner = addToPlaylistLoadingToolStripMenuItem.Owner;
+            if ((owner != null) && (!pingBackgroundWorker.IsBusy))
             {
-                bwGetPlayLists.RunWorkerAsync();
+                pingBackgroundWorker.RunWorkerAsync();
                 return;
             }
             if (col.Count > 1)
@@ -126,6 +120,7 @@ namespace AdminYourTube.UserControls
             {
                 try
                 {
+                    trTagListSelectorBackgroundWorkerCompleted(_sender, e);
                 }
                 catch (Exception ex)
                 {
@@ -139,8 +134,8 @@ namespace AdminYourTube.UserControls
         {
             try
             {
-                msInfo.Hide();
-                if (dlvVideos.SelectedItems.Count == 0)
+                videoContextMenuStrip.Hide();
+                if (olvVideos.SelectedItems.Count == 0)
                     return;
 
                 if (e.ClickedItem.Tag is Playlist)
@@ -158,7 +153,7 @@ namespace AdminYourTube.UserControls
             }
         }
 
-        private void dlvVideos_BeforeEditing(object sender, LabelEditEventArgs e)
+        private void olvVideos_LabelEdit(object sender, LabelEditEventArgs e)
         {
             try
             {
@@ -185,7 +180,7 @@ namespace AdminYourTube.UserControls
         {
             get
             {
-                System.Data.DataRowView drv = dlvVideos.SelectedObject as System.Data.DataRowView;
+                System.Data.DataRowView drv = olvVideos.SelectedObject as System.Data.DataRowView;
                 return drv != null ? drv.Row as AdminYourTube.DataTypes.YouTubeVideo : null;
             }
         }

@@ -39,7 +39,6 @@ namespace AdminYourTube.UserControls
         private SplitContainer splitContainer3;
         private ToolStripMenuItem toolStripMenuItem7;
         private ToolStripMenuItem toolStripMenuItem8;
-        private DataListView objectListView1;
         private OLVColumn olvColTitle;
         private OLVColumn olvColumn1;
         private OLVColumn olvColumn2;
@@ -130,11 +129,11 @@ namespace AdminYourTube.UserControls
 
             // Rows sort by title and are always grouped by category. Sorting itself goes through
             // HandleObjectListviewSorting.
-            objectListView1.PrimarySortColumn = olvColTitle;
-            objectListView1.AlwaysGroupByColumn = olvColCategory;
-            objectListView1.CustomSorter = HandleObjectListviewSorting;
+            olvVideos.PrimarySortColumn = olvColTitle;
+            olvVideos.AlwaysGroupByColumn = olvColCategory;
+            olvVideos.CustomSorter = HandleObjectListviewSorting;
 
-            Helper.GenerateCopyColumnsItems(copyColumnToolStripMenuItem, objectListView1);
+            Helper.GenerateCopyColumnsItems(copyColumnToolStripMenuItem, olvVideos);
 
             exportMenuBuilder = new ExportMenuBuilder(this, true);
             // Insert needs cmButtons to already hold at least 12 items, or it throws
@@ -149,7 +148,7 @@ namespace AdminYourTube.UserControls
             // All side panels start collapsed. They are opened later on demand.
             splitContainer1.Panel2Collapsed = splitContainer4.Panel2Collapsed = splitContainer3.Panel2Collapsed = splitContainer2.Panel2Collapsed = true;
 
-            objectListView1.CellToolTipShowing += HandleObjectListviewToolTipsForImageColumns1;
+            olvVideos.CellToolTipShowing += HandleObjectListviewToolTipsForImageColumns1;
             // A comment count of -1 or less shows a blank cell instead of a number.
             olvColCommentsCount.AspectToStringConverter = delegate(object x)
                                                               {
@@ -202,7 +201,7 @@ namespace AdminYourTube.UserControls
             // the number with one decimal, so 7 gives "7.0". Values of -1 or less show nothing.
             olvColPageRank.AspectToStringConverter = delegate(object x)
                                                          {
-                                                             if (objectListView1.View == System.Windows.Forms.View.Details)
+                                                             if (olvVideos.View == System.Windows.Forms.View.Details)
                                                                  return String.Empty;
                                                              double num = Convert.ToDouble(x);
                                                              if (num <= -1)
@@ -211,7 +210,7 @@ namespace AdminYourTube.UserControls
                                                          };
             olvColRating.AspectToStringConverter = delegate(object x)
                                                        {
-                                                           if (objectListView1.View == System.Windows.Forms.View.Details)
+                                                           if (olvVideos.View == System.Windows.Forms.View.Details)
                                                                return String.Empty;
                                                            double num = Convert.ToDouble(x);
                                                            if (num <= -1)
@@ -219,7 +218,7 @@ namespace AdminYourTube.UserControls
                                                            return String.Format("{0:0.0}", num);
                                                        };
 
-            // This runs last because the setter binds objectListView1 and updates panels and
+            // This runs last because the setter binds olvVideos and updates panels and
             // buttons, all of which InitializeComponent must have created first.
             Project = new Project(typeof (YouTubeVideo));
         }
@@ -237,10 +236,10 @@ namespace AdminYourTube.UserControls
                 project = value;
                 // A null project clears the list instead of leaving stale rows bound.
                 if (project == null)
-                    objectListView1.DataSource = null;
+                    olvVideos.DataSource = null;
                 else
                 {
-                    objectListView1.DataSource = project.DataTableView;
+                    olvVideos.DataSource = project.DataTableView;
                     project.DataTableView.ListChanged += DataTableView_ListChanged;
                 }
                 // Clears the video viewer and thumbnails so nothing from the previous project
@@ -272,6 +271,20 @@ namespace AdminYourTube.UserControls
                 // Averages live in Panel2 of splitContainer1, so hiding them collapses that panel.
                 splitContainer1.Panel2Collapsed = !isShowAverages;
             }
+        }
+
+        /// <summary>
+        /// Numbers show through Helper.FormatNum like the comment count, and -1 or less (not known)
+        /// shows blank; any other value shows as plain text.
+        /// </summary>
+        private string ConvertAspectToString(object x)
+        {
+            if (!(x is int || x is long || x is double || x is float || x is decimal))
+                return x + "";
+            double num = Convert.ToDouble(x);
+            if (num <= -1)
+                return "";
+            return Helper.FormatNum(num);
         }
 
         protected void HandleObjectListviewToolTipsForImageColumns1(object sender, ToolTipShowingEventArgs e)

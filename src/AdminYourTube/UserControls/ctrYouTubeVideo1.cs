@@ -162,8 +162,8 @@ namespace AdminYourTube.UserControls
                 cancelToolStripMenuItem});
             videoContextMenuStrip.Name = StringTable.Get(35244);
             videoContextMenuStrip.Size = new Size(200, 430);
-            videoContextMenuStrip.Opening += new CancelEventHandler(videoContextMenuStrip_Opening);
-            videoContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(videoContextMenuStrip_ItemClicked);
+            videoContextMenuStrip.Opening += new CancelEventHandler(cmsVideo_Opening);
+            videoContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsVideo_ItemClicked);
             // 
             // defaultToolStripMenuItem
             // 
@@ -222,8 +222,8 @@ namespace AdminYourTube.UserControls
             manageToolStripMenuItem.Name = StringTable.Get(482872);
             manageToolStripMenuItem.Size = new Size(199, 22);
             manageToolStripMenuItem.Text = StringTable.Get(482919);
-            manageToolStripMenuItem.DropDownOpening += new EventHandler(manageToolStripMenuItem_DropDownOpening);
-            manageToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(manageToolStripMenuItem_DropDownItemClicked);
+            manageToolStripMenuItem.DropDownOpening += new EventHandler(videoMenu_DropDownOpening);
+            manageToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsAnalyzer_ItemClicked);
             // 
             // manageToolStripMenuItem1
             // 
@@ -246,8 +246,8 @@ namespace AdminYourTube.UserControls
             addToPlaylistToolStripMenuItem.Name = StringTable.Get(482992);
             addToPlaylistToolStripMenuItem.Size = new Size(234, 22);
             addToPlaylistToolStripMenuItem.Text = StringTable.Get(483053);
-            addToPlaylistToolStripMenuItem.DropDownOpening += new EventHandler(addToPlaylistToolStripMenuItem_DropDownOpening);
-            addToPlaylistToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(addToPlaylistToolStripMenuItem_DropDownItemClicked);
+            addToPlaylistToolStripMenuItem.DropDownOpening += new EventHandler(msInfo_Opening);
+            addToPlaylistToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(msInfo_ItemClicked);
             // 
             // addToPlaylistLoadingToolStripMenuItem
             // 
@@ -281,7 +281,7 @@ namespace AdminYourTube.UserControls
             ratingContextMenuStrip.Name = StringTable.Get(483301);
             ratingContextMenuStrip.OwnerItem = rateToolStripMenuItem;
             ratingContextMenuStrip.Size = new Size(146, 114);
-            ratingContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(ratingContextMenuStrip_ItemClicked);
+            ratingContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsVideoMenu_ItemClicked);
             // 
             // rating10ToolStripMenuItem
             // 
@@ -371,8 +371,6 @@ namespace AdminYourTube.UserControls
             playlistsToolStripMenuItem.Name = StringTable.Get(484170);
             playlistsToolStripMenuItem.Size = new Size(199, 22);
             playlistsToolStripMenuItem.Text = StringTable.Get(484227);
-            playlistsToolStripMenuItem.DropDownOpening += new EventHandler(playlistsToolStripMenuItem_DropDownOpening);
-            playlistsToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(playlistsToolStripMenuItem_DropDownItemClicked);
             // 
             // playlistsEmptyToolStripMenuItem
             // 
@@ -425,6 +423,8 @@ namespace AdminYourTube.UserControls
             videoToolStripMenuItem11.Name = StringTable.Get(37526);
             videoToolStripMenuItem11.Size = new Size(199, 22);
             videoToolStripMenuItem11.Text = StringTable.Get(37569);
+            videoToolStripMenuItem11.DropDownOpening += new EventHandler(tsmiSendMessage_DropDownOpening);
+            videoToolStripMenuItem11.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsmiSendMessage_DropDownItemClicked);
             // 
             // emptyToolStripMenuItem
             // 
@@ -446,8 +446,8 @@ namespace AdminYourTube.UserControls
             optionsToolStripMenuItem.Name = StringTable.Get(485028);
             optionsToolStripMenuItem.Size = new Size(199, 22);
             optionsToolStripMenuItem.Text = StringTable.Get(469808);
-            optionsToolStripMenuItem.DropDownOpening += new EventHandler(optionsToolStripMenuItem_DropDownOpening);
-            optionsToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(optionsToolStripMenuItem_DropDownItemClicked);
+            optionsToolStripMenuItem.DropDownOpening += new EventHandler(viewMenu_Opening);
+            optionsToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(viewMenu_ItemClicked);
             // 
             // optionsToolStripMenuItem1
             // 
@@ -525,7 +525,7 @@ namespace AdminYourTube.UserControls
                 selectionToolStripMenuItem2});
             selectionContextMenuStrip.Name = StringTable.Get(486023);
             selectionContextMenuStrip.Size = new Size(157, 48);
-            selectionContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(selectionContextMenuStrip_ItemClicked);
+            selectionContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(vlvThumnails_ItemClicked);
             // 
             // selectionToolStripMenuItem1
             // 
@@ -545,15 +545,15 @@ namespace AdminYourTube.UserControls
             // 
             detailsBackgroundWorker.WorkerReportsProgress = true;
             detailsBackgroundWorker.WorkerSupportsCancellation = true;
-            detailsBackgroundWorker.DoWork += new DoWorkEventHandler(detailsBackgroundWorker_DoWork);
+            detailsBackgroundWorker.DoWork += new DoWorkEventHandler(thumbnailWorker_DoWork);
             // 
             // menuBackgroundWorker
             // 
             menuBackgroundWorker.WorkerReportsProgress = true;
             menuBackgroundWorker.WorkerSupportsCancellation = true;
-            menuBackgroundWorker.DoWork += new DoWorkEventHandler(menuBackgroundWorker_DoWork);
-            menuBackgroundWorker.ProgressChanged += new ProgressChangedEventHandler(menuBackgroundWorker_ProgressChanged);
-            menuBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(menuBackgroundWorker_RunWorkerCompleted);
+            menuBackgroundWorker.DoWork += new DoWorkEventHandler(bw_DoWork);
+            menuBackgroundWorker.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
+            menuBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             // 
             // mainSplitContainer
             // 
@@ -684,7 +684,7 @@ namespace AdminYourTube.UserControls
             olvVideos.HyperlinkClicked += new EventHandler<HyperlinkClickedEventArgs>(olvVideos_HyperlinkClicked);
             olvVideos.AfterLabelEdit += new LabelEditEventHandler(olvVideos_LabelEdit);
             olvVideos.BeforeLabelEdit += new LabelEditEventHandler(olvVideos_LabelEdit);
-            olvVideos.SelectedIndexChanged += new EventHandler(olvVideos_SelectedIndexChanged);
+            olvVideos.SelectedIndexChanged += new EventHandler(olvVideos_SelectionChanged);
             olvVideos.DoubleClick += new EventHandler(olvVideos_DoubleClick);
             olvVideos.KeyDown += new KeyEventHandler(olvVideos_KeyDown);
             // 
@@ -890,7 +890,7 @@ namespace AdminYourTube.UserControls
             toolStripVideos.Size = new Size(72, 25);
             toolStripVideos.TabIndex = 4;
             toolStripVideos.Text = StringTable.Get(27897);
-            toolStripVideos.ItemClicked += new ToolStripItemClickedEventHandler(toolStripVideos_ItemClicked);
+            toolStripVideos.ItemClicked += new ToolStripItemClickedEventHandler(tsbPNavigation_Click);
             // 
             // toggleToolStripButton
             // 
@@ -940,9 +940,9 @@ namespace AdminYourTube.UserControls
             filterToolStripTextBox.Name = StringTable.Get(486996);
             filterToolStripTextBox.Size = new Size(30, 23);
             filterToolStripTextBox.ToolTipText = StringTable.Get(487047);
-            filterToolStripTextBox.KeyPress += new KeyPressEventHandler(filterToolStripTextBox_KeyPress);
-            filterToolStripTextBox.MouseEnter += new EventHandler(filterToolStripTextBox_MouseEnter);
-            filterToolStripTextBox.TextChanged += new EventHandler(filterToolStripTextBox_TextChanged);
+            filterToolStripTextBox.KeyPress += new KeyPressEventHandler(tsTextPage_KeyPress);
+            filterToolStripTextBox.MouseEnter += new EventHandler(tsTextPage_MouseHover);
+            filterToolStripTextBox.Leave += new EventHandler(tsTextPage_Leave);
             // 
             // movePreviousToolStripButton
             // 
@@ -982,7 +982,7 @@ namespace AdminYourTube.UserControls
             propertiesLinkLabel.TabIndex = 32;
             propertiesLinkLabel.TabStop = true;
             propertiesLinkLabel.Text = StringTable.Get(34566);
-            propertiesLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(propertiesLinkLabel_LinkClicked);
+            propertiesLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(lnkHideProperties_LinkClicked);
             // 
             // propertyGridVideo
             // 
@@ -1017,7 +1017,7 @@ namespace AdminYourTube.UserControls
             thumbnailsToolStrip.Size = new Size(118, 25);
             thumbnailsToolStrip.TabIndex = 1;
             thumbnailsToolStrip.Text = StringTable.Get(23807);
-            thumbnailsToolStrip.ItemClicked += new ToolStripItemClickedEventHandler(thumbnailsToolStrip_ItemClicked);
+            thumbnailsToolStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsThumbnails_ItemClicked);
             // 
             // thumbnailsToolStripButton1
             // 
@@ -1055,7 +1055,7 @@ namespace AdminYourTube.UserControls
             hideToolStripButton.Name = StringTable.Get(28829);
             hideToolStripButton.Size = new Size(23, 22);
             hideToolStripButton.Text = StringTable.Get(34566);
-            hideToolStripButton.Click += new EventHandler(hideToolStripButton_Click);
+            hideToolStripButton.Click += new EventHandler(tsbRefreshThumbnails_Click);
             // 
             // detailsCloseLinkLabel
             // 
@@ -1103,14 +1103,14 @@ namespace AdminYourTube.UserControls
             // 
             pingBackgroundWorker.WorkerReportsProgress = true;
             pingBackgroundWorker.WorkerSupportsCancellation = true;
-            pingBackgroundWorker.DoWork += new DoWorkEventHandler(pingBackgroundWorker_DoWork);
-            pingBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(pingBackgroundWorker_RunWorkerCompleted);
+            pingBackgroundWorker.DoWork += new DoWorkEventHandler(bwGetPlayLists_DoWork);
+            pingBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGetPlayLists_RunWorkerCompleted);
             // 
             // deleteBackgroundWorker
             // 
             deleteBackgroundWorker.WorkerReportsProgress = true;
             deleteBackgroundWorker.WorkerSupportsCancellation = true;
-            deleteBackgroundWorker.DoWork += new DoWorkEventHandler(deleteBackgroundWorker_DoWork);
+            deleteBackgroundWorker.DoWork += new DoWorkEventHandler(pageRankWorker_DoWork);
             // 
             // ctrYouTubeVideo
             // 
@@ -1146,5 +1146,91 @@ namespace AdminYourTube.UserControls
             thumbnailsToolStrip.PerformLayout();
             ResumeLayout(false);
         }
+
+        private ContextMenuStrip videoContextMenuStrip;
+        private ToolStripMenuItem defaultToolStripMenuItem;
+        private ToolStripMenuItem videoToolStripMenuItem1;
+        private ToolStripMenuItem videoToolStripMenuItem2;
+        private ToolStripMenuItem videoToolStripMenuItem3;
+        private ToolStripMenuItem videoToolStripMenuItem4;
+        private ToolStripMenuItem videoToolStripMenuItem5;
+        private ToolStripMenuItem manageToolStripMenuItem;
+        private ToolStripMenuItem manageToolStripMenuItem1;
+        private ToolStripMenuItem manageToolStripMenuItem2;
+        private ToolStripMenuItem addToPlaylistToolStripMenuItem;
+        private ToolStripMenuItem addToPlaylistLoadingToolStripMenuItem;
+        private ToolStripMenuItem manageToolStripMenuItem3;
+        private ToolStripMenuItem rateToolStripMenuItem;
+        private ContextMenuStrip ratingContextMenuStrip;
+        private ToolStripMenuItem rating10ToolStripMenuItem;
+        private ToolStripMenuItem rating8ToolStripMenuItem;
+        private ToolStripMenuItem rating6ToolStripMenuItem;
+        private ToolStripMenuItem rating4ToolStripMenuItem;
+        private ToolStripMenuItem rating2ToolStripMenuItem;
+        private ToolStripMenuItem manageToolStripMenuItem4;
+        private ToolStripMenuItem manageToolStripMenuItem5;
+        private ToolStripSeparator menuSeparator1;
+        private ToolStripMenuItem videoToolStripMenuItem6;
+        private ToolStripMenuItem playlistsToolStripMenuItem;
+        private ToolStripMenuItem playlistsEmptyToolStripMenuItem;
+        private ToolStripSeparator menuSeparator2;
+        private ToolStripMenuItem videoToolStripMenuItem7;
+        private ToolStripMenuItem videoToolStripMenuItem8;
+        private ToolStripMenuItem videoToolStripMenuItem9;
+        private ToolStripMenuItem videoToolStripMenuItem10;
+        private ToolStripSeparator menuSeparator3;
+        private ToolStripMenuItem videoToolStripMenuItem11;
+        private ToolStripMenuItem emptyToolStripMenuItem;
+        private ToolStripSeparator menuSeparator4;
+        private ToolStripMenuItem optionsToolStripMenuItem;
+        private ToolStripMenuItem optionsToolStripMenuItem1;
+        private ToolStripMenuItem optionsToolStripMenuItem2;
+        private ToolStripMenuItem optionsToolStripMenuItem3;
+        private ToolStripMenuItem videoToolStripMenuItem12;
+        private ToolStripMenuItem videoToolStripMenuItem13;
+        private ToolStripSeparator menuSeparator5;
+        private ToolStripMenuItem cancelToolStripMenuItem;
+        private ToolTip toolTip;
+        private MappedImageRenderer mappedImageRenderer;
+        private ImageList rendererImageList;
+        private ImageList largeImageList;
+        private ImageList extraImageList;
+        private ContextMenuStrip selectionContextMenuStrip;
+        private ToolStripMenuItem selectionToolStripMenuItem1;
+        private ToolStripMenuItem selectionToolStripMenuItem2;
+        private SaveFileDialog exportSaveFileDialog;
+        private AbortableBackgroundWorker detailsBackgroundWorker;
+        private AbortableBackgroundWorker menuBackgroundWorker;
+        private SplitContainer mainSplitContainer;
+        private SplitContainer contentSplitContainer;
+        private SplitContainer listSplitContainer;
+        private SplitContainer gridSplitContainer;
+        private DataListView olvVideos;
+        private OLVColumn olvColumn14;
+        private OLVColumn olvColumn15;
+        private OLVColumn olvColumn16;
+        private OLVColumn olvColumn17;
+        private OLVColumn olvColumn18;
+        private OLVColumn olvColumn19;
+        private ToolStrip toolStripVideos;
+        private ToolStripButton toggleToolStripButton;
+        private ToolStripButton moveLastToolStripButton;
+        private ToolStripButton moveNextToolStripButton;
+        private ToolStripTextBox filterToolStripTextBox;
+        private ToolStripButton movePreviousToolStripButton;
+        private ToolStripButton moveFirstToolStripButton;
+        private LinkLabel propertiesLinkLabel;
+        private PropertyGrid propertyGridVideo;
+        private FlowLayoutPanel thumbnailsFlowLayoutPanel;
+        private ToolStrip thumbnailsToolStrip;
+        private ToolStripButton thumbnailsToolStripButton1;
+        private ToolStripButton thumbnailsToolStripButton2;
+        private ToolStripButton thumbnailsToolStripButton3;
+        private ToolStripButton hideToolStripButton;
+        private LinkLabel detailsCloseLinkLabel;
+        private LinkLabel statusCloseLinkLabel;
+        private Label statusLabel;
+        private AbortableBackgroundWorker pingBackgroundWorker;
+        private AbortableBackgroundWorker deleteBackgroundWorker;
     }
 }
