@@ -81,7 +81,7 @@ namespace StandInServer
 
         public static Server Start(int port)
         {
-            string dir = System.IO.Path.GetDirectoryName(typeof(Server).Assembly.Location);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
             return Start(port, System.IO.Path.Combine(dir, "catalogue.xml"));
         }
 
