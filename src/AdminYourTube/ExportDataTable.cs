@@ -118,9 +118,9 @@ namespace AdminYourTube
                     sb.Append(",");
 
                 first = false;
-                // Every field is wrapped in double quotes. For example, the values a and b give
-                // "a","b". A count of zero writes an empty line.
-                sb.Append(string.Format("\"{0}\"", column(i)));
+                // Every field is wrapped in double quotes and its own quotes are doubled. For
+                // example, the values a and b"c give "a","b""c". A count of zero writes an empty line.
+                sb.Append(string.Format("\"{0}\"", column(i).Replace("\"", "\"\"")));
             }
             sb.AppendLine();
         }
@@ -174,7 +174,7 @@ namespace AdminYourTube
         {
             if (string.IsNullOrEmpty(className))
             {
-                sb.Append("<THEAD>");
+                sb.Append("<tr>");
             }
             else
             {

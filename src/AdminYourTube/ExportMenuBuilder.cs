@@ -16,7 +16,7 @@ namespace AdminYourTube
     {
         /// <summary>
         /// this event is raised before an export starts;
-        /// the export only goes on if the handler returns true
+        /// the export is cancelled if the handler returns true
         /// </summary>
         public event CancelExportHandler CancelExport;
         /// <summary>
@@ -69,9 +69,7 @@ namespace AdminYourTube
         {
             try
             {
-                // The lifted ! gives null when no handler is subscribed, and ?? true then returns.
-                // So a handler must exist and return true for anything to happen.
-                if (!CancelExport?.Invoke() ?? true)
+                if (CancelExport != null && CancelExport())
                     return;
 
                 // Closes the open drop-down before a dialog is shown.
@@ -107,7 +105,7 @@ namespace AdminYourTube
                 }
                 else if (e.ClickedItem.Tag != null)
                 {
-                    // The Tag is the one-based FilterIndex of the save dialog (Text 1, Html 2, CSV
+                    // The Tag is the one-based FilterIndex of the save dialog (CSV 1, Text 2, Html
                     // 3). It must match the order of filters in ExporFileDialog. Items without a
                     // Tag export nothing.
                     this.Control.ExporFileDialog.FilterIndex = int.Parse("" + e.ClickedItem.Tag);
@@ -173,7 +171,7 @@ namespace AdminYourTube
             this.tsmiExportAsCsv.Image = global::AdminYourTube.Properties.Resources.csv16;
             this.tsmiExportAsCsv.Name = "exportAsCsvToolStripMenuItem";
             this.tsmiExportAsCsv.Size = new System.Drawing.Size(172, 22);
-            this.tsmiExportAsCsv.Tag = "3";
+            this.tsmiExportAsCsv.Tag = "1";
             this.tsmiExportAsCsv.Text = "Export as CSV ...";
             // 
             // exportAsTextToolStripMenuItem
@@ -181,7 +179,7 @@ namespace AdminYourTube
             this.tsmiExportAsText.Image = global::AdminYourTube.Properties.Resources.text16;
             this.tsmiExportAsText.Name = "exportAsTextToolStripMenuItem";
             this.tsmiExportAsText.Size = new System.Drawing.Size(172, 22);
-            this.tsmiExportAsText.Tag = "1";
+            this.tsmiExportAsText.Tag = "2";
             this.tsmiExportAsText.Text = "Export as Text ...";
             // 
             // exportToHtmlToolStripMenuItem
@@ -189,7 +187,7 @@ namespace AdminYourTube
             this.tsmiExportToHtml.Image = global::AdminYourTube.Properties.Resources.html16;
             this.tsmiExportToHtml.Name = "exportToHtmlToolSecondToolStripMenuItem";
             this.tsmiExportToHtml.Size = new System.Drawing.Size(172, 22);
-            this.tsmiExportToHtml.Tag = "2";
+            this.tsmiExportToHtml.Tag = "3";
             this.tsmiExportToHtml.Text = "Export to Html ...";
         }
 

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Security;
 using System.Windows.Forms;
 using O2.XRules.Database.APIs;
 
@@ -29,7 +31,8 @@ namespace AdminYourTube
         public void Add(MessageTemplate message)
         {
             // The subject is the entry key, so Remove must be given the same subject string.
-            xmlFile.SetValue("MessageTemplates", message.Subject, message.Message);
+            // XmlFile takes the value as markup, so the text is escaped (and decoded in FetchAll).
+            xmlFile.SetValue("MessageTemplates", message.Subject, SecurityElement.Escape(message.Message));
         }
 
         public void Remove(string messageSubject)
@@ -51,7 +54,7 @@ namespace AdminYourTube
                 templates.Add(new MessageTemplate
                 {
                     Subject = EntryValue.Key,
-                    Message = EntryValue.Value
+                    Message = WebUtility.HtmlDecode(EntryValue.Value)
                 }
                 );
             }

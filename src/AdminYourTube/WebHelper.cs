@@ -389,22 +389,6 @@ namespace AdminYourTube
 		/// </summary>
 		public const string BaseUrl = "http://www.youtube.com/user/";
 
-		/// <summary>
-		/// The most playlists the playlist editor loads.
-		/// </summary>
-		public static int MaxResults = 50;
-
-		/// <summary>
-		/// The logged-in user's playlists, at most maxResults of them.
-		/// </summary>
-		public List<Playlist> GetPlayLists(int maxResults)
-		{
-			List<Playlist> list = this.GetPlayLists(WebHelper.YouTubeUserName);
-			if (list.Count > maxResults)
-				list.RemoveRange(maxResults, list.Count - maxResults);
-			return list;
-		}
-
 		public List<Playlist> GetPlayLists(string UserName)
 		{
             YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
@@ -467,7 +451,7 @@ namespace AdminYourTube
 			xmlDocument.XmlResolver = null;
 			xmlDocument.LoadXml(value);
 			// The statistics element's inner XML is placed into the HTML unchanged.
-			string text = xmlDocument["entry"]["statistics"].InnerXml;
+			string text = xmlDocument["entry"]["statistics", "http://gdata.youtube.com/schemas/2007"].InnerXml;
 			string src = "&nbsp; <img src=\"{0}\" border=\"0\" alt=\"Statistics\"/>";
 			text = string.Concat(new object[]
 			{
@@ -485,8 +469,8 @@ namespace AdminYourTube
             // forms it has already been turned into the base address.
             if (query.BaseAddress == "http://gdata.youtube.com/feeds/api/videos")
                 query.Query = search.Value + System.String.Empty;
-            if (search["upload_time"] is YouTubeQuery.UploadTime)
-                query.Time = (YouTubeQuery.UploadTime)search["upload_time"];
+            if (search["time"] is YouTubeQuery.UploadTime)
+                query.Time = (YouTubeQuery.UploadTime)search["time"];
             // "relevance" leaves the order unset; any other value is sent with its first letter
             // lower-cased. Example: "ViewCount" becomes "viewCount".
             if ((search["orderby"] + System.String.Empty).ToLower() != "relevance")
@@ -534,9 +518,9 @@ namespace AdminYourTube
             if (sSearch.StartsWith("user:", System.StringComparison.CurrentCultureIgnoreCase))
                 query.BaseAddress = YouTubeQuery.CreateUserUri(sSearch.Substring(5));
             else if (sSearch.StartsWith("fav:", System.StringComparison.CurrentCultureIgnoreCase))
-                query.BaseAddress = YouTubeQuery.CreateFavoritesUri(sSearch.Substring(9));
+                query.BaseAddress = YouTubeQuery.CreateFavoritesUri(sSearch.Substring(4));
             else if (sSearch.StartsWith("relvid:", System.StringComparison.CurrentCultureIgnoreCase))
-                query.BaseAddress = "http://gdata.youtube.com/feeds/api/videos/" + sSearch.Substring(8) + "/related";
+                query.BaseAddress = "http://gdata.youtube.com/feeds/api/videos/" + sSearch.Substring(7) + "/related";
             else
                 query.BaseAddress = "http://gdata.youtube.com/feeds/api/videos";
 			this.SetSearchOptions(query, search);
@@ -608,8 +592,7 @@ namespace AdminYourTube
 				youTubeVideo.Raters = ((rating != null) ? rating.NumRaters : 0);
 				youTubeVideo.Title = video.Title;
 				youTubeVideo.User = video.Uploader;
-				// Only the part of the watch address after the standard watch prefix is kept.
-				youTubeVideo.URL = video.WatchPage.AbsoluteUri.Replace("http://www.youtube.com/watch?v=", "");
+				youTubeVideo.URL = video.WatchPage.AbsoluteUri;
 				youTubeVideo.PageRank = -1;
 				youTubeVideo.Thumbnails = new List<string>();
 				foreach (MediaThumbnail mediaThumbnail in video.Thumbnails)
@@ -691,7 +674,7 @@ namespace AdminYourTube
 		public DataTableManger GetBacklinks(string vidurl)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(Backlinks));
-			using (List<Dictionary<string, string>>.Enumerator enumerator = MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl).GetEnumerator())
+			using (List<Dictionary<string, string>>.Enumerator enumerator = (MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl) ?? new List<Dictionary<string, string>>()).GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -976,8 +959,8 @@ namespace AdminYourTube
 			MatchCollection matchCollection = Regex.Matches(webHTML, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				int num = webHTML.LastIndexOf("<a href=", matchCollection[i].Index);
-				int num2 = webHTML.LastIndexOf("</a>", matchCollection[i].Index);
+				int num = matchCollection[i].Index;
+				int num2 = webHTML.IndexOf("</a>", num);
 				bool flag = num == -1 || num2 == -1;
 				bool flag2 = flag;
                 if (flag2)
@@ -1017,7 +1000,7 @@ namespace AdminYourTube
 			MatchCollection matchCollection = Regex.Matches(text, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				string lastTxtBtwn = Helper.GetLastTxtBtwn(text, "<a href=", "</a>", matchCollection[i].Index);
+				string lastTxtBtwn = Helper.GetLastTxtBtwn(text, "<a href=\"", "\"", matchCollection[i].Index);
                 bool flag = string.IsNullOrEmpty(lastTxtBtwn);
 				bool flag2 = flag;
                 if (flag2)
@@ -1053,12 +1036,12 @@ namespace AdminYourTube
             YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
             youTubeRequest.Proxy = WebHelper.InitialProxy();
 			Feed<Video> feed = youTubeRequest.Get<Video>(new FeedQuery(requestUrl));
-			// The rank counts every feed entry, including the ones left out because they contain
-			// the given video id, so it equals the position in the feed.
+			// The rank counts every feed entry, including the ones left out because they do not
+			// contain the given video id, so it equals the position in the feed.
 			int num = 1;
 			foreach (Video video in feed.Entries)
 			{
-				bool flag = !video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl);
+				bool flag = video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl);
 				bool flag2 = flag;
 				if (flag2)
 				{
@@ -1150,7 +1133,7 @@ namespace AdminYourTube
 				for (int i = 0; i < results.Length; i++)
 				{
 					WebResult webResult = results[i];
-					bool flag3 = !webResult.Url.Contains(webUrl);
+					bool flag3 = webResult.Url.Contains(webUrl);
 					bool flag4 = flag3;
 					if (flag4)
 					{
@@ -1171,7 +1154,7 @@ namespace AdminYourTube
 			MatchCollection matchCollection = Regex.Matches(webHtml, pattern);
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				string value = matchCollection[i].Groups[3].Value;
+				string value = matchCollection[i].Groups[1].Success ? matchCollection[i].Groups[1].Value : matchCollection[i].Groups[2].Value;
                 string pageTitle = (matchCollection[i].Groups.Count > 5) ? matchCollection[i].Groups[5].Value : "";
 				bool flag = value.Contains(webUrl);
 				bool flag2 = flag;
@@ -1196,12 +1179,12 @@ namespace AdminYourTube
 			{
 				'/'
 			});
-			bool flag = !url.ToLower().Contains("http://gdata.youtube.com/");
+			bool flag = !url.ToLower().Contains("youtube.com/");
 			bool flag2 = flag;
 			string result;
 			if (flag2)
 			{
-				// Input that is not a gdata address is returned unchanged apart from trailing
+				// Input that is not a YouTube address is returned unchanged apart from trailing
 				// slashes, so a bare video ID passes straight through. Example: "abc/" gives
 				// "abc".
 				result = url;
@@ -1211,11 +1194,13 @@ namespace AdminYourTube
 				url = url.Substring(url.IndexOf('/') + 1);
 				string[] array = url.Split(new char[]
 				{
+					'?',
 					'&'
 				});
 				string text = "";
-				// Among the '&'-separated pieces, the last one starting with "v=" wins. If there
-				// is none, the result is an empty string.
+				// Among the '?' and '&'-separated pieces, the last one starting with "v=" wins:
+				// "http://www.youtube.com/watch?v=abc&feature=related" gives "abc". If there is
+				// none, the result is an empty string.
 				foreach (string text2 in array)
 				{
 					bool flag3 = text2.StartsWith("v=");
@@ -1326,35 +1311,35 @@ namespace AdminYourTube
             bool result = true;
             if (row.DownloadUrl.Contains("quality=small&itag=5"))
             {
-                row.SetQuality("Normal", new Size(320, 240));
+                row.SetQuality("flv", new Size(320, 240));
             }
             else if (row.DownloadUrl.Contains("quality=medium&itag=18"))
             {
-                row.SetQuality("Normal", new Size(400, 226));
+                row.SetQuality("mp4", new Size(400, 226));
             }
             else if (row.DownloadUrl.Contains("quality=medium&itag=6"))
             {
-                row.SetQuality("Normal", new Size(480, 360));
+                row.SetQuality("flv", new Size(480, 360));
             }
             else if (row.DownloadUrl.Contains("quality=medium&itag=22"))
             {
-                row.SetQuality("Normal", new Size(640, 380));
+                row.SetQuality("mp4", new Size(640, 380));
             }
             else if (row.DownloadUrl.Contains("fmt=35&itag=35"))
             {
-                row.SetQuality("High", new Size(480, 360));
+                row.SetQuality("flv", new Size(854, 480));
             }
             else if (row.DownloadUrl.Contains("quality=hd720&itag=22"))
             {
-                row.SetQuality("High", new Size(1280, 720));
+                row.SetQuality("mp4", new Size(1280, 720));
             }
             else if (row.DownloadUrl.Contains("quality=hd1080&itag=37"))
             {
-                row.SetQuality("High", new Size(1920, 1280));
+                row.SetQuality("mp4", new Size(1920, 1080));
             }
             else if (row.DownloadUrl.Contains("quality=highres&itag=38"))
             {
-                row.SetQuality("High", new Size(4096, 72304));
+                row.SetQuality("mp4", new Size(4096, 2304));
             }
             else
             {

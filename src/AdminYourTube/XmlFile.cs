@@ -941,7 +941,7 @@ namespace AdminYourTube
         {
             // Sections are SectionOrRoot children of the root element, keyed by their n attribute;
             // e.g. section "db" gives SectionOrRoot[@n='db'].
-            return "SectionOrRoot[@n='" + section + "']";
+            return "SectionOrRoot[@n=" + f_XPathLiteral(section) + "]";
         }
 
         /// <summary>
@@ -953,7 +953,20 @@ namespace AdminYourTube
         {
             // Entries are matched only by their n attribute, so a child element of any name
             // matches, not only Entry; e.g. entry "port" gives *[@n='port'].
-            return "*[@n='" + entry + "']";
+            return "*[@n=" + f_XPathLiteral(entry) + "]";
+        }
+
+        /// <summary>
+        /// Quotes a name as an XPath string literal; a name holding both kinds of quote is built
+        /// with concat(), e.g. O'Neil "Jr" gives concat('O',"'",'Neil "Jr"').
+        /// </summary>
+        static string f_XPathLiteral(string name)
+        {
+            if (!name.Contains("'"))
+                return "'" + name + "'";
+            if (!name.Contains("\""))
+                return "\"" + name + "\"";
+            return "concat('" + name.Replace("'", "',\"'\",'") + "')";
         }
 
         // lockup Mask

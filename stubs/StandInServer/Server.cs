@@ -71,6 +71,9 @@ namespace StandInServer
 
         public Catalogue Catalogue { get; private set; }
 
+        /// <summary>Milliseconds to wait between 4 KB pieces of a body (0: the whole body at once), so a test can pause a download half way.</summary>
+        public int BodyPause { get; set; }
+
         public int Port { get { return ((IPEndPoint)this.listener.LocalEndpoint).Port; } }
 
         private Server(int port, string cataloguePath)
@@ -158,7 +161,7 @@ namespace StandInServer
                     }
                     string connection = request.Headers["Proxy-Connection"] ?? request.Headers["Connection"] ?? "";
                     bool keepAlive = !connection.Equals("close", StringComparison.OrdinalIgnoreCase);
-                    WriteResponse(stream, request, response, keepAlive);
+                    WriteResponse(stream, request, response, keepAlive, this.BodyPause);
                     if (!keepAlive)
                         break;
                 }
@@ -287,7 +290,7 @@ namespace StandInServer
             return buffer;
         }
 
-        private static void WriteResponse(Stream output, Request request, Response response, bool keepAlive)
+        private static void WriteResponse(Stream output, Request request, Response response, bool keepAlive, int bodyPause)
         {
             byte[] body = response.Body;
             int status = response.Status;
@@ -318,8 +321,16 @@ namespace StandInServer
             head.Append("\r\n");
             byte[] headBytes = Encoding.ASCII.GetBytes(head.ToString());
             output.Write(headBytes, 0, headBytes.Length);
-            if (request.Method != "HEAD")
-                output.Write(body, 0, body.Length);
+            int piece = bodyPause > 0 ? 4096 : Math.Max(body.Length, 1);
+            for (int at = 0; request.Method != "HEAD" && at < body.Length; at += piece)
+            {
+                if (at > 0)
+                {
+                    output.Flush();
+                    Thread.Sleep(bodyPause);
+                }
+                output.Write(body, at, Math.Min(piece, body.Length - at));
+            }
             output.Flush();
         }
 

@@ -124,7 +124,7 @@ namespace StandInServer
         /// <summary>
         /// One result per anchor, each anchor closed before the next; after each anchor a "cite" div whose
         /// text is the title (WebHelper.GetGoogleRank reads from "cite to the next div end and strips tags).
-        /// A footer anchor comes last, so every result has an anchor after it.
+        /// The footer's "Next" link puts its id before href, so it is not taken for a result.
         /// </summary>
         private static Response GooglePage(Catalogue c, Request r)
         {
@@ -141,7 +141,7 @@ namespace StandInServer
                 sb.Append("<div class=\"s\"><div class=\"cite<\">").Append(Esc(results[i].Value)).Append("</div><span class=\"st\">").Append(Esc(descriptions[i])).Append("</span><br><cite>")
                   .Append(Esc(results[i].Key)).Append("</cite></div></li>");
             }
-            sb.Append("</ol></div><div id=\"foot\"><a href=\"/search?q=").Append(HttpUtility.UrlEncode(q)).Append("&amp;start=").Append(start + num).Append("\">Next</a></div></body></html>");
+            sb.Append("</ol></div><div id=\"foot\"><a id=\"pnnext\" href=\"/search?q=").Append(HttpUtility.UrlEncode(q)).Append("&amp;start=").Append(start + num).Append("\">Next</a></div></body></html>");
             return Response.Text(200, Html, sb.ToString());
         }
 
@@ -289,12 +289,18 @@ namespace StandInServer
         /// <summary>
         /// The api_command endpoint: GetBackLinkData (table "URL": SourceURL, AnchorText) and GetIndexItemInfo
         /// (table "Index Items Info": Title, LinksExternal), from the catalogue's sites and their backlinks.
+        /// GetBackLinkData without a URL fails (Code "InvalidURL").
         /// </summary>
         private static Response Majestic(Catalogue c, Request r)
         {
             System.Collections.Specialized.NameValueCollection form = r.Form;
             string cmd = form["cmd"] ?? "";
             StringBuilder tables = new StringBuilder();
+            if (cmd == "GetBackLinkData" && (form["URL"] ?? "").Trim() == "")
+            {
+                return Response.Text(200, "text/xml; charset=utf-8", "<?xml version=\"1.0\" encoding=\"utf-8\"?><Result Code=\"InvalidURL\" ErrorMessage=\"No URL given.\" FullError=\"\">"
+                    + "<GlobalVars /><DataTables Count=\"0\" /></Result>");
+            }
             if (cmd == "GetBackLinkData")
             {
                 Site site = c.FindSite(form["URL"] ?? form["item"]);

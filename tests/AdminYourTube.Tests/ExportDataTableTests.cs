@@ -51,5 +51,18 @@ namespace AdminYourTube.Tests
             Assert.Contains("<td>Video title</td>", html);
             Assert.Contains("&lt;b&gt;", html);
         }
+
+        [Fact]
+        public void CsvDoublesQuotesAndEveryHtmlRowIsATableRow()
+        {
+            var exporter = Exporter(null);
+            exporter.DataTable.Table.Rows.Add("say \"hi\"", 3);
+            Assert.Contains("\"say \"\"hi\"\"\",\"3\"", Export(exporter, (e, p) => e.ExportToToCSV(p)));
+
+            string html = Export(exporter, (e, p) => e.ExportToHtmlPage(p, "t"));
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(html, "<tr[ >]").Count);
+            Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(html, "</tr>").Count);
+            Assert.DoesNotContain("<THEAD>", html);
+        }
     }
 }

@@ -22,5 +22,23 @@ namespace AdminYourTube.Tests
             Assert.False(reloaded.IsSectionExists("Main.SearchWords"));
             File.Delete(path);
         }
+
+        [Fact]
+        public void NamesWithQuotesAreFoundAgain()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            var file = new XmlFile(path);
+            Assert.True(file.SetValue("Tom's", "say \"hi\"", "a"));
+            Assert.True(file.SetValue("Tom's", "it's \"x\"", "b"));
+            Assert.True(file.SetValue("Tom's", "it's \"x\"", "c"));
+            file.SaveDocument();
+
+            var reloaded = new XmlFile(path);
+            Assert.Equal(new[] { "say \"hi\"", "it's \"x\"" }, reloaded.GetEntryNames("Tom's").ToArray());
+            Assert.Equal("c", reloaded.GetValue("Tom's", "it's \"x\""));
+            Assert.True(reloaded.RemoveEntry("Tom's", "say \"hi\""));
+            Assert.False(reloaded.IsEntryExists("Tom's", "say \"hi\""));
+            File.Delete(path);
+        }
     }
 }

@@ -841,7 +841,7 @@ namespace AdminYourTube.Forms {
             // For an existing tab the dialog opens with the patterns and result count of its last
             // search.
             searchForm.SearchPatterns = forNewTab ? null :
-                control.Project.ExtendedProperties["SearchPatterns"] as Parameters;
+                control.Project.ExtendedProperties["LastSearch"] as Parameters;
             searchForm.Resultcount = forNewTab ?
                 Settingx.Instance.DefaultResultCount :
                 control.Project.WebHelper.ResultsCount;
@@ -1030,9 +1030,11 @@ namespace AdminYourTube.Forms {
             }
 
             // Pinned tags are stored in toolbar order, so they come back in the same order.
-            Settingx.Instance.PinnedButtons.Clear();
-            foreach (PennedButton button in this.PinnedButtons)
-                Settingx.Instance.PinnedButtons.Add(button.ButtonTag);
+            if (Settingx.Instance.PinnedButtons != null) {
+                Settingx.Instance.PinnedButtons.Clear();
+                foreach (PennedButton button in this.PinnedButtons)
+                    Settingx.Instance.PinnedButtons.Add(button.ButtonTag);
+            }
 
         }
 
@@ -1047,7 +1049,7 @@ namespace AdminYourTube.Forms {
         /// </param>
         void Form1_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.O && e.Control) ServeMainControl(ctrMain.OpenTag);
-            else if (e.KeyCode == Keys.S && e.Control) saveButton_Click(null, null);
+            else if (e.KeyCode == Keys.S && e.Control) saveButton_Click(saveToolStripMenuItem, null);
         }
 
         /// <summary>
@@ -1091,6 +1093,8 @@ namespace AdminYourTube.Forms {
             frmLicensee.CheckLicenseeHidden();
         }
 
+        bool sessionReopened;
+
         /// <summary>
         /// Fires when the licence check has completed: updates the 
         /// title and reopens the projects of the last session
@@ -1100,7 +1104,12 @@ namespace AdminYourTube.Forms {
         void licenseWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             // FormClosing cancelled the close while the licence check was running. The app exits
             // now that the check is done.
-            if (CloseFormAfterEnd) Application.Exit();
+            if (CloseFormAfterEnd) {
+                Application.Exit();
+                return;
+            }
+            // The "Checking licence" status gives way to the selected tab's status.
+            SetSelectedStatusText();
 
             if (Program.CurrentUser != null) {
                 this.Text = frmAbout.AppTitle + " - " +
@@ -1114,8 +1123,10 @@ namespace AdminYourTube.Forms {
                     catch { }
             }
 
-            // Tabs saved at the last close are reopened without error messages. Files that cannot
-            // be loaded are skipped.
+            // Tabs saved at the last close are reopened without error messages, once (Register runs
+            // this handler again). Files that cannot be loaded are skipped.
+            if (sessionReopened) return;
+            sessionReopened = true;
             try {
                 foreach (string ProjectPath in Directory.GetFiles(Settingx.OpenProjectsPath))
                     OpenProject(ProjectPath, false);
@@ -1779,7 +1790,7 @@ namespace AdminYourTube.Forms {
             // 
             // OpenExcelDialog
             // 
-            this.OpenExcelDialog.Filter = "Excel files (*.xls;*.xlsx)|*.xls;*.xlsx";
+            this.OpenExcelDialog.Filter = "Text files, one address a line (*.txt)|*.txt";
             // 
             // PinnedButtonContext
             // 

@@ -47,7 +47,7 @@ namespace AdminYourTube.Forms {
 
 		public frmFilterBuilder(Project Project) {
 			InitializeComponent();
-			OpenFileDialog.Filter = "AdminYourTube Project (*.ayt)|*.ayt";
+			OpenFileDialog.Filter = "AdminYourTube Project (*.ayt_project)|*.ayt_project";
 
 			FieldBListBindingSource.DataSource = new CBItem[] {
 				new CBItem("And","And"),
@@ -169,7 +169,7 @@ namespace AdminYourTube.Forms {
 					return;
 				}
 
-				string[] Filters = value.Replace(" and ", " And ").Split('~');
+				string[] Filters = value.Replace(") and (", ")~(").Split('~');
 
 				foreach (string Filter in Filters) {
 					// At most three parts, so a value containing spaces stays whole in L[2].
@@ -191,18 +191,18 @@ namespace AdminYourTube.Forms {
 		}
 
 		/// <summary>
-		/// Value must be a column name of Project.DataTable. String columns get "#", DateTime
-		/// columns get "'", and other types get no quote.
+		/// Value must be a column name of Project.DataTable. String columns get "'", DateTime
+		/// columns get "#", and other types get no quote.
 		/// </summary>
 		private string GetParenth(string Value) {
 			Type Type = Project.DataTable.Columns[Value].DataType;
 
 			if (Type == typeof(String)) {
-				return "#";
+				return "'";
 			}
 
 			if (Type == typeof(DateTime)) {
-				return "'";
+				return "#";
 			}
 
 			return "";

@@ -52,8 +52,8 @@ namespace AdminYourTube.Forms
 
         private void backgroundWorkerPlaylistEditor_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A null argument means a fetch from the service, capped at WebHelper.MaxResults.
-            List<Playlist> clst = e.Argument as List<Playlist> ?? webHelperQuery.GetPlayLists(WebHelper.MaxResults);
+            // A null argument means a fetch of the logged-in user's playlists from the service.
+            List<Playlist> clst = e.Argument as List<Playlist> ?? webHelperQuery.GetPlayLists(WebHelper.YouTubeUserName);
             e.Result = clst;
         }
 
@@ -279,7 +279,7 @@ namespace AdminYourTube.Forms
             this.toolStripButtonAdd.Name = "toolStripButtonAdd";
             this.toolStripButtonAdd.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonAdd.Text = "&Ajouter une liste de lecture";
-            this.toolStripButtonAdd.Click += new System.EventHandler(this.toolEditorApply_Click);
+            this.toolStripButtonAdd.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
             // 
             // toolStripButtonDel
             // 
@@ -289,7 +289,7 @@ namespace AdminYourTube.Forms
             this.toolStripButtonDel.Name = "toolStripButtonDel";
             this.toolStripButtonDel.Size = new System.Drawing.Size(23, 22);
             this.toolStripButtonDel.Text = "&Modifier la liste sélectionnée";
-            this.toolStripButtonDel.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
+            this.toolStripButtonDel.Click += new System.EventHandler(this.toolEditorApply_Click);
             // 
             // toolEditorDel
             // 
@@ -384,7 +384,6 @@ namespace AdminYourTube.Forms
             // buttonOK
             // 
             this.buttonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 13F);
             this.buttonOK.ForeColor = System.Drawing.Color.Green;
             this.buttonOK.Image = (System.Drawing.Image)resources.GetObject("buttonOK.Image");

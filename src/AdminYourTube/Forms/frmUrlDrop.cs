@@ -94,7 +94,7 @@ namespace AdminYourTube.Forms
                 Uri uri;
                 if (Uri.TryCreate(part, UriKind.Absolute, out uri)
                     && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps)
-                    && (uri.Host.IndexOf("youtube.", StringComparison.OrdinalIgnoreCase) >= 0 || uri.Host.EndsWith("youtu.be", StringComparison.OrdinalIgnoreCase))
+                    && uri.Host.EndsWith("youtube.com", StringComparison.OrdinalIgnoreCase)
                     && !urls.Contains(part))
                 {
                     urls.Add(part);

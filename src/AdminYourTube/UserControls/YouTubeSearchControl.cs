@@ -42,7 +42,7 @@ namespace AdminYourTube.UserControls
 
 			int index = this.comboBox2.Items.Add(new CBItem("<All>", null));
 			foreach (XmlNode item in xmlDocument.DocumentElement)
-				index = this.comboBox2.Items.Add(new CBItem(item.Attributes["term"].InnerText, item.Attributes["label"].InnerText));
+				index = this.comboBox2.Items.Add(new CBItem(item.Attributes["label"].InnerText, item.Attributes["term"].InnerText));
 
 			SetSearchPatterns(null);
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using AdminYourTube.DataTypes;
 
@@ -105,11 +106,20 @@ namespace AdminYourTube.UserControls
         {
             // Parsing is skipped while the control is hidden, the browser is busy, or no document
             // exists.
-            if (this.Visible==false || wbrAdword.IsBusy || wbrAdword.Document == null)
+            if (this.Visible==false || wbrAdword.IsBusy || wbrAdword.Document == null || wbrAdword.Document.Body == null)
                 return;
             if (!IfAdwordUrlLoaded())
                 return;
-            var dataTable = ParseResultTable();
+            // The page text as the browser shows it, after its scripts have built the table.
+            UpdateFromHtml(wbrAdword.Document.Body.OuterHtml);
+        }
+
+        private void UpdateFromHtml(string html)
+        {
+            var page = new HtmlAgilityPack.HtmlDocument();
+            page.LoadHtml(html);
+            var keyword = GetKeyword(page);
+            var dataTable = ParseResultTable(page, keyword);
             if (dataTable == null)
                 return;
             // Results count as the same when the row counts match and the titles match in order. A
@@ -131,25 +141,25 @@ namespace AdminYourTube.UserControls
             }
             LastResult = dataTable;
             // The keyword field is compared with its value at the last report.
-            IsNewKeyword = lastKeyword != Keyword;
-            lastKeyword = Keyword;
+            IsNewKeyword = lastKeyword != keyword;
+            lastKeyword = keyword;
             if (SearchComplete == null)
                 return;
             SearchComplete(this);
         }
 
-        private DataTableManger ParseResultTable()
+        private DataTableManger ParseResultTable(HtmlAgilityPack.HtmlDocument page, string keyword)
         {
             var dataTable = new DataTableManger(typeof(AdwordKeyword));
             var i = 0;
-            HtmlElement rowEle = null;
+            HtmlAgilityPack.HtmlNode rowEle = null;
             // Rows are read by id suffix 0, 1, 2 and so on. The first missing id ends the scan, so
             // a gap hides every later row.
-            while ((rowEle = wbrAdword.Document.GetElementById("resulttable_r0_" + i++)) != null)
+            while ((rowEle = page.GetElementbyId("resulttable_r0_" + i++)) != null)
             {
                 var adwordKeyword = dataTable.NewRow() as AdwordKeyword;
-                var idElements = rowEle.GetElementsByTagName("td");
-                var title = idElements[1].InnerText;
+                var idElements = new List<HtmlAgilityPack.HtmlNode>(rowEle.Descendants("td"));
+                var title = Text(idElements[1]);
                 double competion;
                 double globalSearches;
                 double localSearches;
@@ -158,14 +168,14 @@ namespace AdminYourTube.UserControls
                 try
                 {
                     competion = ParseCompetion(idElements[2].InnerHtml);
-                    globalSearches = double.Parse(idElements[3].InnerText);
-                    localSearches = double.Parse(idElements[4].InnerText);
+                    globalSearches = double.Parse(Text(idElements[3]));
+                    localSearches = double.Parse(Text(idElements[4]));
                 }
                 catch
                 {
                     competion = localSearches = globalSearches = 0;
                 }
-                adwordKeyword.SearchKeyword = Keyword;
+                adwordKeyword.SearchKeyword = keyword;
                 adwordKeyword.Title = title;
                 adwordKeyword.Competition = competion;
                 adwordKeyword.GlobalSearch = globalSearches;
@@ -177,6 +187,11 @@ namespace AdminYourTube.UserControls
             }
 
             return dataTable;
+        }
+
+        private static string Text(HtmlAgilityPack.HtmlNode node)
+        {
+            return HtmlAgilityPack.HtmlEntity.DeEntitize(node.InnerText).Trim();
         }
 
         private double ParseCompetion(string streamWithCompetion)
@@ -194,14 +209,11 @@ namespace AdminYourTube.UserControls
             // For example, "calc(92%);" gives 92 / 100 = 0.92.
             return double.Parse(streamWithCompetion.Substring(start, end - start))/100;
         }
-        public string Keyword
+        private static string GetKeyword(HtmlAgilityPack.HtmlDocument page)
         {
-            get
-            {
-                var fkEle = GetElement("am-fk");
-                // Null when the keyword field is absent.
-                return fkEle != null ? fkEle.GetAttribute("value") : null;
-            }
+            var fkEle = page.GetElementbyId("am-fk");
+            // Null when the keyword field is absent.
+            return fkEle != null ? HtmlAgilityPack.HtmlEntity.DeEntitize(fkEle.GetAttributeValue("value", "")) : null;
         }
         HtmlElement GetElement(string id)
         {

@@ -43,7 +43,7 @@ namespace AdminYourTube.UserControls {
 			// 
 			// Site
 			// 
-			this.olvColumnSite.AspectName = "Site";
+			this.olvColumnSite.AspectName = "AnchorText";
 			this.olvColumnSite.Groupable = false;
 			this.olvColumnSite.IsEditable = false;
 			this.olvColumnSite.IsTileViewColumn = true;
@@ -111,7 +111,7 @@ namespace AdminYourTube.UserControls {
 			// 
 			// Type
 			// 
-			this.olvColumnType.AspectName = "Type";
+			this.olvColumnType.AspectName = "SearchKeyword";
 			this.olvColumnType.DisplayIndex = 3;
 			this.olvColumnType.IsVisible = false;
 			this.olvColumnType.MaximumWidth = 1;

@@ -79,7 +79,7 @@ namespace AdminYourTube.UserControls
 		{
 			base.FillData(appendData, list);
 			
-			lvBackLinks.Columns[0].Text = "Total links found:" + Project.DataTable.ExtendedProperties["TotalIndexed"] + " page structure";
+			lvBackLinks.Columns[0].Text = "Total links found:" + Project.DataTable.ExtendedProperties["TotalCount"] + " page structure";
 		}
 
 		private void HandleContextMenuItemsOpening(object sender, System.ComponentModel.CancelEventArgs e)

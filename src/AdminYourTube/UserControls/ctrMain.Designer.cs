@@ -23,26 +23,26 @@ namespace AdminYourTube.UserControls
             System.Windows.Forms.ListViewGroup listViewGroup1 = new System.Windows.Forms.ListViewGroup("", System.Windows.Forms.HorizontalAlignment.Left);
             System.Windows.Forms.ListViewGroup listViewGroup2 = new System.Windows.Forms.ListViewGroup("", System.Windows.Forms.HorizontalAlignment.Left);
             System.Windows.Forms.ListViewGroup listViewGroup3 = new System.Windows.Forms.ListViewGroup("", System.Windows.Forms.HorizontalAlignment.Left);
-            System.Windows.Forms.ListViewItem listViewItem1 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "open", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem2 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "youtube", System.Drawing.Color.Black, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem3 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "youtubefile", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem1 = new System.Windows.Forms.ListViewItem(new string[] { "Open Project", "Open a saved project (*.ayt_project) in a new tab." }, "open", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem2 = new System.Windows.Forms.ListViewItem(new string[] { "YouTube Analyzer", "Search YouTube videos by keyword, video URL, user or playlist and compare their figures." }, "youtube", System.Drawing.Color.Black, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem3 = new System.Windows.Forms.ListViewItem(new string[] { "YouTube Analyzer from File", "Analyze the YouTube videos listed in a file, one URL per line." }, "youtubefile", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
             System.Windows.Forms.ListViewItem listViewItem4 = new System.Windows.Forms.ListViewItem(new System.Windows.Forms.ListViewItem.ListViewSubItem[] {
-                new System.Windows.Forms.ListViewItem.ListViewSubItem(null, "", System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold)),
-                new System.Windows.Forms.ListViewItem.ListViewSubItem(null, "", System.Drawing.SystemColors.WindowText, System.Drawing.Color.FromArgb(255, 255, 192), new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 7F))}, "keyword");
-            System.Windows.Forms.ListViewItem listViewItem5 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "backlinks", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem6 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "channel", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem7 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "mychannel", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem8 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "download", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem9 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "adword", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem10 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "adwordcsv", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem11 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "urlrank", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem12 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "urlrankfile", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem13 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "searchengine", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem14 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "settings", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem15 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "help", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem16 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "explorer", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem17 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "contactus", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
-            System.Windows.Forms.ListViewItem listViewItem18 = new System.Windows.Forms.ListViewItem(new string[] { "", "" }, "buynow", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+                new System.Windows.Forms.ListViewItem.ListViewSubItem(null, "Similar Keywords", System.Drawing.SystemColors.WindowText, System.Drawing.SystemColors.Window, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold)),
+                new System.Windows.Forms.ListViewItem.ListViewSubItem(null, "Find keywords similar to yours and see whether your video is on their first page.", System.Drawing.SystemColors.WindowText, System.Drawing.Color.FromArgb(255, 255, 192), new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 7F))}, "keyword");
+            System.Windows.Forms.ListViewItem listViewItem5 = new System.Windows.Forms.ListViewItem(new string[] { "Site BackLinks", "List the pages that link to a web site or a video." }, "backlinks", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem6 = new System.Windows.Forms.ListViewItem(new string[] { "YouTube Channel", "Browse a YouTube user's profile, subscriptions, playlists, videos and favorites." }, "channel", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem7 = new System.Windows.Forms.ListViewItem(new string[] { "My Channel", "Your own YouTube channel: playlists, subscriptions, videos and favorites." }, "mychannel", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem8 = new System.Windows.Forms.ListViewItem(new string[] { "YouTube Downloader", "Download YouTube videos in the format you choose." }, "download", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem9 = new System.Windows.Forms.ListViewItem(new string[] { "Adword Keywords", "Look up keyword ideas on the AdWords keyword page." }, "adword", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem10 = new System.Windows.Forms.ListViewItem(new string[] { "Adword Keywords from CSV", "Import an AdWords keyword list saved as CSV." }, "adwordcsv", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem11 = new System.Windows.Forms.ListViewItem(new string[] { "Url Rank", "PageRank and backlinks of web addresses." }, "urlrank", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem12 = new System.Windows.Forms.ListViewItem(new string[] { "Url Rank from File", "PageRank and backlinks of the web addresses listed in a file, one per line." }, "urlrankfile", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem13 = new System.Windows.Forms.ListViewItem(new string[] { "Web Search", "The rank of a site on Google, Yahoo, Bing and YouTube for your keywords." }, "searchengine", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem14 = new System.Windows.Forms.ListViewItem(new string[] { "Settings", "Result count, download folder, safe search, proxy and licence." }, "settings", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem15 = new System.Windows.Forms.ListViewItem(new string[] { "Help", "Read the online help." }, "help", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem16 = new System.Windows.Forms.ListViewItem(new string[] { "Web Site", "Visit the AdminYourTube web site." }, "explorer", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem17 = new System.Windows.Forms.ListViewItem(new string[] { "Contact Us", "Write us an e-mail." }, "contactus", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
+            System.Windows.Forms.ListViewItem listViewItem18 = new System.Windows.Forms.ListViewItem(new string[] { "Buy Now", "Buy an AdminYourTube licence." }, "buynow", System.Drawing.Color.Empty, System.Drawing.Color.Empty, new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold));
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ctrMain));
             this.imageListSmall = new System.Windows.Forms.ImageList(this.components);
             this.lvMain = new System.Windows.Forms.ListView();
@@ -214,7 +214,7 @@ namespace AdminYourTube.UserControls
             this.tsmiOpen.Image = Resources.ok16;
             this.tsmiOpen.Name = "tsmiOpen";
             this.tsmiOpen.Size = new System.Drawing.Size(199, 22);
-            this.tsmiOpen.Text = "";
+            this.tsmiOpen.Text = "Open";
             this.tsmiOpen.Click += new System.EventHandler(this.picMain_DoubleClick);
             // 
             // copyEmailAddressToClipboardToolStripMenuItem
@@ -222,7 +222,7 @@ namespace AdminYourTube.UserControls
             this.copyEmailAddressToClipboardToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("copyEmailAddressToClipboardToolStripMenuItem.Image")));
             this.copyEmailAddressToClipboardToolStripMenuItem.Name = "copyEmailAddressToClipboardToolStripMenuItem";
             this.copyEmailAddressToClipboardToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
-            this.copyEmailAddressToClipboardToolStripMenuItem.Text = "";
+            this.copyEmailAddressToClipboardToolStripMenuItem.Text = "Copy the e-mail address";
             this.copyEmailAddressToClipboardToolStripMenuItem.Click += new System.EventHandler(this.copyEmailAddressToClipboardToolStripMenuItem_Click);
             // 
             // tsep1
@@ -235,7 +235,7 @@ namespace AdminYourTube.UserControls
             this.tsmiPinButton.Image = ((System.Drawing.Image)(resources.GetObject("tsmiPinButton.Image")));
             this.tsmiPinButton.Name = "tsmiPinButton";
             this.tsmiPinButton.Size = new System.Drawing.Size(199, 22);
-            this.tsmiPinButton.Text = "";
+            this.tsmiPinButton.Text = "Pin to the toolbar";
             this.tsmiPinButton.Click += new System.EventHandler(this.tsmiPinButton_Click);
             // 
             // tsmiRemovePin
@@ -243,7 +243,7 @@ namespace AdminYourTube.UserControls
             this.tsmiRemovePin.Image = ((System.Drawing.Image)(resources.GetObject("tsmiRemovePin.Image")));
             this.tsmiRemovePin.Name = "tsmiRemovePin";
             this.tsmiRemovePin.Size = new System.Drawing.Size(199, 22);
-            this.tsmiRemovePin.Text = "";
+            this.tsmiRemovePin.Text = "Remove from the toolbar";
             this.tsmiRemovePin.Click += new System.EventHandler(this.tsmiRemovePin_Click);
             // 
             // tsep2
@@ -255,7 +255,7 @@ namespace AdminYourTube.UserControls
             // 
             this.tsmiYoutubeGrabber.Name = "tsmiYoutubeGrabber";
             this.tsmiYoutubeGrabber.Size = new System.Drawing.Size(199, 22);
-            this.tsmiYoutubeGrabber.Text = "";
+            this.tsmiYoutubeGrabber.Text = "YouTube grabber";
             this.tsmiYoutubeGrabber.Click += new System.EventHandler(this.tsmiFfmpeuListener_Click);
             // 
             // scMain
@@ -326,7 +326,7 @@ namespace AdminYourTube.UserControls
             this.gbLogin.Size = new System.Drawing.Size(138, 121);
             this.gbLogin.TabIndex = 0;
             this.gbLogin.TabStop = false;
-            this.gbLogin.Text = "";
+            this.gbLogin.Text = "YouTube login";
             // 
             // llLogin
             // 
@@ -337,7 +337,7 @@ namespace AdminYourTube.UserControls
             this.llLogin.Size = new System.Drawing.Size(32, 13);
             this.llLogin.TabIndex = 3;
             this.llLogin.TabStop = true;
-            this.llLogin.Text = "";
+            this.llLogin.Text = "Login";
             this.llLogin.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.picOverlaySetStore_Click);
             // 
             // chkStoreLogin
@@ -347,7 +347,7 @@ namespace AdminYourTube.UserControls
             this.chkStoreLogin.Name = "chkStoreLogin";
             this.chkStoreLogin.Size = new System.Drawing.Size(94, 17);
             this.chkStoreLogin.TabIndex = 2;
-            this.chkStoreLogin.Text = "";
+            this.chkStoreLogin.Text = "Remember me";
             this.toolTip.SetToolTip(this.chkStoreLogin, "");
             this.chkStoreLogin.UseVisualStyleBackColor = true;
             // 
@@ -380,7 +380,7 @@ namespace AdminYourTube.UserControls
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Size = new System.Drawing.Size(53, 13);
             this.lblPassword.TabIndex = 2;
-            this.lblPassword.Text = "";
+            this.lblPassword.Text = "Password:";
             // 
             // txtUsername
             // 
@@ -398,7 +398,7 @@ namespace AdminYourTube.UserControls
             this.lblUsername.Name = "lblUsername";
             this.lblUsername.Size = new System.Drawing.Size(46, 13);
             this.lblUsername.TabIndex = 0;
-            this.lblUsername.Text = "";
+            this.lblUsername.Text = "User name:";
             // 
             // picLoginStatus
             // 
@@ -419,7 +419,7 @@ namespace AdminYourTube.UserControls
             this.llLogout.Size = new System.Drawing.Size(43, 13);
             this.llLogout.TabIndex = 1;
             this.llLogout.TabStop = true;
-            this.llLogout.Text = "";
+            this.llLogout.Text = "Logout";
             this.llLogout.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llLogout_LinkClicked);
             // 
             // lblLoginStatus

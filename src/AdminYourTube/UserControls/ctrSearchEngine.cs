@@ -73,6 +73,13 @@ namespace AdminYourTube.UserControls
 
 		}
 		
+		public override DataTableManger GetDataTable(bool appendData, Parameters parameters)
+		{
+			// The engines ticked in SearchWebSearchControl; the workers fill PageRank and backlinks
+			// afterwards.
+			return Project.WebHelper.GetSearchEngineResults(parameters.Value + "", false, (ESearchEngine)parameters["Search Engine"]);
+		}
+
 		public override void FillData(Boolean appendData, DataTableManger list)
 		{
 			base.FillData(appendData, list);

@@ -70,7 +70,7 @@ namespace AdminYourTube.UserControls
             // 
             // olvcImage
             // 
-            this.olvcImage.AspectName = "Width";
+            this.olvcImage.AspectName = "PageRank";
             this.olvcImage.Groupable = false;
             this.olvcImage.Text = "Page Rank";
             this.olvcImage.Width = 89;

@@ -36,7 +36,7 @@ namespace AdminYourTube.UserControls
                 return Properties.Resources.ResourceManager.
                     GetObject( @"pRank" + o.PageRank + @"_6px" );
             };
-            // The image column's aspect is "Width"; an empty string keeps its text from being
+            // The image column's aspect is "PageRank"; an empty string keeps its text from being
             // drawn beside the picture.
             olvcImage.AspectToStringConverter = delegate( object x )
             {
@@ -77,9 +77,9 @@ namespace AdminYourTube.UserControls
 
             UrlRank row = ( e.Item.RowObject as DataRowView ).Row as UrlRank;
 
-            // "Width" is the image column's AspectName, so hovering the picture shows e.g. "4 out
+            // "PageRank" is the image column's AspectName, so hovering the picture shows e.g. "4 out
             // of 10".
-            if( e.Column.AspectName == "Width" )
+            if( e.Column.AspectName == "PageRank" )
             {
                 e.Text = row.PageRank + " out of 10";
             }

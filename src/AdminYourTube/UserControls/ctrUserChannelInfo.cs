@@ -207,7 +207,7 @@ namespace AdminYourTube.UserControls
 			// The list was just cleared, so this requests subscriptions from start index 0.
 			this.btnLoadDataAsy_Click(null, null);
 
-			this.objectListView1.Items.Clear();
+			this.objectListView1.ClearObjects();
 			foreach (DataColumn Col in Info.Table.Columns)
 			{
 				// DBNull and empty values both give an empty string here, so such columns get no
@@ -493,7 +493,7 @@ namespace AdminYourTube.UserControls
 					{
 						ctrVideos = this.CreateControl(typeof(ctrYouTubeVideo), VideosControl, true) as ctrYouTubeVideo;
 						ctrVideos.IsMyVideos = true;
-						ctrVideos.FillDataAsy(false, true, "user/" + Info.UserName);
+						ctrVideos.FillDataAsy(false, true, "user:" + Info.UserName);
 					}
 					return;
 				}
@@ -503,7 +503,7 @@ namespace AdminYourTube.UserControls
 					ctrYouTubeVideo ctrl = new ctrYouTubeVideo();
 					ctrl.Text = Info.UserName + "的频道";
 					ctrVideos = ctrl;
-					Form1.Instance.NewTab(false, ctrVideos, "user/" + Info.UserName);
+					Form1.Instance.NewTab(false, ctrVideos, "user:" + Info.UserName);
 					return;
 				}
 				#region Button Click
@@ -522,7 +522,7 @@ namespace AdminYourTube.UserControls
 					{
 						ctrVideos = this.CreateControl(typeof(ctrYouTubeVideo), FavoriteControl, true) as ctrYouTubeVideo;
 						ctrVideos.IsMyFavorite = true;
-						ctrVideos.FillDataAsy(false, true, "user/" + Info.UserName + "/favorites");
+						ctrVideos.FillDataAsy(false, true, "fav:" + Info.UserName);
 					}
 					return;
 				}
@@ -532,7 +532,7 @@ namespace AdminYourTube.UserControls
 					ctrYouTubeVideo ctrl = new ctrYouTubeVideo();
 					ctrl.Text = Info.UserName + "的频道";
 					ctrVideos = ctrl;
-					Form1.Instance.NewTab(false, ctrVideos, "user/" + Info.UserName + "/favorites");
+					Form1.Instance.NewTab(false, ctrVideos, "fav:" + Info.UserName);
 					return;
 				}
 
@@ -554,7 +554,7 @@ namespace AdminYourTube.UserControls
 
 				if (sender == this.toolStripButton2)
 				{
-					this.FillDataAsy(false, true, this.Project.ExtendedProperties["Tag"] as Parameters);
+					this.FillDataAsy(false, true, this.Project.ExtendedProperties["parameters"] as Parameters);
 					return;
 				}
 				#endregion
@@ -725,7 +725,6 @@ namespace AdminYourTube.UserControls
 					throw e.Error;
 				}
 
-				this.subscribeList.Items.Clear();
 				this.labelDynamic.Text = Resources.Subscribed + this.labelDynamic.Tag + Resources.Individual;
 
 				if (e.Result is List<SubscriptionEntry>)

@@ -7,6 +7,16 @@ namespace AdminYourTube.UserControls
 		protected override void Dispose(bool disposing)
 		{
 			AdminYourTube.Forms.Form1.Instance.FormClosing -= new System.Windows.Forms.FormClosingEventHandler(Form1_FormClosing);
+			// Closing the tab (after ValidateClose's warning) stops the downloads, which have no list left.
+			if (disposing && downloaders != null)
+			{
+				foreach (FileDownloader downloader in downloaders.Values)
+				{
+					downloader.RunWorkerCompleted -= FileDownloader_RunWorkerCompleted;
+					downloader.ProgressChanged -= fileDownloader_ProgressChanged;
+					downloader.CancelAsync();
+				}
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
@@ -108,13 +118,13 @@ namespace AdminYourTube.UserControls
 			// 
 			// pathColumn
 			// 
-			this.pathColumn.AspectName = "";
+			this.pathColumn.AspectName = "VideoTitle";
 			this.pathColumn.Text = "";
 			this.pathColumn.Width = 79;
 			// 
 			// formatColumn
 			// 
-			this.formatColumn.AspectName = "";
+			this.formatColumn.AspectName = "Extention";
 			this.formatColumn.Groupable = false;
 			this.formatColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.formatColumn.IsEditable = false;
@@ -123,7 +133,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// urlColumn
 			// 
-			this.urlColumn.AspectName = "";
+			this.urlColumn.AspectName = "DownloadUrl";
 			this.urlColumn.Groupable = false;
 			this.urlColumn.IsEditable = false;
 			this.urlColumn.IsVisible = false;
@@ -132,7 +142,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// qualityColumn
 			// 
-			this.qualityColumn.AspectName = "";
+			this.qualityColumn.AspectName = "Dimension";
 			this.qualityColumn.Groupable = false;
 			this.qualityColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.qualityColumn.IsEditable = false;
@@ -142,7 +152,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// fileSizeColumn
 			// 
-			this.fileSizeColumn.AspectName = "";
+			this.fileSizeColumn.AspectName = "FileSize";
 			this.fileSizeColumn.Groupable = false;
 			this.fileSizeColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.fileSizeColumn.IsEditable = false;
@@ -154,7 +164,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// durationColumn
 			// 
-			this.durationColumn.AspectName = "";
+			this.durationColumn.AspectName = "DownloadSpead";
 			this.durationColumn.Groupable = false;
 			this.durationColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.durationColumn.IsEditable = false;
@@ -166,7 +176,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// progressColumn
 			// 
-			this.progressColumn.AspectName = "";
+			this.progressColumn.AspectName = "Progress";
 			this.progressColumn.Groupable = false;
 			this.progressColumn.Hideable = false;
 			this.progressColumn.IsEditable = false;
@@ -178,7 +188,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// downloadColumn
 			// 
-			this.downloadColumn.AspectName = "";
+			this.downloadColumn.AspectName = "DownloadLabel";
 			this.downloadColumn.Groupable = false;
 			this.downloadColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.downloadColumn.Hideable = false;
@@ -193,7 +203,7 @@ namespace AdminYourTube.UserControls
 			// 
 			// stopColumn
 			// 
-			this.stopColumn.AspectName = "";
+			this.stopColumn.AspectName = "StopLabel";
 			this.stopColumn.Groupable = false;
 			this.stopColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.stopColumn.Hideable = false;

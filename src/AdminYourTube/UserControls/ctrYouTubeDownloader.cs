@@ -183,6 +183,7 @@ namespace AdminYourTube.UserControls
 			}
 
 			base.FillData(appendData, list);
+			UpdateDataListeView();
 
 			// Fetches sizes in the background, but only when the worker is idle, because
 			// RunWorkerAsync throws while it is busy.
@@ -348,11 +349,12 @@ namespace AdminYourTube.UserControls
 			FileDownloader downloader = sender as FileDownloader;
 			OLVListItem item = GetListItemByUrl(downloader.FileUrl);
 
-			if (downloader.DownloadStatus == DownloadStatus.Success)
+			// item is null when the row was deleted or the list replaced while it downloaded.
+			if (item != null && downloader.DownloadStatus == DownloadStatus.Success)
 			{
 				item.ToolTipText = "";
 			}
-			else if (e.Error != null)
+			else if (item != null && e.Error != null)
 			{
 				item.ToolTipText = e.Error.Message;
 				if (e.Error is IOException)

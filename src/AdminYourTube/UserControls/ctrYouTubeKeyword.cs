@@ -14,7 +14,7 @@ namespace AdminYourTube.UserControls
         public ctrYouTubeKeyword()
         {
             InitializeComponent();
-            // Groups rows by the hidden, 1-pixel-wide Category column.
+            // Groups rows by their search keyword, in the hidden, 1-pixel-wide olvCategory column.
             this.dataListView1.AlwaysGroupByColumn = this.olvCategory;
             Helper.GenerateCopyColumnsItems(this.copyColumnsToolStripMenuItem, this.dataListView1);
             exportMenu = new ExportMenuBuilder(this, true);
@@ -62,6 +62,8 @@ namespace AdminYourTube.UserControls
             this.olvAVisitDay = new BrightIdeasSoftware.OLVColumn();
             this.olvMonthlyVisit = new BrightIdeasSoftware.OLVColumn();
             this.olvVidOnPage = new BrightIdeasSoftware.OLVColumn();
+            this.olvWordCount = new BrightIdeasSoftware.OLVColumn();
+            this.olvCharCount = new BrightIdeasSoftware.OLVColumn();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataListView1)).BeginInit();
             this.SuspendLayout();
@@ -118,7 +120,7 @@ namespace AdminYourTube.UserControls
             // 
             // olvCategory
             // 
-            this.olvCategory.AspectName = "Category";
+            this.olvCategory.AspectName = "SearchKeyword";
             ((System.Windows.Forms.ColumnHeader)(this.olvCategory)).DisplayIndex = 5;
             this.olvCategory.IsVisible = false;
             this.olvCategory.MaximumWidth = 1;
@@ -132,6 +134,8 @@ namespace AdminYourTube.UserControls
             this.dataListView1.AllColumns.Add(this.olvVVideos);
             this.dataListView1.AllColumns.Add(this.olvAVisitDay);
             this.dataListView1.AllColumns.Add(this.olvMonthlyVisit);
+            this.dataListView1.AllColumns.Add(this.olvWordCount);
+            this.dataListView1.AllColumns.Add(this.olvCharCount);
             this.dataListView1.AllColumns.Add(this.olvVidOnPage);
             this.dataListView1.AllColumns.Add(this.olvCategory);
             this.dataListView1.AlternateRowBackColor = System.Drawing.Color.GhostWhite;
@@ -141,6 +145,8 @@ namespace AdminYourTube.UserControls
             this.olvVVideos,
             this.olvAVisitDay,
             this.olvMonthlyVisit,
+            this.olvWordCount,
+            this.olvCharCount,
             this.olvVidOnPage});
             this.dataListView1.ContextMenuStrip = this.contextMenuStrip1;
             this.dataListView1.Cursor = System.Windows.Forms.Cursors.Default;
@@ -182,33 +188,49 @@ namespace AdminYourTube.UserControls
             // 
             // olvVVideos
             // 
-            this.olvVVideos.AspectName = "Rank";
+            this.olvVVideos.AspectName = "Broad";
             this.olvVVideos.AspectToStringFormat = "{0:N0}";
             this.olvVVideos.Groupable = false;
             this.olvVVideos.IsEditable = false;
             this.olvVVideos.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvVVideos)).Text = "Rank";
+            ((System.Windows.Forms.ColumnHeader)(this.olvVVideos)).Text = "Broad";
             this.olvVVideos.Width = 75;
             // 
             // olvAVisitDay
             // 
-            this.olvAVisitDay.AspectName = "AVisitDay";
+            this.olvAVisitDay.AspectName = "Exact";
             this.olvAVisitDay.AspectToStringFormat = "{0:N0}";
             this.olvAVisitDay.Groupable = false;
             this.olvAVisitDay.IsEditable = false;
             this.olvAVisitDay.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvAVisitDay)).Text = "AVisitDay";
+            ((System.Windows.Forms.ColumnHeader)(this.olvAVisitDay)).Text = "Exact";
             this.olvAVisitDay.Width = 88;
             // 
             // olvMonthlyVisit
             // 
-            this.olvMonthlyVisit.AspectName = "MonthlyVisit";
+            this.olvMonthlyVisit.AspectName = "Phrase";
             this.olvMonthlyVisit.AspectToStringFormat = "{0:N0}";
             this.olvMonthlyVisit.Groupable = false;
             this.olvMonthlyVisit.IsEditable = false;
             this.olvMonthlyVisit.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvMonthlyVisit)).Text = "MonthlyVisit";
+            ((System.Windows.Forms.ColumnHeader)(this.olvMonthlyVisit)).Text = "Phrase";
             this.olvMonthlyVisit.Width = 84;
+            // 
+            // olvWordCount
+            // 
+            this.olvWordCount.AspectName = "WordCount";
+            this.olvWordCount.Groupable = false;
+            this.olvWordCount.IsEditable = false;
+            ((System.Windows.Forms.ColumnHeader)(this.olvWordCount)).Text = "Words";
+            this.olvWordCount.Width = 50;
+            // 
+            // olvCharCount
+            // 
+            this.olvCharCount.AspectName = "CharCount";
+            this.olvCharCount.Groupable = false;
+            this.olvCharCount.IsEditable = false;
+            ((System.Windows.Forms.ColumnHeader)(this.olvCharCount)).Text = "Chars";
+            this.olvCharCount.Width = 50;
             // 
             // olvVidOnPage
             // 
@@ -246,6 +268,8 @@ namespace AdminYourTube.UserControls
         private BrightIdeasSoftware.OLVColumn olvAVisitDay;
         private BrightIdeasSoftware.OLVColumn olvMonthlyVisit;
         private BrightIdeasSoftware.OLVColumn olvVidOnPage;
+        private BrightIdeasSoftware.OLVColumn olvWordCount;
+        private BrightIdeasSoftware.OLVColumn olvCharCount;
         private BrightIdeasSoftware.DataListView dataListView1;
         private System.Windows.Forms.ToolStripMenuItem copyColumnsToolStripMenuItem;
         private BrightIdeasSoftware.OLVColumn olvCategory;

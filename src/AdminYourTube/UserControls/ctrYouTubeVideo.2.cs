@@ -93,9 +93,9 @@ namespace AdminYourTube.UserControls
                     }
 
             // Only the playlist and search branches leave this null. Their feed is read through
-            // reflection, so any feed type with a Videos property works.
+            // reflection, so any feed type with an Entries property works.
             if (feedVideos == null)
-                feedVideos = videoFeed.GetType().GetProperty("Videos").GetValue(videoFeed, null) as IEnumerable;
+                feedVideos = videoFeed.GetType().GetProperty("Entries").GetValue(videoFeed, null) as IEnumerable;
 
             // A single link or a file of links has no feed, so the total is 0 and paging stays
             // off.
@@ -167,11 +167,11 @@ namespace AdminYourTube.UserControls
 
                     // The page only reloads when earlier parameters were stored. Otherwise just
                     // the start index moves.
-                    if (Project.ExtendedProperties["Parameters"] is Parameters)
+                    if (Project.ExtendedProperties["parameters"] is Parameters)
                     {
                         var f = FillDataAsy(
                             toggleToolStripButton.Checked,
-                            true, Project.ExtendedProperties["Parameters"] as Parameters
+                            true, Project.ExtendedProperties["parameters"] as Parameters
                                             );
                     }
                 }
@@ -241,10 +241,9 @@ namespace AdminYourTube.UserControls
 
 
                 YouTubeVideo ytv = SelectedVideo;
-                // The clicked item's Tag is parsed as the value to post. A non-numeric Tag throws
-                // and is shown.
+                // The stars run from five (first item) down to one (last item).
                 new WebHelper().PostComments_Ratings(ytv.GetVideo,
-                    null, int.Parse(e.ClickedItem.Tag + ""));
+                    null, ratingContextMenuStrip.Items.Count - ratingContextMenuStrip.Items.IndexOf(e.ClickedItem));
 
                 Form1.Instance.SetStatusText("Post Or Rate",null);
             }

@@ -6,14 +6,6 @@ namespace AdminYourTube.UserControls
 {
     public partial class ctrYouTubeVideo : IControl
     {
-        // The action items the handlers below test for. Which of the menu items InitializeComponent
-        // creates carries which action is not settled yet, so these stay unassigned until then.
-        private ToolStripMenuItem tsmiShowAverages, tsmiShowHeader, tsmiReload, tsmiUpload, tsmiWatchOnline,
-            tsmiOpenUserChannel, tsmiAddToFavorites, tsmiBackLinks, tsmiThumbnails, tsmiCopyVideo, tsmiDownload,
-            tsmiWatch, tsmiWatchHigh, tsmiWatchSmall, tsmiProperties, tsmiDelete, tsmiComments, tsmiEdit,
-            tsmiSubscribe, tsmiAccountAction, tsmiDetailsView, tsmiTileView, tsmiLargeIconView;
-        private ToolStripItem selectionItem1, selectionItem2, selectionItem3;
-        private ToolStripSeparator tssUserSeparator, propertiesSeparator;
         private object lastSelectedObject;
 
         #region UI Event handlers
@@ -177,11 +169,11 @@ namespace AdminYourTube.UserControls
             tsmiOpenUserChannel.Visible = !IsMyVideo && SelectCount == 1;
             tsmiBackLinks.Visible = SelectCount == 1;
             tsmiDownload.Visible = SelectCount > 0;
-            videoToolStripMenuItem11.Visible = !IsMyVideo && SelectCount == 1;
+            tsmiSendMessage.Visible = !IsMyVideo && SelectCount == 1;
             tsmiThumbnails.Visible = SelectCount == 1;
             tsmiWatchSmall.Visible = SelectCount == 1;
             tsmiWatchHigh.Visible = tsmiWatch.Visible = SelectCount == 1;
-            selectionItem1.Visible = SelectCount > 0;
+            copyColumnToolStripMenuItem.Visible = SelectCount > 0;
             selectionItem2.Visible = SelectCount > 0;
             tssUserSeparator.Visible = SelectCount == 1 && !IsMyVideo;
             selectionItem3.Visible = SelectCount > 0;
@@ -286,13 +278,13 @@ namespace AdminYourTube.UserControls
         void tsmiSendMessage_DropDownOpening(object sender, EventArgs e)
         {
             //load MessageTemplates
-            videoToolStripMenuItem11.DropDownItems.Clear();
-            videoToolStripMenuItem11.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890));
+            tsmiSendMessage.DropDownItems.Clear();
+            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890));
             foreach (var t in MessageTemplateManger.Instance.FetchAll())
-                videoToolStripMenuItem11.DropDownItems.Add(t.Subject).Tag = t;
+                tsmiSendMessage.DropDownItems.Add(t.Subject).Tag = t;
 
-            videoToolStripMenuItem11.DropDownItems.Add(new ToolStripSeparator());
-            videoToolStripMenuItem11.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917));
+            tsmiSendMessage.DropDownItems.Add(new ToolStripSeparator());
+            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917));
         }
 
         void tsmiSendMessage_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -331,7 +323,6 @@ namespace AdminYourTube.UserControls
                                 break;               
 
                             var dataRow = Project.DataTableView[rowIndex];
-
                             if ((olvVideos.IsFiltering) ? olvVideos.ModelFilter.Filter(dataRow) : true)
                             {
                                 var v = dataRow.Row as YouTubeVideo;

@@ -14,10 +14,6 @@ namespace AdminYourTube.UserControls
 	
 	public partial class ctrYouTubeVideo : IControl
 	{
-		// The URL and title columns the converters below read their formats from; no column is
-		// assigned to them yet.
-		private OLVColumn VideoURL, VideoTitle;
-
 		#region Methods
 
 		#region Private
@@ -32,9 +28,9 @@ namespace AdminYourTube.UserControls
 			{
 				return My.Resources.Upload.Message_Description_NewCall;
 			}
-			else if (!string.IsNullOrEmpty(VideoURL.AspectToStringFormat))
+			else if (!string.IsNullOrEmpty(olvColumn3.AspectToStringFormat))
 			{
-				return string.Format(VideoURL.AspectToStringFormat, cellValue);
+				return string.Format(olvColumn3.AspectToStringFormat, cellValue);
 			}
 			else
 			{
@@ -45,8 +41,8 @@ namespace AdminYourTube.UserControls
 		private string oTitleAspectToStringConverter(object cellValue)
 		{
 			string sDisplay;
-			if (!string.IsNullOrEmpty(VideoTitle.AspectToStringFormat))
-				sDisplay = string.Format(VideoTitle.AspectToStringFormat, cellValue);
+			if (!string.IsNullOrEmpty(olvColumn1.AspectToStringFormat))
+				sDisplay = string.Format(olvColumn1.AspectToStringFormat, cellValue);
 			else
 				sDisplay = "" + cellValue;
 

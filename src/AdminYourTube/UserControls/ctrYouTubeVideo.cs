@@ -19,104 +19,20 @@ namespace AdminYourTube.UserControls
         private ExportMenuBuilder exportMenuBuilder;
         private bool isLoading;
         private object syncRoot;
-        private ContextMenuStrip cmButtons;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private Label lblAverages;
-        private ToolTip toolTip1;
-        private SplitContainer splitContainer1;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private SplitContainer splitContainer4;
-        private FlowLayoutPanel flowLayoutPanelThumbnails;
-        private ContextMenuStrip cmThumbnails;
-        private ToolStripMenuItem toolStripMenuItem4;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private SaveFileDialog saveFileDialog1;
-        private ToolStripMenuItem toolStripMenuItem6;
-        private ImageList imageList1;
-        private MappedImageRenderer mappedImageRenderer1;
-        private ImageList imageList2;
-        private SplitContainer splitContainer3;
-        private ToolStripMenuItem toolStripMenuItem7;
-        private ToolStripMenuItem toolStripMenuItem8;
-        private OLVColumn olvColTitle;
         private OLVColumn olvColumn1;
         private OLVColumn olvColumn2;
-        private OLVColumn olvColPageRank;
-        private OLVColumn olvColRating;
         private OLVColumn olvColumn3;
         private OLVColumn olvColumn4;
         private OLVColumn olvColumn5;
         private OLVColumn olvColumn6;
-        private OLVColumn olvColLength;
-        private OLVColumn olvColCommentsCount;
         private OLVColumn olvColumn7;
         private OLVColumn olvColumn8;
         private OLVColumn olvColumn9;
         private OLVColumn olvColumn10;
         private OLVColumn olvColumn11;
         private OLVColumn olvColumn12;
-        private ToolStripMenuItem toolStripMenuItem9;
-        private LinkLabel linkLabel1;
-        private LinkLabel linkLabel2;
-        private ToolStripMenuItem toolStripMenuItem10;
-        private ToolStripMenuItem toolStripMenuItem11;
-        private ToolStripMenuItem toolStripMenuItem12;
         private ToolStripSeparator toolStripSeparator1;
-        private ToolStripMenuItem copyColumnToolStripMenuItem;
-        private ToolStripMenuItem toolStripMenuItem13;
-        private ToolStripMenuItem toolStripMenuItem14;
-        private ToolStripMenuItem toolStripMenuItem15;
-        private ToolStripMenuItem toolStripMenuItem16;
-        private ImageList imageList3;
-        private AbortableBackgroundWorker backgroundWorkerThumbnails;
-        private ToolStripMenuItem toolStripMenuItem17;
-        private SplitContainer splitContainer2;
-        private PropertyGrid propertyGrid1;
-        private LinkLabel linkLabel3;
-        private AbortableBackgroundWorker backgroundWorker1;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripSeparator toolStripSeparator3;
-        private ToolStripSeparator toolStripSeparator4;
-        private ToolStripSeparator toolStripSeparator5;
-        private ToolStripMenuItem toolStripMenuItem18;
-        private ToolStrip toolStrip1;
-        private ToolStripButton toolStripButton1;
-        private ToolStripButton toolStripButton2;
-        private ToolStripButton toolStripButton3;
-        private ToolStripMenuItem toolStripMenuItem19;
-        private OLVColumn olvColCategory;
-        private ToolStripButton toolStripButton4;
-        private ToolStripMenuItem toolStripMenuItem20;
-        private AbortableBackgroundWorker backgroundWorker2;
-        private ToolStripMenuItem toolStripMenuItem21;
-        private ToolStripMenuItem toolStripMenuItem22;
-        private ToolStripMenuItem toolStripMenuItem23;
-        private ToolStripMenuItem toolStripMenuItem24;
-        private ToolStripMenuItem toolStripMenuItem25;
-        private ToolStripMenuItem toolStripMenuItem26;
-        private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem toolStripMenuItem27;
-        private ToolStripMenuItem toolStripMenuItem28;
-        private ToolStripMenuItem toolStripMenuItem29;
-        private ToolStripMenuItem toolStripMenuItem30;
-        private ToolStripMenuItem toolStripMenuItem31;
-        private ToolStripMenuItem toolStripMenuItem32;
-        private ToolStripMenuItem toolStripMenuItem33;
-        private ToolStripMenuItem toolStripMenuItem34;
-        private ToolStripMenuItem toolStripMenuItem35;
-        private AbortableBackgroundWorker worker;
-        private ToolStripMenuItem toolStripMenuItem36;
         private OLVColumn olvColumn13;
-        private ToolStripMenuItem toolStripMenuItem37;
-        private ToolStrip toolStrip2;
-        private ToolStripButton toolStripButton5;
-        private ToolStripButton toolStripButton6;
-        private ToolStripTextBox toolStripTextBox1;
-        private ToolStripButton toolStripButton7;
-        private ToolStripButton toolStripButton8;
-        private ToolStripButton toolStripButton9;
-        private ToolStripSeparator toolStripSeparator6;
         private bool isMyVideos;
         private bool isMyFavorite;
         private int videosLoadChunk = 10;
@@ -129,28 +45,26 @@ namespace AdminYourTube.UserControls
 
             // Rows sort by title and are always grouped by category. Sorting itself goes through
             // HandleObjectListviewSorting.
-            olvVideos.PrimarySortColumn = olvColTitle;
-            olvVideos.AlwaysGroupByColumn = olvColCategory;
+            olvVideos.PrimarySortColumn = olvColumn1;
+            olvVideos.AlwaysGroupByColumn = olvColumn16;
             olvVideos.CustomSorter = HandleObjectListviewSorting;
 
             Helper.GenerateCopyColumnsItems(copyColumnToolStripMenuItem, olvVideos);
 
             exportMenuBuilder = new ExportMenuBuilder(this, true);
-            // Insert needs cmButtons to already hold at least 12 items, or it throws
-            // ArgumentOutOfRangeException; the export item then takes position 12 and pushes later
-            // items down.
-            cmButtons.Items.Insert(12, exportMenuBuilder.ExportItem);
+            // The export item takes position 12 of the video menu and pushes later items down.
+            videoContextMenuStrip.Items.Insert(12, exportMenuBuilder.ExportItem);
 
             Control.CheckForIllegalCrossThreadCalls = false;
-            backgroundWorkerThumbnails.RunWorkerAsync();
-            worker.RunWorkerAsync();
+            detailsBackgroundWorker.RunWorkerAsync();
+            deleteBackgroundWorker.RunWorkerAsync();
 
             // All side panels start collapsed. They are opened later on demand.
-            splitContainer1.Panel2Collapsed = splitContainer4.Panel2Collapsed = splitContainer3.Panel2Collapsed = splitContainer2.Panel2Collapsed = true;
+            mainSplitContainer.Panel2Collapsed = listSplitContainer.Panel2Collapsed = contentSplitContainer.Panel2Collapsed = gridSplitContainer.Panel2Collapsed = true;
 
             olvVideos.CellToolTipShowing += HandleObjectListviewToolTipsForImageColumns1;
             // A comment count of -1 or less shows a blank cell instead of a number.
-            olvColCommentsCount.AspectToStringConverter = delegate(object x)
+            olvColumn8.AspectToStringConverter = delegate(object x)
                                                               {
                                                                   double num = Convert.ToDouble(x);
                                                                   if (num <= -1)
@@ -160,7 +74,7 @@ namespace AdminYourTube.UserControls
             // With hours, the cell shows hours and minutes and drops seconds. Under an hour it
             // shows minutes only, and under a minute it shows seconds. For example, 1:05:30 gives
             // "1 h 5 m ", 0:04:20 gives "4 m " and 0:00:45 gives "45 s".
-            olvColLength.AspectToStringConverter = delegate(object x)
+            olvColumn9.AspectToStringConverter = delegate(object x)
                                                        {
                                                            var timespan = (TimeSpan)x;
                                                            return timespan.Hours > 0
@@ -173,11 +87,11 @@ namespace AdminYourTube.UserControls
                                                        };
             olvColumn11.AspectToStringConverter = ConvertAspectToString;
             // The mapped renderer draws image 0 for the female id and image 1 for the male id.
-            mappedImageRenderer1.Add(Strings.id_female, 0);
-            mappedImageRenderer1.Add(Strings.id_male, 1);
+            mappedImageRenderer.Add(Strings.id_female, 0);
+            mappedImageRenderer.Add(Strings.id_male, 1);
             // PageRank maps to an index in the image list, two rank points per image. For example,
             // PageRank 8 gives index 3. Rows that are not a YouTubeVideo get index 0.
-            olvColPageRank.ImageGetter = delegate(object row)
+            olvColumn4.ImageGetter = delegate(object row)
                                              {
                                                  YouTubeVideo ytChannel =
                                                      (((DataRowView)row).Row as YouTubeVideo);
@@ -188,18 +102,18 @@ namespace AdminYourTube.UserControls
                                              ;
             // Rating maps to an image index at 1.5 rating points per image. For example, Rating
             // 4.5 gives 2 and Rating 3 gives 1.
-            olvColRating.ImageGetter = delegate(object row)
+            olvColumn10.ImageGetter = delegate(object row)
                                            {
                                                YouTubeVideo ytChannel =
                                                    (((DataRowView)row).Row as YouTubeVideo);
                                                if (ytChannel != null)
-                                                   return (ytChannel.Rating / 1.5) - 1;
+                                                   return (int)(ytChannel.Rating / 1.5) - 1;
                                                return 0;
                                            }
                                            ;
             // In Details view the text is blanked so only the star image shows. Other views show
             // the number with one decimal, so 7 gives "7.0". Values of -1 or less show nothing.
-            olvColPageRank.AspectToStringConverter = delegate(object x)
+            olvColumn4.AspectToStringConverter = delegate(object x)
                                                          {
                                                              if (olvVideos.View == System.Windows.Forms.View.Details)
                                                                  return String.Empty;
@@ -208,7 +122,7 @@ namespace AdminYourTube.UserControls
                                                                  return "";
                                                              return String.Format("{0:0.0}", num);
                                                          };
-            olvColRating.AspectToStringConverter = delegate(object x)
+            olvColumn10.AspectToStringConverter = delegate(object x)
                                                        {
                                                            if (olvVideos.View == System.Windows.Forms.View.Details)
                                                                return String.Empty;
@@ -257,7 +171,7 @@ namespace AdminYourTube.UserControls
         private void DataTableView_ListChanged(object sender, ListChangedEventArgs e)
         {
             if ( !DesignMode )
-                if (!splitContainer1.Panel2Collapsed)
+                if (!mainSplitContainer.Panel2Collapsed)
                     ShowAverages(true);
         }
 
@@ -268,8 +182,8 @@ namespace AdminYourTube.UserControls
             set
             {
                 isShowAverages = value;
-                // Averages live in Panel2 of splitContainer1, so hiding them collapses that panel.
-                splitContainer1.Panel2Collapsed = !isShowAverages;
+                // Averages live in Panel2 of mainSplitContainer, so hiding them collapses that panel.
+                mainSplitContainer.Panel2Collapsed = !isShowAverages;
             }
         }
 

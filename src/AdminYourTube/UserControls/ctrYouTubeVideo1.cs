@@ -16,18 +16,18 @@ namespace AdminYourTube.UserControls
             components = new System.ComponentModel.Container();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(ctrYouTubeVideo));
             videoContextMenuStrip = new ContextMenuStrip(components);
-            defaultToolStripMenuItem = new ToolStripMenuItem();
-            videoToolStripMenuItem1 = new ToolStripMenuItem();
-            videoToolStripMenuItem2 = new ToolStripMenuItem();
-            videoToolStripMenuItem3 = new ToolStripMenuItem();
-            videoToolStripMenuItem4 = new ToolStripMenuItem();
-            videoToolStripMenuItem5 = new ToolStripMenuItem();
-            manageToolStripMenuItem = new ToolStripMenuItem();
-            manageToolStripMenuItem1 = new ToolStripMenuItem();
-            manageToolStripMenuItem2 = new ToolStripMenuItem();
+            tsmiWatch = new ToolStripMenuItem();
+            tsmiWatchHigh = new ToolStripMenuItem();
+            tsmiWatchSmall = new ToolStripMenuItem();
+            tsmiWatchOnline = new ToolStripMenuItem();
+            tsmiThumbnails = new ToolStripMenuItem();
+            tsmiDownload = new ToolStripMenuItem();
+            tsmiAccountAction = new ToolStripMenuItem();
+            tsmiAddToFavorites = new ToolStripMenuItem();
+            tsmiSubscribe = new ToolStripMenuItem();
             addToPlaylistToolStripMenuItem = new ToolStripMenuItem();
             addToPlaylistLoadingToolStripMenuItem = new ToolStripMenuItem();
-            manageToolStripMenuItem3 = new ToolStripMenuItem();
+            tsmiComments = new ToolStripMenuItem();
             rateToolStripMenuItem = new ToolStripMenuItem();
             ratingContextMenuStrip = new ContextMenuStrip(components);
             rating10ToolStripMenuItem = new ToolStripMenuItem();
@@ -35,28 +35,29 @@ namespace AdminYourTube.UserControls
             rating6ToolStripMenuItem = new ToolStripMenuItem();
             rating4ToolStripMenuItem = new ToolStripMenuItem();
             rating2ToolStripMenuItem = new ToolStripMenuItem();
-            manageToolStripMenuItem4 = new ToolStripMenuItem();
-            manageToolStripMenuItem5 = new ToolStripMenuItem();
+            tsmiEdit = new ToolStripMenuItem();
+            tsmiDelete = new ToolStripMenuItem();
             menuSeparator1 = new ToolStripSeparator();
-            videoToolStripMenuItem6 = new ToolStripMenuItem();
-            playlistsToolStripMenuItem = new ToolStripMenuItem();
+            tsmiCopyVideo = new ToolStripMenuItem();
+            copyColumnToolStripMenuItem = new ToolStripMenuItem();
             playlistsEmptyToolStripMenuItem = new ToolStripMenuItem();
-            menuSeparator2 = new ToolStripSeparator();
-            videoToolStripMenuItem7 = new ToolStripMenuItem();
-            videoToolStripMenuItem8 = new ToolStripMenuItem();
-            videoToolStripMenuItem9 = new ToolStripMenuItem();
-            videoToolStripMenuItem10 = new ToolStripMenuItem();
-            menuSeparator3 = new ToolStripSeparator();
-            videoToolStripMenuItem11 = new ToolStripMenuItem();
+            selectionItem2 = new ToolStripSeparator();
+            tsmiBackLinks = new ToolStripMenuItem();
+            tsmiOpenUserChannel = new ToolStripMenuItem();
+            tsmiShowHeader = new ToolStripMenuItem();
+            tsmiShowAverages = new ToolStripMenuItem();
+            tssUserSeparator = new ToolStripSeparator();
+            tsmiSendMessage = new ToolStripMenuItem();
             emptyToolStripMenuItem = new ToolStripMenuItem();
-            menuSeparator4 = new ToolStripSeparator();
+            selectionItem3 = new ToolStripSeparator();
             optionsToolStripMenuItem = new ToolStripMenuItem();
-            optionsToolStripMenuItem1 = new ToolStripMenuItem();
-            optionsToolStripMenuItem2 = new ToolStripMenuItem();
-            optionsToolStripMenuItem3 = new ToolStripMenuItem();
-            videoToolStripMenuItem12 = new ToolStripMenuItem();
-            videoToolStripMenuItem13 = new ToolStripMenuItem();
-            menuSeparator5 = new ToolStripSeparator();
+            tsmiDetailsView = new ToolStripMenuItem();
+            tsmiTileView = new ToolStripMenuItem();
+            tsmiLargeIconView = new ToolStripMenuItem();
+            tsmiReload = new ToolStripMenuItem();
+            tsmiUpload = new ToolStripMenuItem();
+            tsmiProperties = new ToolStripMenuItem();
+            propertiesSeparator = new ToolStripSeparator();
             cancelToolStripMenuItem = new ToolStripMenuItem();
             toolTip = new ToolTip(components);
             mappedImageRenderer = new MappedImageRenderer();
@@ -137,107 +138,108 @@ namespace AdminYourTube.UserControls
             // videoContextMenuStrip
             // 
             videoContextMenuStrip.Items.AddRange(new ToolStripItem[] {
-                defaultToolStripMenuItem,
-                videoToolStripMenuItem1,
-                videoToolStripMenuItem2,
-                videoToolStripMenuItem3,
-                videoToolStripMenuItem4,
-                videoToolStripMenuItem5,
-                manageToolStripMenuItem,
+                tsmiWatch,
+                tsmiWatchHigh,
+                tsmiWatchSmall,
+                tsmiWatchOnline,
+                tsmiThumbnails,
+                tsmiDownload,
+                tsmiAccountAction,
                 menuSeparator1,
-                videoToolStripMenuItem6,
-                playlistsToolStripMenuItem,
-                menuSeparator2,
-                videoToolStripMenuItem7,
-                videoToolStripMenuItem8,
-                videoToolStripMenuItem9,
-                videoToolStripMenuItem10,
-                menuSeparator3,
-                videoToolStripMenuItem11,
-                menuSeparator4,
+                tsmiCopyVideo,
+                copyColumnToolStripMenuItem,
+                selectionItem2,
+                tsmiBackLinks,
+                tsmiOpenUserChannel,
+                tsmiShowHeader,
+                tsmiShowAverages,
+                tssUserSeparator,
+                tsmiSendMessage,
+                selectionItem3,
                 optionsToolStripMenuItem,
-                videoToolStripMenuItem12,
-                videoToolStripMenuItem13,
-                menuSeparator5,
+                tsmiReload,
+                tsmiUpload,
+                tsmiProperties,
+                propertiesSeparator,
                 cancelToolStripMenuItem});
             videoContextMenuStrip.Name = StringTable.Get(35244);
             videoContextMenuStrip.Size = new Size(200, 430);
             videoContextMenuStrip.Opening += new CancelEventHandler(cmsVideo_Opening);
             videoContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsVideo_ItemClicked);
             // 
-            // defaultToolStripMenuItem
+            // tsmiWatch
             // 
-            defaultToolStripMenuItem.Font = new Font(StringTable.Get(482013), 9F, FontStyle.Bold);
-            defaultToolStripMenuItem.Image = (Image)resources.GetObject(StringTable.Get(482030));
-            defaultToolStripMenuItem.Name = StringTable.Get(482087);
-            defaultToolStripMenuItem.Size = new Size(199, 22);
-            defaultToolStripMenuItem.Text = StringTable.Get(482132);
+            tsmiWatch.Font = new Font(StringTable.Get(482013), 9F, FontStyle.Bold);
+            tsmiWatch.Image = (Image)resources.GetObject(StringTable.Get(482030));
+            tsmiWatch.Name = StringTable.Get(482087);
+            tsmiWatch.Size = new Size(199, 22);
+            tsmiWatch.Text = StringTable.Get(482132);
             // 
-            // videoToolStripMenuItem1
+            // tsmiWatchHigh
             // 
-            videoToolStripMenuItem1.Image = (Image)resources.GetObject(StringTable.Get(482143));
-            videoToolStripMenuItem1.Name = StringTable.Get(482216);
-            videoToolStripMenuItem1.Size = new Size(199, 22);
-            videoToolStripMenuItem1.Text = StringTable.Get(482277);
+            tsmiWatchHigh.Image = (Image)resources.GetObject(StringTable.Get(482143));
+            tsmiWatchHigh.Name = StringTable.Get(482216);
+            tsmiWatchHigh.Size = new Size(199, 22);
+            tsmiWatchHigh.Text = StringTable.Get(482277);
             // 
-            // videoToolStripMenuItem2
+            // tsmiWatchSmall
             // 
-            videoToolStripMenuItem2.Image = (Image)resources.GetObject(StringTable.Get(477606));
-            videoToolStripMenuItem2.Name = StringTable.Get(477679);
-            videoToolStripMenuItem2.Size = new Size(199, 22);
-            videoToolStripMenuItem2.Text = StringTable.Get(482310);
+            tsmiWatchSmall.Image = (Image)resources.GetObject(StringTable.Get(477606));
+            tsmiWatchSmall.Name = StringTable.Get(477679);
+            tsmiWatchSmall.Size = new Size(199, 22);
+            tsmiWatchSmall.Text = StringTable.Get(482310);
             // 
-            // videoToolStripMenuItem3
+            // tsmiWatchOnline
             // 
-            videoToolStripMenuItem3.Image = (Image)resources.GetObject(StringTable.Get(482341));
-            videoToolStripMenuItem3.Name = StringTable.Get(482422);
-            videoToolStripMenuItem3.Size = new Size(199, 22);
-            videoToolStripMenuItem3.Text = StringTable.Get(482491);
+            tsmiWatchOnline.Image = (Image)resources.GetObject(StringTable.Get(482341));
+            tsmiWatchOnline.Name = StringTable.Get(482422);
+            tsmiWatchOnline.Size = new Size(199, 22);
+            tsmiWatchOnline.Text = StringTable.Get(482491);
             // 
-            // videoToolStripMenuItem4
+            // tsmiThumbnails
             // 
-            videoToolStripMenuItem4.Image = (Image)resources.GetObject(StringTable.Get(482530));
-            videoToolStripMenuItem4.Name = StringTable.Get(482605);
-            videoToolStripMenuItem4.Size = new Size(199, 22);
-            videoToolStripMenuItem4.Text = StringTable.Get(482668);
+            tsmiThumbnails.Image = (Image)resources.GetObject(StringTable.Get(482530));
+            tsmiThumbnails.Name = StringTable.Get(482605);
+            tsmiThumbnails.Size = new Size(199, 22);
+            tsmiThumbnails.Text = StringTable.Get(482668);
             // 
-            // videoToolStripMenuItem5
+            // tsmiDownload
             // 
-            videoToolStripMenuItem5.Image = (Image)resources.GetObject(StringTable.Get(482699));
-            videoToolStripMenuItem5.Name = StringTable.Get(482762);
-            videoToolStripMenuItem5.Size = new Size(199, 22);
-            videoToolStripMenuItem5.Text = StringTable.Get(476460);
+            tsmiDownload.Image = (Image)resources.GetObject(StringTable.Get(482699));
+            tsmiDownload.Name = StringTable.Get(482762);
+            tsmiDownload.Size = new Size(199, 22);
+            tsmiDownload.Text = StringTable.Get(476460);
             // 
-            // manageToolStripMenuItem
+            // tsmiAccountAction
             // 
-            manageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-                manageToolStripMenuItem1,
-                manageToolStripMenuItem2,
+            tsmiAccountAction.DropDownItems.AddRange(new ToolStripItem[] {
+                tsmiAddToFavorites,
+                tsmiSubscribe,
                 addToPlaylistToolStripMenuItem,
-                manageToolStripMenuItem3,
+                tsmiComments,
                 rateToolStripMenuItem,
-                manageToolStripMenuItem4,
-                manageToolStripMenuItem5});
-            manageToolStripMenuItem.Image = (Image)resources.GetObject(StringTable.Get(482813));
-            manageToolStripMenuItem.Name = StringTable.Get(482872);
-            manageToolStripMenuItem.Size = new Size(199, 22);
-            manageToolStripMenuItem.Text = StringTable.Get(482919);
-            manageToolStripMenuItem.DropDownOpening += new EventHandler(videoMenu_DropDownOpening);
-            manageToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsAnalyzer_ItemClicked);
+                tsmiEdit,
+                tsmiDelete});
+            tsmiAccountAction.Image = (Image)resources.GetObject(StringTable.Get(482813));
+            tsmiAccountAction.Name = StringTable.Get(482872);
+            tsmiAccountAction.Size = new Size(199, 22);
+            tsmiAccountAction.Text = StringTable.Get(482919);
+            tsmiAccountAction.DropDownOpening += new EventHandler(videoMenu_DropDownOpening);
+            tsmiAccountAction.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsAnalyzer_ItemClicked);
             // 
-            // manageToolStripMenuItem1
+            // tsmiAddToFavorites
             // 
-            manageToolStripMenuItem1.Name = StringTable.Get(482932);
-            manageToolStripMenuItem1.Size = new Size(234, 22);
-            manageToolStripMenuItem1.Text = StringTable.Get(482979);
+            tsmiAddToFavorites.Name = StringTable.Get(482932);
+            tsmiAddToFavorites.Size = new Size(234, 22);
+            tsmiAddToFavorites.Text = StringTable.Get(482979);
             // 
-            // manageToolStripMenuItem2
+            // tsmiSubscribe
             // 
-            manageToolStripMenuItem2.Image = (Image)resources.GetObject(StringTable.Get(477771));
-            manageToolStripMenuItem2.Name = StringTable.Get(477830);
-            manageToolStripMenuItem2.Size = new Size(234, 22);
-            manageToolStripMenuItem2.Text = StringTable.Get(477877);
-            manageToolStripMenuItem2.Visible = false;
+            tsmiSubscribe.Image = (Image)resources.GetObject(StringTable.Get(477771));
+            tsmiSubscribe.Name = StringTable.Get(477830);
+            tsmiSubscribe.Size = new Size(234, 22);
+            tsmiSubscribe.Text = StringTable.Get(477877);
+            tsmiSubscribe.Visible = false;
             // 
             // addToPlaylistToolStripMenuItem
             // 
@@ -256,12 +258,12 @@ namespace AdminYourTube.UserControls
             addToPlaylistLoadingToolStripMenuItem.Size = new Size(123, 22);
             addToPlaylistLoadingToolStripMenuItem.Text = StringTable.Get(35795);
             // 
-            // manageToolStripMenuItem3
+            // tsmiComments
             // 
-            manageToolStripMenuItem3.Image = (Image)resources.GetObject(StringTable.Get(483084));
-            manageToolStripMenuItem3.Name = StringTable.Get(483157);
-            manageToolStripMenuItem3.Size = new Size(234, 22);
-            manageToolStripMenuItem3.Text = StringTable.Get(483218);
+            tsmiComments.Image = (Image)resources.GetObject(StringTable.Get(483084));
+            tsmiComments.Name = StringTable.Get(483157);
+            tsmiComments.Size = new Size(234, 22);
+            tsmiComments.Text = StringTable.Get(483218);
             // 
             // rateToolStripMenuItem
             // 
@@ -338,39 +340,39 @@ namespace AdminYourTube.UserControls
             rating2ToolStripMenuItem.Text = StringTable.Get(38773);
             rating2ToolStripMenuItem.TextAlign = ContentAlignment.MiddleLeft;
             // 
-            // manageToolStripMenuItem4
+            // tsmiEdit
             // 
-            manageToolStripMenuItem4.Name = StringTable.Get(483530);
-            manageToolStripMenuItem4.Size = new Size(234, 22);
-            manageToolStripMenuItem4.Text = StringTable.Get(483587);
+            tsmiEdit.Name = StringTable.Get(483530);
+            tsmiEdit.Size = new Size(234, 22);
+            tsmiEdit.Text = StringTable.Get(483587);
             // 
-            // manageToolStripMenuItem5
+            // tsmiDelete
             // 
-            manageToolStripMenuItem5.Image = (Image)resources.GetObject(StringTable.Get(483616));
-            manageToolStripMenuItem5.Name = StringTable.Get(483715);
-            manageToolStripMenuItem5.Size = new Size(234, 22);
-            manageToolStripMenuItem5.Text = StringTable.Get(483802);
+            tsmiDelete.Image = (Image)resources.GetObject(StringTable.Get(483616));
+            tsmiDelete.Name = StringTable.Get(483715);
+            tsmiDelete.Size = new Size(234, 22);
+            tsmiDelete.Text = StringTable.Get(483802);
             // 
             // menuSeparator1
             // 
             menuSeparator1.Name = StringTable.Get(483861);
             menuSeparator1.Size = new Size(196, 6);
             // 
-            // videoToolStripMenuItem6
+            // tsmiCopyVideo
             // 
-            videoToolStripMenuItem6.Image = (Image)resources.GetObject(StringTable.Get(483900));
-            videoToolStripMenuItem6.Name = StringTable.Get(483985);
-            videoToolStripMenuItem6.Size = new Size(199, 22);
-            videoToolStripMenuItem6.Text = StringTable.Get(484058);
+            tsmiCopyVideo.Image = (Image)resources.GetObject(StringTable.Get(483900));
+            tsmiCopyVideo.Name = StringTable.Get(483985);
+            tsmiCopyVideo.Size = new Size(199, 22);
+            tsmiCopyVideo.Text = StringTable.Get(484058);
             // 
-            // playlistsToolStripMenuItem
+            // copyColumnToolStripMenuItem
             // 
-            playlistsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            copyColumnToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 playlistsEmptyToolStripMenuItem});
-            playlistsToolStripMenuItem.Image = (Image)resources.GetObject(StringTable.Get(484101));
-            playlistsToolStripMenuItem.Name = StringTable.Get(484170);
-            playlistsToolStripMenuItem.Size = new Size(199, 22);
-            playlistsToolStripMenuItem.Text = StringTable.Get(484227);
+            copyColumnToolStripMenuItem.Image = (Image)resources.GetObject(StringTable.Get(484101));
+            copyColumnToolStripMenuItem.Name = StringTable.Get(484170);
+            copyColumnToolStripMenuItem.Size = new Size(199, 22);
+            copyColumnToolStripMenuItem.Text = StringTable.Get(484227);
             // 
             // playlistsEmptyToolStripMenuItem
             // 
@@ -378,53 +380,53 @@ namespace AdminYourTube.UserControls
             playlistsEmptyToolStripMenuItem.Size = new Size(93, 22);
             playlistsEmptyToolStripMenuItem.Text = StringTable.Get(484297);
             // 
-            // menuSeparator2
+            // selectionItem2
             // 
-            menuSeparator2.Name = StringTable.Get(484306);
-            menuSeparator2.Size = new Size(196, 6);
+            selectionItem2.Name = StringTable.Get(484306);
+            selectionItem2.Size = new Size(196, 6);
             // 
-            // videoToolStripMenuItem7
+            // tsmiBackLinks
             // 
-            videoToolStripMenuItem7.Image = (Image)resources.GetObject(StringTable.Get(484345));
-            videoToolStripMenuItem7.Name = StringTable.Get(484420);
-            videoToolStripMenuItem7.Size = new Size(199, 22);
-            videoToolStripMenuItem7.Text = StringTable.Get(37497);
+            tsmiBackLinks.Image = (Image)resources.GetObject(StringTable.Get(484345));
+            tsmiBackLinks.Name = StringTable.Get(484420);
+            tsmiBackLinks.Size = new Size(199, 22);
+            tsmiBackLinks.Text = StringTable.Get(37497);
             // 
-            // videoToolStripMenuItem8
+            // tsmiOpenUserChannel
             // 
-            videoToolStripMenuItem8.Image = (Image)resources.GetObject(StringTable.Get(484483));
-            videoToolStripMenuItem8.Name = StringTable.Get(484568);
-            videoToolStripMenuItem8.Size = new Size(199, 22);
-            videoToolStripMenuItem8.Text = StringTable.Get(484641);
+            tsmiOpenUserChannel.Image = (Image)resources.GetObject(StringTable.Get(484483));
+            tsmiOpenUserChannel.Name = StringTable.Get(484568);
+            tsmiOpenUserChannel.Size = new Size(199, 22);
+            tsmiOpenUserChannel.Text = StringTable.Get(484641);
             // 
-            // videoToolStripMenuItem9
+            // tsmiShowHeader
             // 
-            videoToolStripMenuItem9.Name = StringTable.Get(484686);
-            videoToolStripMenuItem9.Size = new Size(199, 22);
-            videoToolStripMenuItem9.Text = StringTable.Get(484745);
+            tsmiShowHeader.Name = StringTable.Get(484686);
+            tsmiShowHeader.Size = new Size(199, 22);
+            tsmiShowHeader.Text = StringTable.Get(484745);
             // 
-            // videoToolStripMenuItem10
+            // tsmiShowAverages
             // 
-            videoToolStripMenuItem10.Image = (Image)resources.GetObject(StringTable.Get(484772));
-            videoToolStripMenuItem10.Name = StringTable.Get(484831);
-            videoToolStripMenuItem10.Size = new Size(199, 22);
-            videoToolStripMenuItem10.Text = StringTable.Get(484878);
+            tsmiShowAverages.Image = (Image)resources.GetObject(StringTable.Get(484772));
+            tsmiShowAverages.Name = StringTable.Get(484831);
+            tsmiShowAverages.Size = new Size(199, 22);
+            tsmiShowAverages.Text = StringTable.Get(484878);
             // 
-            // menuSeparator3
+            // tssUserSeparator
             // 
-            menuSeparator3.Name = StringTable.Get(484891);
-            menuSeparator3.Size = new Size(196, 6);
+            tssUserSeparator.Name = StringTable.Get(484891);
+            tssUserSeparator.Size = new Size(196, 6);
             // 
-            // videoToolStripMenuItem11
+            // tsmiSendMessage
             // 
-            videoToolStripMenuItem11.DropDownItems.AddRange(new ToolStripItem[] {
+            tsmiSendMessage.DropDownItems.AddRange(new ToolStripItem[] {
                 emptyToolStripMenuItem});
-            videoToolStripMenuItem11.Image = (Image)resources.GetObject(StringTable.Get(484930));
-            videoToolStripMenuItem11.Name = StringTable.Get(37526);
-            videoToolStripMenuItem11.Size = new Size(199, 22);
-            videoToolStripMenuItem11.Text = StringTable.Get(37569);
-            videoToolStripMenuItem11.DropDownOpening += new EventHandler(tsmiSendMessage_DropDownOpening);
-            videoToolStripMenuItem11.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsmiSendMessage_DropDownItemClicked);
+            tsmiSendMessage.Image = (Image)resources.GetObject(StringTable.Get(484930));
+            tsmiSendMessage.Name = StringTable.Get(37526);
+            tsmiSendMessage.Size = new Size(199, 22);
+            tsmiSendMessage.Text = StringTable.Get(37569);
+            tsmiSendMessage.DropDownOpening += new EventHandler(tsmiSendMessage_DropDownOpening);
+            tsmiSendMessage.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsmiSendMessage_DropDownItemClicked);
             // 
             // emptyToolStripMenuItem
             // 
@@ -432,61 +434,67 @@ namespace AdminYourTube.UserControls
             emptyToolStripMenuItem.Size = new Size(93, 22);
             emptyToolStripMenuItem.Text = StringTable.Get(484297);
             // 
-            // menuSeparator4
+            // selectionItem3
             // 
-            menuSeparator4.Name = StringTable.Get(42229);
-            menuSeparator4.Size = new Size(196, 6);
+            selectionItem3.Name = StringTable.Get(42229);
+            selectionItem3.Size = new Size(196, 6);
             // 
             // optionsToolStripMenuItem
             // 
             optionsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
-                optionsToolStripMenuItem1,
-                optionsToolStripMenuItem2,
-                optionsToolStripMenuItem3});
+                tsmiDetailsView,
+                tsmiTileView,
+                tsmiLargeIconView});
             optionsToolStripMenuItem.Name = StringTable.Get(485028);
             optionsToolStripMenuItem.Size = new Size(199, 22);
             optionsToolStripMenuItem.Text = StringTable.Get(469808);
             optionsToolStripMenuItem.DropDownOpening += new EventHandler(viewMenu_Opening);
             optionsToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(viewMenu_ItemClicked);
             // 
-            // optionsToolStripMenuItem1
+            // tsmiDetailsView
             // 
-            optionsToolStripMenuItem1.Image = (Image)resources.GetObject(StringTable.Get(485071));
-            optionsToolStripMenuItem1.Name = StringTable.Get(485140);
-            optionsToolStripMenuItem1.Size = new Size(171, 22);
-            optionsToolStripMenuItem1.Text = StringTable.Get(485197);
+            tsmiDetailsView.Image = (Image)resources.GetObject(StringTable.Get(485071));
+            tsmiDetailsView.Name = StringTable.Get(485140);
+            tsmiDetailsView.Size = new Size(171, 22);
+            tsmiDetailsView.Text = StringTable.Get(485197);
             // 
-            // optionsToolStripMenuItem2
+            // tsmiTileView
             // 
-            optionsToolStripMenuItem2.Image = (Image)resources.GetObject(StringTable.Get(485222));
-            optionsToolStripMenuItem2.Name = StringTable.Get(485297);
-            optionsToolStripMenuItem2.Size = new Size(171, 22);
-            optionsToolStripMenuItem2.Text = StringTable.Get(485360);
+            tsmiTileView.Image = (Image)resources.GetObject(StringTable.Get(485222));
+            tsmiTileView.Name = StringTable.Get(485297);
+            tsmiTileView.Size = new Size(171, 22);
+            tsmiTileView.Text = StringTable.Get(485360);
             // 
-            // optionsToolStripMenuItem3
+            // tsmiLargeIconView
             // 
-            optionsToolStripMenuItem3.Image = (Image)resources.GetObject(StringTable.Get(485391));
-            optionsToolStripMenuItem3.Name = StringTable.Get(485458);
-            optionsToolStripMenuItem3.Size = new Size(171, 22);
-            optionsToolStripMenuItem3.Text = StringTable.Get(485513);
+            tsmiLargeIconView.Image = (Image)resources.GetObject(StringTable.Get(485391));
+            tsmiLargeIconView.Name = StringTable.Get(485458);
+            tsmiLargeIconView.Size = new Size(171, 22);
+            tsmiLargeIconView.Text = StringTable.Get(485513);
             // 
-            // videoToolStripMenuItem12
+            // tsmiReload
             // 
-            videoToolStripMenuItem12.Image = (Image)resources.GetObject(StringTable.Get(485536));
-            videoToolStripMenuItem12.Name = StringTable.Get(485597);
-            videoToolStripMenuItem12.Size = new Size(199, 22);
-            videoToolStripMenuItem12.Text = StringTable.Get(23930);
+            tsmiReload.Image = (Image)resources.GetObject(StringTable.Get(485536));
+            tsmiReload.Name = StringTable.Get(485597);
+            tsmiReload.Size = new Size(199, 22);
+            tsmiReload.Text = StringTable.Get(23930);
             // 
-            // videoToolStripMenuItem13
+            // tsmiUpload
             // 
-            videoToolStripMenuItem13.Name = StringTable.Get(485646);
-            videoToolStripMenuItem13.Size = new Size(199, 22);
-            videoToolStripMenuItem13.Text = StringTable.Get(485711);
+            tsmiUpload.Name = "tsmiUpload";
+            tsmiUpload.Size = new Size(199, 22);
+            tsmiUpload.Text = "Upload video";
             // 
-            // menuSeparator5
+            // tsmiProperties
             // 
-            menuSeparator5.Name = StringTable.Get(41776);
-            menuSeparator5.Size = new Size(196, 6);
+            tsmiProperties.Name = StringTable.Get(485646);
+            tsmiProperties.Size = new Size(199, 22);
+            tsmiProperties.Text = StringTable.Get(485711);
+            // 
+            // propertiesSeparator
+            // 
+            propertiesSeparator.Name = StringTable.Get(41776);
+            propertiesSeparator.Size = new Size(196, 6);
             // 
             // cancelToolStripMenuItem
             // 
@@ -1148,18 +1156,18 @@ namespace AdminYourTube.UserControls
         }
 
         private ContextMenuStrip videoContextMenuStrip;
-        private ToolStripMenuItem defaultToolStripMenuItem;
-        private ToolStripMenuItem videoToolStripMenuItem1;
-        private ToolStripMenuItem videoToolStripMenuItem2;
-        private ToolStripMenuItem videoToolStripMenuItem3;
-        private ToolStripMenuItem videoToolStripMenuItem4;
-        private ToolStripMenuItem videoToolStripMenuItem5;
-        private ToolStripMenuItem manageToolStripMenuItem;
-        private ToolStripMenuItem manageToolStripMenuItem1;
-        private ToolStripMenuItem manageToolStripMenuItem2;
+        private ToolStripMenuItem tsmiWatch;
+        private ToolStripMenuItem tsmiWatchHigh;
+        private ToolStripMenuItem tsmiWatchSmall;
+        private ToolStripMenuItem tsmiWatchOnline;
+        private ToolStripMenuItem tsmiThumbnails;
+        private ToolStripMenuItem tsmiDownload;
+        private ToolStripMenuItem tsmiAccountAction;
+        private ToolStripMenuItem tsmiAddToFavorites;
+        private ToolStripMenuItem tsmiSubscribe;
         private ToolStripMenuItem addToPlaylistToolStripMenuItem;
         private ToolStripMenuItem addToPlaylistLoadingToolStripMenuItem;
-        private ToolStripMenuItem manageToolStripMenuItem3;
+        private ToolStripMenuItem tsmiComments;
         private ToolStripMenuItem rateToolStripMenuItem;
         private ContextMenuStrip ratingContextMenuStrip;
         private ToolStripMenuItem rating10ToolStripMenuItem;
@@ -1167,28 +1175,29 @@ namespace AdminYourTube.UserControls
         private ToolStripMenuItem rating6ToolStripMenuItem;
         private ToolStripMenuItem rating4ToolStripMenuItem;
         private ToolStripMenuItem rating2ToolStripMenuItem;
-        private ToolStripMenuItem manageToolStripMenuItem4;
-        private ToolStripMenuItem manageToolStripMenuItem5;
+        private ToolStripMenuItem tsmiEdit;
+        private ToolStripMenuItem tsmiDelete;
         private ToolStripSeparator menuSeparator1;
-        private ToolStripMenuItem videoToolStripMenuItem6;
-        private ToolStripMenuItem playlistsToolStripMenuItem;
+        private ToolStripMenuItem tsmiCopyVideo;
+        private ToolStripMenuItem copyColumnToolStripMenuItem;
         private ToolStripMenuItem playlistsEmptyToolStripMenuItem;
-        private ToolStripSeparator menuSeparator2;
-        private ToolStripMenuItem videoToolStripMenuItem7;
-        private ToolStripMenuItem videoToolStripMenuItem8;
-        private ToolStripMenuItem videoToolStripMenuItem9;
-        private ToolStripMenuItem videoToolStripMenuItem10;
-        private ToolStripSeparator menuSeparator3;
-        private ToolStripMenuItem videoToolStripMenuItem11;
+        private ToolStripSeparator selectionItem2;
+        private ToolStripMenuItem tsmiBackLinks;
+        private ToolStripMenuItem tsmiOpenUserChannel;
+        private ToolStripMenuItem tsmiShowHeader;
+        private ToolStripMenuItem tsmiShowAverages;
+        private ToolStripSeparator tssUserSeparator;
+        private ToolStripMenuItem tsmiSendMessage;
         private ToolStripMenuItem emptyToolStripMenuItem;
-        private ToolStripSeparator menuSeparator4;
+        private ToolStripSeparator selectionItem3;
         private ToolStripMenuItem optionsToolStripMenuItem;
-        private ToolStripMenuItem optionsToolStripMenuItem1;
-        private ToolStripMenuItem optionsToolStripMenuItem2;
-        private ToolStripMenuItem optionsToolStripMenuItem3;
-        private ToolStripMenuItem videoToolStripMenuItem12;
-        private ToolStripMenuItem videoToolStripMenuItem13;
-        private ToolStripSeparator menuSeparator5;
+        private ToolStripMenuItem tsmiDetailsView;
+        private ToolStripMenuItem tsmiTileView;
+        private ToolStripMenuItem tsmiLargeIconView;
+        private ToolStripMenuItem tsmiReload;
+        private ToolStripMenuItem tsmiUpload;
+        private ToolStripMenuItem tsmiProperties;
+        private ToolStripSeparator propertiesSeparator;
         private ToolStripMenuItem cancelToolStripMenuItem;
         private ToolTip toolTip;
         private MappedImageRenderer mappedImageRenderer;

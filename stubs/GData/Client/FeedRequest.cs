@@ -151,12 +151,6 @@ namespace Google.GData.Client
             }
         }
 
-        /// <summary>The program reads a feed's entries under this name (ctrYouTubeVideo.2.cs:96).</summary>
-        public IEnumerable<T> Videos
-        {
-            get { return Entries; }
-        }
-
         /// <summary>An empty AtomFeed whose entries are made by T (so T's inner entry type is parsed).</summary>
         internal static AtomFeed NewAtomFeed(Service service)
         {

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AdminYourTube.DataTypes;
+using AdminYourTube.Forms;
+using AdminYourTube.UserControls;
+using Xunit;
+
+namespace AdminYourTube.Tests
+{
+    /// <summary>
+    /// Projects (save, open, session), export and filters, on a backlinks tab whose rows are built here.
+    /// </summary>
+    public class ProjectExportFilterTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
+        }
+
+        static Form1 StartForm()
+        {
+            Assert.NotNull(StandIn.Server);
+            var form = new Form1(new string[0]);
+            Globals.MainForm = form;
+            form.Show();
+            Assert.True(StandIn.WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>(form, "licenseWorker").IsBusy));
+            return form;
+        }
+
+        /// <summary>Closes the tabs first, so the next window reopens no session tabs.</summary>
+        static void CloseForm(Form1 form)
+        {
+            foreach (IControl tab in Tabs(form))
+                form.CloseTab(tab);
+            form.Close();
+        }
+
+        static ctrBackLinks BacklinksTab(Form1 form)
+        {
+            var control = new ctrBackLinks();
+            form.NewTab(control, true);
+            var table = new DataTableManger(typeof(Backlinks));
+            string[] urls = { "http://www.guitarlessons.example/", "http://www.pastaworld.example/a", "http://guitar.example/\"quoted\"" };
+            for (int i = 0; i < urls.Length; i++)
+            {
+                var row = (Backlinks)table.NewRow();
+                row.URL = urls[i];
+                row.AnchorText = "link <" + i + "> & co";
+                row.SearchKeyword = "guitar";
+                row.PageRank = i + 2;
+                table.Rows.Add(row);
+            }
+            control.Project.ExtendedProperties["parameters"] = new Parameters("guitar");
+            control.FillData(false, table);
+            return control;
+        }
+
+        static List<IControl> Tabs(Form1 form)
+        {
+            return Field<ToolStrip>(form, "TabControl").Items.Cast<ToolStripItem>()
+                .Select(i => i.Tag).OfType<IControl>().ToList();
+        }
+
+        /// <summary>Runs the action, handing each modal dialog it opens to answer; one answer cannot
+        /// handle (an error message) is closed.</summary>
+        static void WithDialogs(Action action, Action<Form> answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null) return;
+                try { answer(dialog); }
+                catch (Exception) { dialog.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        /// <summary>The save dialog: types the file name and presses its default button.</summary>
+        static void SaveAs(Form dialog, string path)
+        {
+            var name = dialog.Controls.Cast<Control>().SelectMany(Descendants).OfType<ComboBox>()
+                .FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            name.Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        static IEnumerable<Control> Descendants(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Descendants));
+        }
+
+        [Fact]
+        public void ProjectSavedWithCtrlSOpensAgainAndTheSessionReopensOnce()
+        {
+            var form = StartForm();
+            CloseForm(form);
+            form = StartForm();
+            string path = Path.Combine(StandIn.Home, "links.ayt_project");
+            var control = BacklinksTab(form);
+            control.FilterData("(PageRank > 2)");
+            File.WriteAllText(path, "");
+            control.Project.LastProjectPath = path;
+            Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.S));
+
+            var opened = form.OpenProject(path, false);
+            Assert.IsType<ctrBackLinks>(opened);
+            Assert.Equal(3, opened.Project.DataTable.Rows.Count);
+            Assert.Equal("(PageRank > 2)", opened.Project.DataTableFilter);
+            Assert.Equal(2, opened.Project.DataTableView.Count);
+            Assert.Equal("guitar", (opened.Project.ExtendedProperties["parameters"] as Parameters).Value);
+            Assert.Equal("link <0> & co", ((Backlinks)opened.Project.DataTable.Rows[0]).AnchorText);
+            form.Close();
+            Assert.Equal(2, Directory.GetFiles(Settingx.OpenProjectsPath).Length);
+
+            form = StartForm();
+            Assert.True(StandIn.WaitFor(() => Tabs(form).Count == 2));
+            Call(form, "licenseWorker_RunWorkerCompleted", null, null);
+            Assert.Equal(2, Tabs(form).Count);
+            Assert.All(Tabs(form), t => Assert.Equal(3, t.Project.DataTable.Rows.Count));
+            CloseForm(form);
+        }
+
+        [Fact]
+        public void ExportMenuWritesEachFormatWithTheChosenColumns()
+        {
+            var form = StartForm();
+            var control = BacklinksTab(form);
+            var menu = Field<ExportMenuBuilder>(form, "xExportMenu").ExportItem;
+            ToolStripItem Item(string text) { return menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text.StartsWith(text)); }
+
+            WithDialogs(() => Item("Choose Columns").PerformClick(), dialog =>
+            {
+                foreach (ListViewItem column in ((frmReportColumns)dialog).ListView.Items)
+                    column.Checked = column.Name == "URL" || column.Name == "PageRank";
+                Field<Button>(dialog, "btnOk").PerformClick();
+            });
+            Assert.Equal(new[] { "URL", "PageRank" }, control.Project.ReportColumns);
+
+            var written = new Dictionary<string, string>();
+            foreach (string format in new[] { "Export as CSV", "Export as Text", "Export to Html" })
+            {
+                string name = Guid.NewGuid().ToString("N");
+                WithDialogs(() => Item(format).PerformClick(), dialog => SaveAs(dialog, Path.Combine(StandIn.Home, name)));
+                string path = Directory.GetFiles(StandIn.Home, name + ".*").Single();
+                written[format] = Path.GetExtension(path) + " " + File.ReadAllText(path);
+            }
+            Assert.StartsWith(".csv \"URL\",\"PageRank\"", written["Export as CSV"]);
+            Assert.Contains("\"http://guitar.example/\"\"quoted\"\"\",\"4\"", written["Export as CSV"]);
+            Assert.StartsWith(".txt URL:http://www.guitarlessons.example/|PageRank:2|", written["Export as Text"]);
+            Assert.StartsWith(".html <html>", written["Export to Html"]);
+            Assert.DoesNotContain("Anchor", written["Export to Html"]);
+            CloseForm(form);
+        }
+
+        [Fact]
+        public void FilterDialogFiltersTheTabKeepsTheFilterAndClearRemovesIt()
+        {
+            var form = StartForm();
+            var control = BacklinksTab(form);
+            string filter = "(URL Like '%guitar%') and (PageRank > 2)";
+            WithDialogs(() => Field<ToolStripButton>(form, "filterToolStripButton").PerformClick(), dialog =>
+            {
+                ((frmFilterBuilder)dialog).SelectedFilter = filter;
+                dialog.AcceptButton.PerformClick();
+            });
+            Assert.Equal(filter, control.Project.DataTableFilter);
+            Assert.Equal(filter, control.Project.UserDefinedFilters["Local"]);
+            Assert.Single(control.Project.DataTableView.Cast<System.Data.DataRowView>());
+            Assert.True(Field<ToolStripButton>(form, "clearFiltersToolStripButton").Visible);
+
+            Field<ToolStripButton>(form, "clearFiltersToolStripButton").PerformClick();
+            Assert.Equal(3, control.Project.DataTableView.Count);
+            CloseForm(form);
+        }
+
+        [Fact]
+        public void FilterBuilderQuotesByColumnTypeReloadsSeveralConditionsAndLoadsProjectFiles()
+        {
+            var builder = new frmFilterBuilder(new Project(typeof(YouTubeVideo)));
+            string filter = "(Title = 'rock and roll') and (Published > #1/2/2010#) and (Views > 5)";
+            builder.SelectedFilter = filter;
+            Assert.Equal(filter, builder.SelectedFilter);
+            new System.Data.DataView(new Project(typeof(YouTubeVideo)).DataTable) { RowFilter = filter }.ToTable();
+            Assert.Equal("AdminYourTube Project (*.ayt_project)|*.ayt_project", Field<OpenFileDialog>(builder, "OpenFileDialog").Filter);
+        }
+
+        [Fact]
+        public void SearchHistoryAndMessageTemplatesKeepQuotesAndMarkup()
+        {
+            Assert.NotNull(StandIn.Server);
+            Project.LogSearchWord(typeof(Backlinks), new Parameters("rock 'n' \"roll\""));
+            Project.LogSearchWord(typeof(Backlinks), new Parameters("o'neil"));
+            Assert.Equal(new[] { "o'neil", "rock 'n' \"roll\"" }, Project.GetLastSearchs(typeof(Backlinks)).Cast<string>());
+
+            var templates = new MessageTemplateManger("");
+            templates.Add(new MessageTemplate { Subject = "Tom's <offer>", Message = "Fish & chips < 5 \"quid\"" });
+            templates.Save();
+            var template = new MessageTemplateManger(Settingx.Instance.MessagesTemplates).FetchAll().Single();
+            Assert.Equal("Tom's <offer>", template.Subject);
+            Assert.Equal("Fish & chips < 5 \"quid\"", template.Message);
+        }
+    }
+}
