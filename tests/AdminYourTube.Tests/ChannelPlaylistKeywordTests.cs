@@ -1,62 +1,20 @@
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using AdminYourTube.DataTypes;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using BrightIdeasSoftware;
 using Google.YouTube;
-using Xunit;
 
 namespace AdminYourTube.Tests
 {
     /// <summary>Jobs 14 (YouTube channel), 15 (playlist editor, behind its gate) and 16 (similar keywords).</summary>
     public class ChannelPlaylistKeywordTests
     {
-        static T Field<T>(object owner, string name)
+        static void Ok(Form box)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>Answers every message box with OK while the test runs, keeping their captions.</summary>
-        sealed class MessageBoxes : IDisposable
-        {
-            public readonly List<string> Shown = new List<string>();
-            readonly Timer timer = new Timer { Interval = 100 };
-
-            public MessageBoxes()
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (!f.GetType().Name.Contains("MessageBox")) continue;
-                        Shown.Add(f.Text);
-                        f.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-            }
+            box.DialogResult = DialogResult.OK;
         }
 
         /// <summary>The main window as Program starts it, logged in as the state the main page's login leaves.</summary>
         static Form1 Start(string user, string password)
         {
-            Assert.NotNull(StandIn.Server);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            var licenceCheck = Field<System.ComponentModel.BackgroundWorker>(form, "licenseWorker");
-            Assert.True(StandIn.WaitFor(() => !licenceCheck.IsBusy));
+            var form = StandIn.Start();
             Globals.YoutubeUserName = user ?? "";
             Globals.YoutubePassword = password ?? "";
             Globals.IsLoggedIn = user != null;
@@ -68,9 +26,7 @@ namespace AdminYourTube.Tests
             Globals.IsLoggedIn = false;
             Globals.YoutubeUserName = Globals.YoutubePassword = "";
             form.Close();
-            // The tabs saved at close would reopen in the next test's window.
-            foreach (string project in System.IO.Directory.GetFiles(Settingx.OpenProjectsPath))
-                System.IO.File.Delete(project);
+            ClearTabs();
         }
 
         static readonly string PageRankName = (string)typeof(Form1).Assembly.GetType("AdminYourTube.Properties.Resources")
@@ -106,9 +62,9 @@ namespace AdminYourTube.Tests
         {
             var catalogue = StandIn.Server.Catalogue;
             var form = Start("tubeadmin", "secret");
-            using (var boxes = new MessageBoxes())
+            try
             {
-                try
+                Assert.Empty(WithModals(() =>
                 {
                     var channel = new ctrUserChannelInfo();
                     form.NewTab(false, channel, "travelbug");
@@ -144,13 +100,12 @@ namespace AdminYourTube.Tests
                     Assert.True(subscribe.Visible);
                     subscribe.PerformClick();
                     Assert.Contains(catalogue.Users.Single(u => u.Name == "tubeadmin").Subscriptions, s => s.Value == "travelbug");
-                    Assert.Empty(boxes.Shown);
-                }
-                finally
-                {
-                    catalogue.Users.Single(u => u.Name == "tubeadmin").Subscriptions.RemoveAll(s => s.Value == "travelbug");
-                    Stop(form);
-                }
+                }, Ok));
+            }
+            finally
+            {
+                RestoreCatalogue();
+                Stop(form);
             }
         }
 
@@ -162,9 +117,9 @@ namespace AdminYourTube.Tests
             int pageSize = Settingx.Instance.DefaultResultCount;
             string hometown = tubeadmin.Profile["hometown"];
             string removed = null;
-            using (var boxes = new MessageBoxes())
+            try
             {
-                try
+                Assert.Equal(new[] { "AdminYourTube" }, WithModals(() =>
                 {
                     Settingx.Instance.DefaultResultCount = 1;
                     form.ServeMainControl(ctrMain.YTMyChannel);
@@ -205,18 +160,17 @@ namespace AdminYourTube.Tests
                     var playlists = Field<ToolStripDropDownButton>(channel, "toolStripSplitButton3");
                     playlists.ShowDropDown();
                     Assert.True(StandIn.WaitFor(() => playlists.DropDownItems.Count == tubeadmin.Playlists.Count + 2));
-                    Assert.Equal(new[] { "AdminYourTube" }, boxes.Shown);
                     var management = playlists.DropDownItems[playlists.DropDownItems.Count - 1];
                     Assert.Contains("EditPlayList", Assert.ThrowsAny<Exception>(() => management.PerformClick()).Message);
-                }
-                finally
-                {
-                    Settingx.Instance.DefaultResultCount = pageSize;
-                    tubeadmin.Profile["hometown"] = hometown;
-                    if (removed != null)
-                        new WebHelper().AddSubscription(Google.GData.YouTube.SubscriptionEntry.SubscriptionType.channel, removed);
-                    Stop(form);
-                }
+                }, Ok));
+            }
+            finally
+            {
+                Settingx.Instance.DefaultResultCount = pageSize;
+                tubeadmin.Profile["hometown"] = hometown;
+                if (removed != null)
+                    new WebHelper().AddSubscription(SubscriptionEntry.SubscriptionType.channel, removed);
+                Stop(form);
             }
         }
 
@@ -256,9 +210,9 @@ namespace AdminYourTube.Tests
         public void SimilarKeywordsListSuggestionsCheckPageOneAndOpenTheVideosList()
         {
             var form = Start(null, null);
-            using (var boxes = new MessageBoxes())
+            try
             {
-                try
+                Assert.Empty(WithModals(() =>
                 {
                     var keywords = new ctrYouTubeKeyword();
                     form.NewTab(false, keywords, "guitar");
@@ -280,17 +234,15 @@ namespace AdminYourTube.Tests
                     // A click on the menu item raises the menu's ItemClicked (Mono's PerformClick does not).
                     var menu = Field<ContextMenuStrip>(keywords, "contextMenuStrip1");
                     menu.Show(list, new System.Drawing.Point(10, 30));
-                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(keywords, "openSelectItemToolStripMenuItem")) });
+                    Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(keywords, "openSelectItemToolStripMenuItem")));
                     var videos = Tab<ctrYouTubeVideo>(form);
                     Assert.NotNull(videos);
                     Assert.Equal(title, ((Parameters)videos.Project.ExtendedProperties["parameters"]).Value);
-                    Assert.Empty(boxes.Shown);
-                }
-                finally
-                {
-                    Stop(form);
-                }
+                }, Ok));
+            }
+            finally
+            {
+                Stop(form);
             }
         }
 
@@ -314,12 +266,11 @@ namespace AdminYourTube.Tests
         [Fact]
         public void PageOneCheckLooksAtEveryLinkIncludingTheLast()
         {
-            MethodInfo inHtml = typeof(WebHelper).GetMethod("GetGoogleRankForVideosInHtml", BindingFlags.Instance | BindingFlags.NonPublic);
             IEnumerable sites = new[] { "", "www.youtube.com", "www.vimeo.com" };
             Func<string[], int[]> rank = urls =>
             {
                 object[] args = { string.Concat(urls.Select(u => "<li><a href=\"" + u + "\">title</a></li>")), 0, sites };
-                int position = (int)inHtml.Invoke(new WebHelper(), args);
+                int position = (int)Call(new WebHelper(), "GetGoogleRankForVideosInHtml", args);
                 return new[] { position, (int)args[1] };
             };
             Assert.Equal(new[] { 3, 1 }, rank(new[] { "http://a.example/", "http://b.example/", "http://www.youtube.com/watch?v=x" }));

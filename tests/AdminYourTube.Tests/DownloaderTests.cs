@@ -1,11 +1,3 @@
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.IO;
-using System.Linq;
-using System.Threading;
-using AdminYourTube.DataTypes;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     /// <summary>

@@ -1,9 +1,3 @@
-using System.Collections.Generic;
-using System.Data;
-using System.IO;
-using AdminYourTube;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     public class ExportDataTableTests

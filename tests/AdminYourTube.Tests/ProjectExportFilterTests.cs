@@ -1,14 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using AdminYourTube.DataTypes;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     /// <summary>
@@ -16,36 +5,6 @@ namespace AdminYourTube.Tests
     /// </summary>
     public class ProjectExportFilterTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
-        }
-
-        static Form1 StartForm()
-        {
-            Assert.NotNull(StandIn.Server);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            Assert.True(StandIn.WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>(form, "licenseWorker").IsBusy));
-            return form;
-        }
-
-        /// <summary>Closes the tabs first, so the next window reopens no session tabs.</summary>
-        static void CloseForm(Form1 form)
-        {
-            foreach (IControl tab in Tabs(form))
-                form.CloseTab(tab);
-            form.Close();
-        }
-
         static ctrBackLinks BacklinksTab(Form1 form)
         {
             var control = new ctrBackLinks();
@@ -66,29 +25,6 @@ namespace AdminYourTube.Tests
             return control;
         }
 
-        static List<IControl> Tabs(Form1 form)
-        {
-            return Field<ToolStrip>(form, "TabControl").Items.Cast<ToolStripItem>()
-                .Select(i => i.Tag).OfType<IControl>().ToList();
-        }
-
-        /// <summary>Runs the action, handing each modal dialog it opens to answer; one answer cannot
-        /// handle (an error message) is closed.</summary>
-        static void WithDialogs(Action action, Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (dialog == null) return;
-                try { answer(dialog); }
-                catch (Exception) { dialog.Close(); }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Dispose(); }
-        }
-
         /// <summary>The save dialog: types the file name and presses its default button.</summary>
         static void SaveAs(Form dialog, string path)
         {
@@ -106,9 +42,9 @@ namespace AdminYourTube.Tests
         [Fact]
         public void ProjectSavedWithCtrlSOpensAgainAndTheSessionReopensOnce()
         {
-            var form = StartForm();
-            CloseForm(form);
-            form = StartForm();
+            var form = Start();
+            Close(form);
+            form = Start();
             string path = Path.Combine(StandIn.Home, "links.ayt_project");
             var control = BacklinksTab(form);
             control.FilterData("(PageRank > 2)");
@@ -126,23 +62,23 @@ namespace AdminYourTube.Tests
             form.Close();
             Assert.Equal(2, Directory.GetFiles(Settingx.OpenProjectsPath).Length);
 
-            form = StartForm();
+            form = Start();
             Assert.True(StandIn.WaitFor(() => Tabs(form).Count == 2));
             Call(form, "licenseWorker_RunWorkerCompleted", null, null);
             Assert.Equal(2, Tabs(form).Count);
             Assert.All(Tabs(form), t => Assert.Equal(3, t.Project.DataTable.Rows.Count));
-            CloseForm(form);
+            Close(form);
         }
 
         [Fact]
         public void ExportMenuWritesEachFormatWithTheChosenColumns()
         {
-            var form = StartForm();
+            var form = Start();
             var control = BacklinksTab(form);
             var menu = Field<ExportMenuBuilder>(form, "xExportMenu").ExportItem;
             ToolStripItem Item(string text) { return menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text.StartsWith(text)); }
 
-            WithDialogs(() => Item("Choose Columns").PerformClick(), dialog =>
+            WithModals(() => Item("Choose Columns").PerformClick(), dialog =>
             {
                 foreach (ListViewItem column in ((frmReportColumns)dialog).ListView.Items)
                     column.Checked = column.Name == "URL" || column.Name == "PageRank";
@@ -154,7 +90,7 @@ namespace AdminYourTube.Tests
             foreach (string format in new[] { "Export as CSV", "Export as Text", "Export to Html" })
             {
                 string name = Guid.NewGuid().ToString("N");
-                WithDialogs(() => Item(format).PerformClick(), dialog => SaveAs(dialog, Path.Combine(StandIn.Home, name)));
+                WithModals(() => Item(format).PerformClick(), dialog => SaveAs(dialog, Path.Combine(StandIn.Home, name)));
                 string path = Directory.GetFiles(StandIn.Home, name + ".*").Single();
                 written[format] = Path.GetExtension(path) + " " + File.ReadAllText(path);
             }
@@ -163,28 +99,28 @@ namespace AdminYourTube.Tests
             Assert.StartsWith(".txt URL:http://www.guitarlessons.example/|PageRank:2|", written["Export as Text"]);
             Assert.StartsWith(".html <html>", written["Export to Html"]);
             Assert.DoesNotContain("Anchor", written["Export to Html"]);
-            CloseForm(form);
+            Close(form);
         }
 
         [Fact]
         public void FilterDialogFiltersTheTabKeepsTheFilterAndClearRemovesIt()
         {
-            var form = StartForm();
+            var form = Start();
             var control = BacklinksTab(form);
             string filter = "(URL Like '%guitar%') and (PageRank > 2)";
-            WithDialogs(() => Field<ToolStripButton>(form, "filterToolStripButton").PerformClick(), dialog =>
+            WithModals(() => Field<ToolStripButton>(form, "filterToolStripButton").PerformClick(), dialog =>
             {
                 ((frmFilterBuilder)dialog).SelectedFilter = filter;
                 dialog.AcceptButton.PerformClick();
             });
             Assert.Equal(filter, control.Project.DataTableFilter);
             Assert.Equal(filter, control.Project.UserDefinedFilters["Local"]);
-            Assert.Single(control.Project.DataTableView.Cast<System.Data.DataRowView>());
+            Assert.Single(control.Project.DataTableView.Cast<DataRowView>());
             Assert.True(Field<ToolStripButton>(form, "clearFiltersToolStripButton").Visible);
 
             Field<ToolStripButton>(form, "clearFiltersToolStripButton").PerformClick();
             Assert.Equal(3, control.Project.DataTableView.Count);
-            CloseForm(form);
+            Close(form);
         }
 
         [Fact]
@@ -194,7 +130,7 @@ namespace AdminYourTube.Tests
             string filter = "(Title = 'rock and roll') and (Published > #1/2/2010#) and (Views > 5)";
             builder.SelectedFilter = filter;
             Assert.Equal(filter, builder.SelectedFilter);
-            new System.Data.DataView(new Project(typeof(YouTubeVideo)).DataTable) { RowFilter = filter }.ToTable();
+            new DataView(new Project(typeof(YouTubeVideo)).DataTable) { RowFilter = filter }.ToTable();
             Assert.Equal("AdminYourTube Project (*.ayt_project)|*.ayt_project", Field<OpenFileDialog>(builder, "OpenFileDialog").Filter);
         }
 

@@ -1,17 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using AdminYourTube.DataTypes;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using Google.GData.YouTube;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     /// <summary>
@@ -20,66 +6,16 @@ namespace AdminYourTube.Tests
     /// </summary>
     public class ShellJobsTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, Any) == null) type = type.BaseType;
-            return (T)type.GetField(name, Any).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
-        }
-
         static Form1 StartForm()
         {
-            Assert.NotNull(StandIn.Server);
             // No tabs of an earlier test's session.
-            if (Directory.Exists(Settingx.OpenProjectsPath))
-                foreach (string file in Directory.GetFiles(Settingx.OpenProjectsPath)) File.Delete(file);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            Assert.True(StandIn.WaitFor(() => !Field<BackgroundWorker>(form, "licenseWorker").IsBusy));
-            return form;
+            ClearTabs();
+            return Start();
         }
 
         static ctrMain Main(Form1 form)
         {
             return (ctrMain)Field<ToolStripButton>(form, "btMain").Tag;
-        }
-
-        /// <summary>
-        /// Runs the action; each window it opens (dialog, message box) is handed to onModal and
-        /// then cancelled if still open. Returns the modal windows' titles in order.
-        /// </summary>
-        static List<string> WithModals(Action action, Action<Form> onModal = null)
-        {
-            var titles = new List<string>();
-            var handled = new HashSet<Form>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += delegate
-            {
-                handled.RemoveWhere(f => !f.Visible);
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (f is Form1 || !f.Visible || !handled.Add(f)) continue;
-                    titles.Add(f.Text);
-                    timer.Stop();
-                    // Mono keeps a reused dialog's last result: it is cleared before the handler.
-                    f.DialogResult = DialogResult.None;
-                    if (onModal != null) onModal(f);
-                    if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
-                    timer.Start();
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return titles;
         }
 
         /// <summary>Types the search into the search dialog's box and presses OK.</summary>

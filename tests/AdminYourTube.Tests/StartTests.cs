@@ -1,58 +1,24 @@
-using System.ComponentModel;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     public class StartTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         [Fact]
         public void MainWindowOpensWithTheMainPageAndTheRefusedLicenceLeavesItUnlicensed()
         {
-            Assert.NotNull(StandIn.Server);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            var licenseWorker = Field<BackgroundWorker>(form, "licenseWorker");
-            Assert.True(StandIn.WaitFor(() => !licenseWorker.IsBusy));
+            var form = Start();
 
             Assert.Same(form, Form1.Instance);
-            Assert.IsType<ctrMain>(Field<System.Windows.Forms.ToolStripButton>(form, "btMain").Tag);
+            Assert.IsType<ctrMain>(Field<ToolStripButton>(form, "btMain").Tag);
             Assert.Null(Program.CurrentUser);
             Assert.Equal("AdminYourTube", form.Text);
-            Assert.Equal("", Field<System.Windows.Forms.ToolStripStatusLabel>(form, "StatusLabel").Text);
+            Assert.Equal("", Field<ToolStripStatusLabel>(form, "StatusLabel").Text);
             form.Close();
-        }
-
-        static Form1 Start()
-        {
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            Assert.True(StandIn.WaitFor(() => !Field<BackgroundWorker>(form, "licenseWorker").IsBusy));
-            return form;
         }
 
         [Fact]
         public void CloseSavesPinsAndTabsAndTheNextStartRestoresThemOnce()
         {
-            Assert.NotNull(StandIn.Server);
-            Directory.CreateDirectory(Settingx.OpenProjectsPath);
-            foreach (string f in Directory.GetFiles(Settingx.OpenProjectsPath)) File.Delete(f);
+            ClearTabs();
             var form = Start();
             form.AddPinnedButton(ctrMain.SettingsTag);
             form.AddPinnedButton(ctrMain.YTBacklinkTag);
@@ -74,7 +40,7 @@ namespace AdminYourTube.Tests
 
             form.Close();
             Settingx.Instance.PinnedButtons.Clear();
-            foreach (string f in Directory.GetFiles(Settingx.OpenProjectsPath)) File.Delete(f);
+            ClearTabs();
         }
     }
 }

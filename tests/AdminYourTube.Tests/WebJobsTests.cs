@@ -1,48 +1,9 @@
-using System;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using AdminYourTube.DataTypes;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     /// <summary>Jobs 17 to 22: web search, backlinks, URL rank, AdWords page and CSV, PageRank.</summary>
     public class WebJobsTests
     {
         const string Guitar = "http://www.guitarlessons.example/";
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null,
-                args.Select(a => a.GetType()).ToArray(), null).Invoke(owner, args);
-        }
-
-        static Form1 StartForm()
-        {
-            Assert.NotNull(StandIn.Server);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            Assert.True(StandIn.WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>(form, "licenseWorker").IsBusy));
-            return form;
-        }
-
-        /// <summary>Closes every tab first, so the session saved at close is empty for the next test.</summary>
-        static void Close(Form1 form)
-        {
-            foreach (Control tab in Field<ToolStrip>(form, "TabControl").Items.Cast<ToolStripItem>().Select(i => i.Tag).OfType<IControl>().ToList())
-                form.CloseTab(tab);
-            form.Close();
-        }
 
         // ------------------------------------------------------------ job 17, behind the WebSearch gate
 
@@ -110,7 +71,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void BacklinksTabListsTheMajesticRowsAndTheirTotal()
         {
-            var form = StartForm();
+            var form = Start();
             var control = new ctrBackLinks();
             form.NewTab(false, control, Guitar);
             Assert.True(StandIn.WaitFor(() => !control.IsBusy));
@@ -122,7 +83,7 @@ namespace AdminYourTube.Tests
             Assert.Equal(5, rows[2].PageRank);
             Assert.True(rows.All(r => r.SearchKeyword == Guitar));
 
-            var list = Field<BrightIdeasSoftware.DataListView>(control, "lvBackLinks");
+            var list = Field<DataListView>(control, "lvBackLinks");
             Assert.Equal("Total links found:3 page structure", list.Columns[0].Text);
             // Every column shows (and sorts and groups by) a field the rows have.
             foreach (var column in list.AllColumns)
@@ -145,7 +106,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void UrlRankFileOfferedAsTextGivesRankAndBacklinksPerLine()
         {
-            var form = StartForm();
+            var form = Start();
             string filter = Field<OpenFileDialog>(form, "OpenExcelDialog").Filter;
             Close(form);
             Assert.EndsWith("|*.txt", filter);
@@ -171,7 +132,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void AdwordPageTextOpensAKeywordTabWithItsRows()
         {
-            var form = StartForm();
+            var form = Start();
             var page = Field<ctrAdwordPage>(form, "xctrAdwordPage");
             // Under Mono the embedded browser has no engine: the page opens, the IE check refuses.
             Assert.Throws<Exception>(() => form.StartSearchAdwordPage());
@@ -215,7 +176,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void AdwordCsvListIsCheckedForAVideoOnPage1()
         {
-            var form = StartForm();
+            var form = Start();
             string file = Path.Combine(StandIn.Home, "keywords.csv");
             File.WriteAllText(file, "Keyword,Competition,Global Monthly Searches,Local Monthly Searches\r\n"
                 + "tokyo,0.5,\"12,000\",900\r\n\"europe, city walk\",n/a,10,\"5\"\r\n");

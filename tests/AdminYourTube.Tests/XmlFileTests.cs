@@ -1,7 +1,3 @@
-using System.IO;
-using AdminYourTube;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     public class XmlFileTests

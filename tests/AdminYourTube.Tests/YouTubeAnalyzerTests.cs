@@ -1,57 +1,7 @@
-using System;
-using System.Data;
-using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
-using AdminYourTube.DataTypes;
-using AdminYourTube.Forms;
-using AdminYourTube.UserControls;
-using BrightIdeasSoftware;
-using Google.GData.YouTube;
-using Xunit;
-
 namespace AdminYourTube.Tests
 {
     public class YouTubeAnalyzerTests
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            try
-            {
-                return owner.GetType().GetMethod(name, Any).Invoke(owner, args);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
-        static Form1 MainForm()
-        {
-            Assert.NotNull(StandIn.Server);
-            var form = new Form1(new string[0]);
-            Globals.MainForm = form;
-            form.Show();
-            var licenceCheck = Field<System.ComponentModel.BackgroundWorker>(form, "licenseWorker");
-            Assert.True(StandIn.WaitFor(() => !licenceCheck.IsBusy));
-            return form;
-        }
-
-        static void Close(Form1 form)
-        {
-            form.Close();
-            // The tabs saved at close would reopen in the next test's window.
-            foreach (string project in System.IO.Directory.GetFiles(Settingx.OpenProjectsPath))
-                System.IO.File.Delete(project);
-        }
-
         /// <summary>Runs a search as ShowSearchForm does once its dialog is confirmed.</summary>
         static ctrYouTubeVideo Search(Form1 form, string text, int perPage)
         {
@@ -79,7 +29,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void KeywordSearchListsTheVideosPagesOnAndFillsTheLoaders()
         {
-            Form1 form = MainForm();
+            Form1 form = Start();
             var control = Search(form, "guitar", 3);
 
             Assert.Equal(new[] { "gtrChords03", "gtrLesson01", "gtrLesson02" }, Ids(control));
@@ -108,13 +58,14 @@ namespace AdminYourTube.Tests
             Assert.Equal(1, control.PageIndex);
             Assert.Equal(4, ((YouTubeVideo)control.Project.DataTable.Rows[0]).Rank);
             Assert.False(next.Enabled);
-            Close(form);
+            form.Close();
+            ClearTabs();
         }
 
         [Fact]
         public void VideoMenuActionsWriteToTheStandIn()
         {
-            Form1 form = MainForm();
+            Form1 form = Start();
             var catalogue = StandIn.Server.Catalogue;
             var control = Search(form, "tokyo", 10);
             var list = Field<DataListView>(control, "olvVideos");
@@ -151,9 +102,7 @@ namespace AdminYourTube.Tests
             Assert.Contains("tokyoNight10", me.Favorites);
             Assert.Contains(me.Subscriptions, s => s.Type == "channel" && s.Value == "travelbug");
             // Other tests write the same account: the catalogue goes back as it was.
-            me.Subscriptions.RemoveAll(s => s.Value == "travelbug");
-            me.Favorites.Remove("tokyoNight10");
-            me.Playlists.ForEach(p => p.Videos.Remove("tokyoNight10"));
+            RestoreCatalogue();
 
             // Properties and thumbnails panels show the selected video.
             Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiProperties"));
@@ -161,7 +110,8 @@ namespace AdminYourTube.Tests
             Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiThumbnails"));
             var thumbnails = Field<FlowLayoutPanel>(control, "thumbnailsFlowLayoutPanel");
             Assert.True(StandIn.WaitFor(() => thumbnails.Controls.Count > 0 && thumbnails.Controls.Cast<PictureBox>().All(p => p.Image != null)));
-            Close(form);
+            form.Close();
+            ClearTabs();
         }
 
         [Fact]
