@@ -255,7 +255,7 @@ namespace AdminYourTube.UserControls
 			// without clearing the boxes.
 			if (this.splitContainer1.Panel1Collapsed)
 			{
-				if (this.comboBox4.SelectedItem != null)
+				if (!YTQueryParams.EYouTubeOrderBy.None.Equals(this.comboBox4.SelectedItem))
 					parameters["orderBy"] = this.comboBox4.SelectedItem;
 				if (this.comboBox3.SelectedItem != null)
 					parameters["time"] = this.comboBox3.SelectedItem;

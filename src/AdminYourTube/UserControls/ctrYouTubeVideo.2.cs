@@ -406,9 +406,9 @@ namespace AdminYourTube.UserControls
                     browser.Controls.Add(detailsCloseLinkLabel);
                 }
 
-                // True embeds the player by URL. False renders the statistics HTML directly.
+                // True shows the embedded player's HTML. False renders the statistics HTML.
                 if (VideoOrState)
-                    browser.Url = new Uri(WebHelper.GetEmbededYouTubeVideoHtml(v.URL), UriKind.Absolute);
+                    browser.DocumentText = WebHelper.GetEmbededYouTubeVideoHtml(v.URL);
                 else
                     browser.DocumentText = new WebHelper().GetVideoStatsHtml(v.URL);
             }
