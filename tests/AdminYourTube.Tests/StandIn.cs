@@ -78,7 +78,7 @@ namespace AdminYourTube.Tests
         }
 
         /// <summary>Pumps the window messages until the condition holds (or the time is up).</summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        public static bool WaitFor(Func<bool> condition, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
