@@ -13,18 +13,16 @@ namespace AdminYourTube
     {
         private Type _UIType;
         private Type _SearchControl;
-        private Type _Processor;
         private string _ImageKey;
-        private bool _UrlInput;
         private bool _ShowResultCount;
         private string _ControlTitle;
         private string _SearchPrompt;
 
         /// <param name="uiType">The IControl that shows the rows.</param>
         /// <param name="searchControl">The ISearchControl of the search dialog; null for a plain text box.</param>
-        /// <param name="processor">The row processor or images resource class of the row type.</param>
+        /// <param name="processor">The row processor or images resource class of the row type; not read.</param>
         /// <param name="imageKey">Resource image name without its size, e.g. "youtube" for "youtube32".</param>
-        /// <param name="urlInput">The search takes addresses (video or site urls) rather than words.</param>
+        /// <param name="urlInput">The search takes addresses (video or site urls) rather than words; not read.</param>
         /// <param name="showResultCount">The search uses the result count.</param>
         /// <param name="controlTitle">The title of the tab.</param>
         /// <param name="searchPrompt">The prompt of the search dialog.</param>
@@ -33,9 +31,7 @@ namespace AdminYourTube
         {
             _UIType = uiType;
             _SearchControl = searchControl;
-            _Processor = processor;
             _ImageKey = imageKey;
-            _UrlInput = urlInput;
             _ShowResultCount = showResultCount;
             _ControlTitle = controlTitle;
             _SearchPrompt = searchPrompt;
@@ -51,19 +47,9 @@ namespace AdminYourTube
             get { return _SearchControl; }
         }
 
-        public Type Processor
-        {
-            get { return _Processor; }
-        }
-
         public string ImageKey
         {
             get { return _ImageKey; }
-        }
-
-        public bool UrlInput
-        {
-            get { return _UrlInput; }
         }
 
         public bool ShowResultCount
