@@ -697,6 +697,17 @@ namespace BrightIdeasSoftware
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            // The Menu key (or Shift+F10) on a selected row does what a right-click on it does; Mono sends
+            // no WM_CONTEXTMENU for a key, and its ListView takes F10 for a letter of its type-ahead search.
+            if ((e.KeyCode == Keys.Apps || e.KeyData == (Keys.Shift | Keys.F10)) && SelectedItem != null)
+            {
+                Rectangle row = SelectedItem.Bounds;
+                Point screen = PointToScreen(new Point(row.Left, row.Bottom));
+                Message m = Message.Create(Handle, 0x7B, Handle, (IntPtr)((screen.Y << 16) | (screen.X & 0xFFFF)));
+                WndProc(ref m);
+                e.Handled = e.SuppressKeyPress = true;
+                return;
+            }
             base.OnKeyDown(e);
             if (!e.Handled && e.KeyCode == Keys.F2 && CellEditActivation != CellEditActivateMode.None && SelectedItem != null)
                 StartCellEdit(SelectedItem, 0);
@@ -704,8 +715,11 @@ namespace BrightIdeasSoftware
 
         protected override void WndProc(ref Message m)
         {
-            // WM_CONTEXTMENU from the header (wParam is the header's handle) opens the column menu.
-            if (m.Msg == 0x7B && View == View.Details && m.WParam != Handle && allColumns.Count > 0)
+            // WM_CONTEXTMENU from the column header opens the column menu; from anywhere else it goes on to the
+            // list's ContextMenuStrip. wParam is the window clicked: on Windows the rows are the list's own window
+            // and the header a native one that no Control wraps; under Mono both are child windows of the list.
+            if (m.Msg == 0x7B && View == View.Details && m.WParam != Handle && allColumns.Count > 0
+                && (Control.FromHandle(m.WParam) == null || Control.FromHandle(m.WParam).GetType().Name == "HeaderControl"))
             {
                 int lp = unchecked((int)(long)m.LParam);
                 ShowColumnSelectMenu(new Point((short)(lp & 0xFFFF), (short)(lp >> 16)));

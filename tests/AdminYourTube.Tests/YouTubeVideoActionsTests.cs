@@ -95,5 +95,36 @@ namespace AdminYourTube.Tests
             order.SelectedItem = YTQueryParams.EYouTubeOrderBy.ViewCount;
             Assert.Contains("orderby=viewCount", query());
         }
+
+        [Fact]
+        public void RightClickOnARowOpensTheVideoMenuAndOnTheHeaderTheColumnChooser()
+        {
+            ClearTabs();
+            Form1 form = Start();
+            var control = Analyzer(form, "pasta");
+            var list = Field<DataListView>(control, "olvVideos");
+            var videoMenu = Field<ContextMenuStrip>(control, "videoContextMenuStrip");
+            // Mono's ListView holds its rows and its header in child windows of their own.
+            Func<string, bool> rightClick = window =>
+            {
+                System.Drawing.Point at = list.PointToScreen(list.SelectedItems[0].Bounds.Location);
+                var message = Message.Create(list.Handle, 0x7B, Field<Control>(list, window).Handle, (IntPtr)((at.Y << 16) | at.X));
+                list.GetType().GetMethod("WndProc", Any).Invoke(list, new object[] { message });
+                return WaitFor(() => videoMenu.Visible, 2);
+            };
+
+            Assert.True(rightClick("item_control"));
+            Assert.True(Field<ToolStripItem>(control, "tsmiProperties").Visible);
+            videoMenu.Close();
+            Assert.False(rightClick("header_control"));
+            Assert.True(Field<ContextMenuStrip>(list, "columnMenu").Visible);
+            Field<ContextMenuStrip>(list, "columnMenu").Close();
+
+            // Shift+F10 (or the Menu key) on the selected row opens the video menu too.
+            list.GetType().GetMethod("OnKeyDown", Any).Invoke(list, new object[] { new KeyEventArgs(Keys.Shift | Keys.F10) });
+            Assert.True(WaitFor(() => videoMenu.Visible, 2));
+            videoMenu.Close();
+            Close(form);
+        }
     }
 }
