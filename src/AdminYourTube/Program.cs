@@ -27,6 +27,8 @@ namespace AdminYourTube
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The handlers leave their errors (the licence gate's refusal among them) to be shown here.
+            Application.ThreadException += (sender, e) => Helper.ShowErrorMessage(e.Exception);
             Form1 form = new Form1(args);
             Globals.MainForm = form;
             Application.Run(form);

@@ -42,5 +42,52 @@ namespace AdminYourTube.Tests
             Settingx.Instance.PinnedButtons.Clear();
             ClearTabs();
         }
+
+        [Fact]
+        public void AnErrorOutOfAHandlerIsShownAndTheProgramGoesOn()
+        {
+            ClearTabs();
+            Assert.NotNull(Server);
+            var shown = new List<string>();
+            bool stillOpen = false;
+            int step = 0;
+            // Analyzer > Manage > Add to favorites, unlicensed, from a handler that the window's own
+            // messages run (a timer's Tick is not one under Mono): the gate throws out of it.
+            var strip = new Panel { Dock = DockStyle.Top, Height = 1 };
+            PaintEventHandler click = null;
+            click = (sender, e) =>
+            {
+                strip.Paint -= click;
+                Field<ToolStripItem>(new ctrYouTubeVideo(), "tsmiAddToFavorites").PerformClick();
+            };
+            strip.Paint += click;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form1 form = Form1.Instance;
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (step == 0 && form != null && Field<bool>(form, "sessionReopened"))
+                {
+                    step = 1;
+                    form.Controls.Add(strip);
+                }
+                else if (step == 1 && box != null)
+                {
+                    step = 2;
+                    shown.Add(box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+                else if (step == 2 && box == null)
+                {
+                    timer.Dispose();
+                    stillOpen = !form.IsDisposed && form.Visible;
+                    form.Close();
+                }
+            };
+            timer.Start();
+            Program.Main(new string[0]);
+            Assert.Equal(new[] { "Error" }, shown);
+            Assert.True(stillOpen);
+        }
     }
 }
