@@ -1046,8 +1046,7 @@ namespace AdminYourTube
 				if (flag2)
 				{
 					string text = video.WatchPage.AbsoluteUri ?? "";
-					string text3 = text = text.Replace("http://www.youtube.com/watch?v=", "");
-					list.Add(new RankResult(text3, video.Title, num));
+					list.Add(new RankResult(text, video.Title, num));
 				}
 				bool flag3 = num >= searchDepth;
 				bool flag4 = flag3;

@@ -156,7 +156,10 @@ namespace AdminYourTube.Tests
             Assert.NotNull(StandIn.Server);
             var dialog = new frmSelectKeyword();
             dialog.ObjectType = typeof(YouTubeVideo);
-            Assert.IsType<YouTubeSearchControl>(Field<ISearchControl>(dialog, "xSearchControl"));
+            var search = Assert.IsType<YouTubeSearchControl>(Field<ISearchControl>(dialog, "xSearchControl"));
+            // The advanced-options button sits inside the dialog, at the right of the search box.
+            var button = Field<Button>(search, "button");
+            Assert.InRange(button.Left, Field<ComboBox>(search, "comboBox").Right, search.ClientSize.Width - button.Width);
             dialog.ObjectType = typeof(SearchEngine);
             Assert.IsType<SearchWebSearchControl>(Field<ISearchControl>(dialog, "xSearchControl"));
             Assert.Equal("Web Search", dialog.Text);

@@ -22,9 +22,14 @@ namespace AdminYourTube.Tests
             var form = Start();
             form.AddPinnedButton(ctrMain.SettingsTag);
             form.AddPinnedButton(ctrMain.YTBacklinkTag);
-            var keywords = new ctrYouTubeKeyword();
-            form.NewTab(false, keywords, new Parameters("guitar"));
-            Assert.True(StandIn.WaitFor(() => !keywords.IsBusy && keywords.Project.DataTable.Rows.Count > 0));
+            var keywords = new[] { "guitar", "pasta", "tokyo" }.Select(word =>
+            {
+                var tab = new ctrYouTubeKeyword();
+                form.NewTab(false, tab, new Parameters(word));
+                return tab;
+            }).ToList();
+            Assert.True(StandIn.WaitFor(() => keywords.All(k => !k.IsBusy && k.Project.DataTable.Rows.Count > 0)));
+            var titles = form.OpenedTabs.Select(t => t.Text).ToList();
             form.Close();
             Settingx.Instance.Save();
             var file = new XmlFile(Path.Combine(Path.GetDirectoryName(Settingx.OpenProjectsPath), "Settings.xml"));
@@ -32,11 +37,13 @@ namespace AdminYourTube.Tests
 
             form = Start();
             Assert.Equal(new[] { ctrMain.SettingsTag, ctrMain.YTBacklinkTag }, form.PinnedButtons.Select(b => b.ButtonTag));
-            var restored = (ctrYouTubeKeyword)Assert.Single(form.OpenedTabs).Tag;
-            Assert.Equal(keywords.Project.DataTable.Rows.Count, restored.Project.DataTable.Rows.Count);
+            // The tabs come back in the order they were saved in.
+            Assert.Equal(titles, form.OpenedTabs.Select(t => t.Text));
+            var restored = (ctrYouTubeKeyword)form.OpenedTabs[0].Tag;
+            Assert.Equal(keywords[0].Project.DataTable.Rows.Count, restored.Project.DataTable.Rows.Count);
             // Register reruns the completion handler: the session is not opened a second time.
             Call(form, "licenseWorker_RunWorkerCompleted", null, null);
-            Assert.Single(form.OpenedTabs);
+            Assert.Equal(3, form.OpenedTabs.Count);
 
             form.Close();
             Settingx.Instance.PinnedButtons.Clear();

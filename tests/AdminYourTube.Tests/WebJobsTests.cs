@@ -56,7 +56,7 @@ namespace AdminYourTube.Tests
             Assert.Equal("http://www.youtube.com/watch?v=tokyoNight10", helper.GetBingRankByWebService("tokyo", "tokyoNight10", 10).Single().RankUrl);
             var youtube = helper.GetYoutubeRank("guitar", "", 10);
             Assert.Equal(4, youtube.Count);
-            Assert.Equal("gtrLesson01", helper.GetYoutubeRank("guitar", "gtrLesson01", 10).Single().RankUrl);
+            Assert.Equal("http://www.youtube.com/watch?v=gtrLesson01", helper.GetYoutubeRank("guitar", "gtrLesson01", 10).Single().RankUrl);
 
             // "Video on page 1": the last result anchor is looked at too, and the rank is its own.
             int videos;

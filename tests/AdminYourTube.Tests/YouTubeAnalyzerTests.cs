@@ -58,6 +58,10 @@ namespace AdminYourTube.Tests
             Assert.Equal(1, control.PageIndex);
             Assert.Equal(4, ((YouTubeVideo)control.Project.DataTable.Rows[0]).Rank);
             Assert.False(next.Enabled);
+
+            // Closing the tab stops the two loaders, which otherwise loop for ever.
+            form.CloseTab(control);
+            Assert.True(StandIn.WaitFor(() => new[] { "detailsBackgroundWorker", "deleteBackgroundWorker" }.All(w => !Field<BackgroundWorker>(control, w).IsBusy)));
             form.Close();
             ClearTabs();
         }

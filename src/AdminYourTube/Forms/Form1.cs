@@ -1124,11 +1124,11 @@ namespace AdminYourTube.Forms {
             }
 
             // Tabs saved at the last close are reopened without error messages, once (Register runs
-            // this handler again). Files that cannot be loaded are skipped.
+            // this handler again), in the order of their file numbers. Files that cannot be loaded are skipped.
             if (sessionReopened) return;
             sessionReopened = true;
             try {
-                foreach (string ProjectPath in Directory.GetFiles(Settingx.OpenProjectsPath))
+                foreach (string ProjectPath in Directory.GetFiles(Settingx.OpenProjectsPath).OrderBy(p => p.Length).ThenBy(p => p))
                     OpenProject(ProjectPath, false);
             } catch { }
         }

@@ -192,6 +192,7 @@ namespace AdminYourTube.UserControls
 			this.Controls.Add(this.button);
 			this.Controls.Add(this.comboBox);
 			this.Name = "YouTubeSearchControl";
+			this.Size = new Size(283, 92);
 			this.splitContainer1.Panel1.ResumeLayout(false);
 			this.splitContainer1.Panel2.ResumeLayout(false);
 			this.splitContainer1.Panel2.PerformLayout();

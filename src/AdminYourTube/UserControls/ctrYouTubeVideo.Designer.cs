@@ -193,6 +193,9 @@ namespace AdminYourTube.UserControls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            // The thumbnail and page-rank loops never end on their own: they stop with the control.
+            detailsBackgroundWorker.Abort();
+            deleteBackgroundWorker.Abort();
             if (disposing && (components != null))
             {
                 components.Dispose();
