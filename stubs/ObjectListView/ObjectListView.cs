@@ -718,12 +718,15 @@ namespace BrightIdeasSoftware
             // WM_CONTEXTMENU from the column header opens the column menu; from anywhere else it goes on to the
             // list's ContextMenuStrip. wParam is the window clicked: on Windows the rows are the list's own window
             // and the header a native one that no Control wraps; under Mono both are child windows of the list.
-            if (m.Msg == 0x7B && View == View.Details && m.WParam != Handle && allColumns.Count > 0
-                && (Control.FromHandle(m.WParam) == null || Control.FromHandle(m.WParam).GetType().Name == "HeaderControl"))
+            if (m.Msg == 0x7B && View == View.Details && m.WParam != Handle && allColumns.Count > 0)
             {
-                int lp = unchecked((int)(long)m.LParam);
-                ShowColumnSelectMenu(new Point((short)(lp & 0xFFFF), (short)(lp >> 16)));
-                return;
+                Control source = Control.FromHandle(m.WParam);
+                if (source == null || source.GetType().Name == "HeaderControl")
+                {
+                    int lp = unchecked((int)(long)m.LParam);
+                    ShowColumnSelectMenu(new Point((short)(lp & 0xFFFF), (short)(lp >> 16)));
+                    return;
+                }
             }
             base.WndProc(ref m);
         }
