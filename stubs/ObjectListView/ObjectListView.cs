@@ -435,6 +435,20 @@ namespace BrightIdeasSoftware
         {
             if (initializing || IsDisposed)
                 return;
+            // Mono lays the list out on each change: none while rows still point at removed groups.
+            BeginUpdate();
+            try
+            {
+                GroupRows();
+            }
+            finally
+            {
+                EndUpdate();
+            }
+        }
+
+        void GroupRows()
+        {
             groupMap.Clear();
             Groups.Clear();
             OLVColumn column = GroupByColumn;

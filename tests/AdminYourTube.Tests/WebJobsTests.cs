@@ -92,6 +92,28 @@ namespace AdminYourTube.Tests
         }
 
         [Fact]
+        public void AppendedBacklinksKeepTheirRowsAndGroupsWhenSorted()
+        {
+            Application.EnableVisualStyles();
+            var form = Start();
+            var control = new ctrBackLinks();
+            form.NewTab(false, control, Guitar);
+            Assert.True(StandIn.WaitFor(() => !control.IsBusy));
+            form.NewTab(true, control, "http://www.chefmaria.example/");
+            Assert.True(StandIn.WaitFor(() => !control.IsBusy && control.Project.DataTable.Rows.Count == 5));
+
+            var list = Field<DataListView>(control, "lvBackLinks");
+            list.Sort(list.AllColumns.First(c => c.AspectName == "URL"), SortOrder.Ascending);
+            Application.DoEvents();
+            Assert.Equal(5, list.Items.Count);
+            Assert.Equal(2, list.Groups.Count);
+            Assert.Equal(new[] { 2, 3 }, list.Groups.Cast<ListViewGroup>().Select(g => g.Items.Count).OrderBy(n => n));
+            Close(form);
+            // The sort is kept at close; later backlinks tabs start unsorted.
+            Settingx.Instance.Manger.SetValue("ListViewSettings", "ctrBackLinks.lvBackLinks", "");
+        }
+
+        [Fact]
         public void FailedBacklinkLookupGivesNoRows()
         {
             Assert.NotNull(StandIn.Server);
