@@ -113,9 +113,10 @@ namespace AdminYourTube.UserControls
             ToolStripMenuItem tsmi = miCopyColumns;
             ToolStripMenuItem tsmiExport = exportMenuBuilder.ExportItem;
             // Open, export and copy only show when at least one row is selected.
-            tsmiOpenInNewTab.Visible = listViewUrlRank.SelectedItems.Count > 0;
-            tsmiExport.Visible = tsmiOpenInNewTab.Visible;
-            tsmi.Visible = tsmiOpenInNewTab.Visible;
+            bool hasSelection = listViewUrlRank.SelectedItems.Count > 0;
+            tsmiOpenInNewTab.Visible = hasSelection;
+            tsmiExport.Visible = hasSelection;
+            tsmi.Visible = hasSelection;
         }
 
         private void tsmiOpenInNewTab_Click( object sender, EventArgs e )
