@@ -110,7 +110,7 @@ namespace AdminYourTube.Tests
             Assert.Equal(new[] { 2, 3 }, list.Groups.Cast<ListViewGroup>().Select(g => g.Items.Count).OrderBy(n => n));
             Close(form);
             // The sort is kept at close; later backlinks tabs start unsorted.
-            Settingx.Instance.Manger.SetValue("ListViewSettings", "ctrBackLinks.lvBackLinks", "");
+            Settingx.Instance.Manger.SetValue("ListViewSettings", "ctrBackLinks." + list.Name, "");
         }
 
         [Fact]
