@@ -409,7 +409,7 @@ namespace BrightIdeasSoftware
             {
                 Items.Clear();
                 Items.AddRange(items.ToArray());
-                BuildGroups();
+                GroupRows();
                 if (selected.Count > 0)
                     foreach (OLVListItem item in Items)
                         if (selected.Contains(KeyOf(item.RowObject)))
