@@ -131,6 +131,9 @@ namespace AdminYourTube.Tests
             builder.SelectedFilter = filter;
             Assert.Equal(filter, builder.SelectedFilter);
             new DataView(new Project(typeof(YouTubeVideo)).DataTable) { RowFilter = filter }.ToTable();
+            // A Between condition is reloaded as a row too, not dropped.
+            builder.SelectedFilter = "(Title = 'a') and (Views Between ##1 and 5##)";
+            Assert.Equal("(Title = 'a') and (Views Between ##1 and 5##)", builder.SelectedFilter);
             Assert.Equal("AdminYourTube Project (*.ayt_project)|*.ayt_project", Field<OpenFileDialog>(builder, "OpenFileDialog").Filter);
         }
 

@@ -175,10 +175,6 @@ namespace AdminYourTube.Forms {
 					// At most three parts, so a value containing spaces stays whole in L[2].
 					string[] L = Filter.Trim('(', ')').Split(new char[] { ' ' }, 3);
 
-					if (L[1].ToLower() == "between") {
-						continue;
-					}
-
 					string Parenth = GetParenth(L[0]);
 
 					if (L[1].ToLower() == "between") {
