@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 
 namespace System.ComponentModel {
@@ -9,6 +10,7 @@ namespace System.ComponentModel {
     /// </summary>
     public class AbortableBackgroundWorker : BackgroundWorker {
         private Thread workerThread;
+        private readonly object abortLock = new object();
         public AbortableBackgroundWorker()
             : base() {
             this.WorkerSupportsCancellation = true;
@@ -31,15 +33,23 @@ namespace System.ComponentModel {
         }
         protected override void OnDoWork(DoWorkEventArgs e) {
             // The thread is recorded before the handler runs so that Abort can reach it while work
-            // is in progress.
+            // is in progress. It is taken back under Abort's lock before the try is left, also when
+            // the handler throws, so an abort lands only inside the try and never on a thread that
+            // has moved on.
             this.workerThread = Thread.CurrentThread;
+            ExceptionDispatchInfo error = null;
             try {
-                base.OnDoWork(e);
-                this.workerThread = null;
+                try {
+                    base.OnDoWork(e);
+                } catch (Exception ex) when (!(ex is ThreadAbortException)) {
+                    error = ExceptionDispatchInfo.Capture(ex);
+                }
+                lock (this.abortLock) this.workerThread = null;
             } catch (ThreadAbortException) {
                 e.Cancel = true; //We must set Cancel property to true!
                 Thread.ResetAbort(); //Prevents ThreadAbortException propagation
             }
+            if (error != null) error.Throw();
         }
 
         /// <summary>
@@ -56,10 +66,12 @@ namespace System.ComponentModel {
             this.CancelAsync();
 
             try {
-                abort = (this.workerThread != null);
-                if (abort) {
-                    this.workerThread.Abort();
-                    this.workerThread = null;
+                lock (this.abortLock) {
+                    abort = (this.workerThread != null);
+                    if (abort) {
+                        this.workerThread.Abort();
+                        this.workerThread = null;
+                    }
                 }
             }
             catch{
