@@ -1,5 +1,6 @@
 // Stands in for ElencySolutions.CsvHelper (the CsvReader of the ElencySolutions CSV helper library),
-// with the members the program uses: CsvReader(path), HasHeaderRow, ReadNextRecord(), Fields.
+// with the members the program uses: CsvReader(path), HasHeaderRow, ReadNextRecord(), Fields, Dispose().
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -9,9 +10,9 @@ namespace ElencySolutions.CsvHelper
     /// <summary>
     /// Reads a comma-separated file record by record. Fields may be quoted ("a, b"), with "" for a
     /// quote inside, and a quoted field may span lines. The file is closed once the last record has
-    /// been read.
+    /// been read, or when the reader is disposed.
     /// </summary>
-    public class CsvReader
+    public class CsvReader : IDisposable
     {
         private StreamReader _reader;
         private bool _started;
@@ -31,6 +32,13 @@ namespace ElencySolutions.CsvHelper
         /// The fields of the record read last, unquoted.
         /// </summary>
         public List<string> Fields { get; private set; }
+
+        public void Dispose()
+        {
+            if (_reader != null)
+                _reader.Close();
+            _reader = null;
+        }
 
         /// <summary>
         /// Reads the next record into Fields. Returns false at the end of the file.

@@ -200,12 +200,18 @@ namespace AdminYourTube.Tests
         {
             var form = Start();
             string file = Path.Combine(StandIn.Home, "keywords.csv");
+            // A record short of the four fields fails the import, and the file is free to be mended.
+            File.WriteAllText(file, "Keyword,Competition\r\ntokyo,0.5\r\n");
+            Assert.Throws<ArgumentOutOfRangeException>(() => ctrAdwordKeyword.FromCsvFile(file));
             File.WriteAllText(file, "Keyword,Competition,Global Monthly Searches,Local Monthly Searches\r\n"
                 + "tokyo,0.5,\"12,000\",900\r\n\"europe, city walk\",n/a,10,\"5\"\r\n");
 
             // The "adwordcsv" tile after its file dialog.
             var control = new ctrAdwordKeyword();
             control.FillData(false, ctrAdwordKeyword.FromCsvFile(file));
+            // The check writes the rows on the UI thread, which owns the list bound to them.
+            bool offThread = false;
+            control.Project.DataTable.ColumnChanged += (s, e) => offThread |= control.InvokeRequired;
             form.NewTab(control, true);
             var rows = control.Project.DataTable.Rows.Cast<AdwordKeyword>().ToList();
             Assert.Equal(new[] { "tokyo", "europe, city walk" }, rows.Select(r => r.Title));
@@ -216,6 +222,7 @@ namespace AdminYourTube.Tests
 
             Assert.True(StandIn.WaitFor(() => rows.All(r => !string.IsNullOrEmpty(r.VidOnPage1)), 30));
             Assert.Equal(new[] { "Yes", "No" }, rows.Select(r => r.VidOnPage1));
+            Assert.False(offThread);
             Close(form);
         }
 

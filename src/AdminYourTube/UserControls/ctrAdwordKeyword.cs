@@ -95,6 +95,8 @@ namespace AdminYourTube.UserControls
 
             var list = new DataTableManger(typeof(AdwordKeyword));
             double res;
+            // The file is released after the last record, or when a record fails to parse.
+            using (reader)
             while (reader.ReadNextRecord())
             {
                 var vdo = list.NewRow() as AdwordKeyword;
@@ -165,8 +167,9 @@ namespace AdminYourTube.UserControls
                     i = -1;
                     continue;
                 }
-                // An index of -1 means no result was found, which is stored as "No".
-                vdo.VidOnPage1 = (index != -1) ? "Yes" : "No";
+                // An index of -1 means no result was found, which is stored as "No". The row is
+                // written on the UI thread (through the main window), which owns the list bound to it.
+                Form1.Instance.Invoke((MethodInvoker)delegate { vdo.VidOnPage1 = (index != -1) ? "Yes" : "No"; });
 
                 abortableBackgroundWorker1.ReportProgress(i);
             }
