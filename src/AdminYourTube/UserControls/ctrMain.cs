@@ -361,7 +361,7 @@ namespace AdminYourTube.UserControls
             pnlLogin.Enabled = false;
             pnlLogin.Tag = sender;
             Globals.IsLoggedIn = false;
-            bwYoutubeLogin.RunWorkerAsync();
+            bwYoutubeLogin.RunWorkerAsync(new string[] { txtUsername.Text, txtPassword.Text });
         }
 
         /// <summary>
@@ -376,7 +376,9 @@ namespace AdminYourTube.UserControls
             {
                 System.Threading.Thread.Sleep(1000);
             }
-            WebHelper.AuthenticateYoutubeLogin(txtUsername.Text, txtPassword.Text);
+            // The user name and password were read from the boxes on the UI thread.
+            string[] login = (string[])e.Argument;
+            WebHelper.AuthenticateYoutubeLogin(login[0], login[1]);
         }
 
         /// <summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AdminYourTube;
 using AdminYourTube.AdminYourTubeService;
 using AdminYourTube.DataTypes;
+using AdminYourTube.Forms;
 using BrightIdeasSoftware;
 
 namespace AdminYourTube.UserControls
@@ -174,34 +175,47 @@ namespace AdminYourTube.UserControls
 
 		/// <summary>
 		/// Runs on one worker thread per engine and only touches rows of that engine whose PageRank
-		/// is still empty, so a filled PageRank marks a row as done. It walks DataTableView, so
-		/// rows hidden by the current filter are not fetched.
+		/// is still empty, so a filled PageRank marks a row as done. It walks the rows DataTableView
+		/// holds when the pass begins, so rows hidden by the current filter are not fetched. The view
+		/// is read and the rows are written on the UI thread (through the main window, as the tab may
+		/// not be shown yet), which changes the view and owns the list bound to it; only the lookups
+		/// run on the worker thread.
 		/// </summary>
 		private void GetBackLinks(Object sender, DoWorkEventArgs e)
 		{
 
 			var currentEngine = e.Argument + "";
-			for (var i = 0; i < this.Project.DataTableView.Count; i++)
+			var rows = (DataRowView[])Form1.Instance.Invoke((Func<DataRowView[]>)delegate
+			{
+				var view = new DataRowView[this.Project.DataTableView.Count];
+				this.Project.DataTableView.CopyTo(view, 0);
+				return view;
+			});
+			for (var i = 0; i < rows.Length; i++)
 			{
 				if (((BackgroundWorker)sender).CancellationPending) return;
 				
-				var row = this.Project.DataTableView[i].Row as DataTypes.SearchEngine;
+				var row = rows[i].Row as DataTypes.SearchEngine;
 				if (!(string.Equals(row.Engine, currentEngine, StringComparison.CurrentCultureIgnoreCase))) continue;
 				if (row["PageRank"] != null && row["PageRank"] != DBNull.Value) continue;
 
-				row.PageRank = GooglePageRank.MyPR(row.URL);
+				var pageRank = GooglePageRank.MyPR(row.URL);
 				
 				String siteTitle;
-				row.BackLinks = MajesticSEO.Helper.GetBakLinksCount(row.URL, out siteTitle);
+				var backLinks = MajesticSEO.Helper.GetBakLinksCount(row.URL, out siteTitle);
 
-				if (String.IsNullOrEmpty(row.PageTitle))
-					row.PageTitle = siteTitle;
-				
+				Form1.Instance.Invoke((MethodInvoker)delegate
+				{
+					row.PageRank = pageRank;
+					row.BackLinks = backLinks;
+					if (String.IsNullOrEmpty(row.PageTitle))
+						row.PageTitle = siteTitle;
+				});
 			}
 
 			// Rows added while the pass ran are caught here: the pass repeats until every row of
 			// this engine has a PageRank.
-			if (!IsAllProcessed(currentEngine)) GetBackLinks(sender,e);
+			if (!(bool)Form1.Instance.Invoke((Func<bool>)delegate { return IsAllProcessed(currentEngine); })) GetBackLinks(sender,e);
 		}
 
 		private Boolean IsAllProcessed(string currentEngine)
@@ -221,6 +235,9 @@ namespace AdminYourTube.UserControls
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null)) components.Dispose();
+			// The lookups stop with the tab; a pass checks for the cancel before each row.
+			if (disposing && _BgWorkerBachlinks != null)
+				foreach (var worker in _BgWorkerBachlinks.Values) worker.CancelAsync();
 			
 			base.Dispose(disposing);
 		}
