@@ -28,8 +28,8 @@ namespace A
             return value;
         }
         /// <summary>
-        /// Positional values are non-switch arguments counted from 0, e.g. "a -x b" gives "b" for
-        /// position 1; if there are too few, defaultValue is returned.
+        /// Positional values are non-empty, non-switch arguments counted from 0, e.g. "a -x b" gives
+        /// "b" for position 1; if there are too few, defaultValue is returned.
         /// </summary>
         internal static string GetValue(int position, string defaultValue)
         {
@@ -106,7 +106,7 @@ namespace A
 
         private static bool TryGetPositional(string arg, ref string value)
         {
-            if (arg[0] == '/' || arg[0] == '-')
+            if (arg.Length == 0 || arg[0] == '/' || arg[0] == '-')
                 return false;
             value = arg;
             return true;

@@ -62,7 +62,9 @@ namespace Office2007Renderer
             System.Drawing.Region newRegion =
                 _oldClip.Clone();
             newRegion.Intersect(path);
+            // The setter copies the region, so this one is released at once.
             _graphics.Clip = newRegion;
+            newRegion.Dispose();
         }
 
         public UseClipping(System.Drawing.Graphics g, System.Drawing.Region region)
@@ -74,11 +76,13 @@ namespace Office2007Renderer
                 _oldClip.Clone();
             newRegion.Intersect(region);
             _graphics.Clip = newRegion;
+            newRegion.Dispose();
         }
 
         public void Dispose()
         {
             _graphics.Clip = _oldClip;
+            _oldClip.Dispose();
         }
     }
 }

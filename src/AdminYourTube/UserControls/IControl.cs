@@ -117,12 +117,12 @@ namespace AdminYourTube.UserControls
 
                 ToolStripButton btn = Form1.Instance.GetControlTab(this, false);
                 if (btn != null)
-                   btn.Image =  (this.DicIsBusy[sender] > 0) ? Properties.Resources.Loading : Form1.GetProjectIcon( Project.ObjectType   ,32);
+                   btn.Image =  this.IsBusy ? Properties.Resources.Loading : Form1.GetProjectIcon( Project.ObjectType   ,32);
 
-                this.UseWaitCursor = this.DicIsBusy[sender] > 0;
-                // The shared player sounds once this sender's count reaches zero, unless the
-                // control is being torn down. Any other change stops it.
-                if (this.DicIsBusy[sender] == 0 && !alreadyBeingDisposed && !IsDisposed)
+                this.UseWaitCursor = this.IsBusy;
+                // The shared player sounds once no sender is busy any more, unless the control is
+                // being torn down. Any other change stops it.
+                if (!this.IsBusy && !alreadyBeingDisposed && !IsDisposed)
                     Player.Play();
                 else Player.Stop();
 
@@ -133,7 +133,7 @@ namespace AdminYourTube.UserControls
 
                 Form1.Instance.RefreshEnable();
                 if (ProjectListView != null)
-                    ProjectListView.EmptyListMsg = (this.DicIsBusy[sender] > 0) ? Properties.Resources.Msg_Please_Wait:   Properties.Resources.Msg_NoItemSeleced;
+                    ProjectListView.EmptyListMsg = this.IsBusy ? Properties.Resources.Msg_Please_Wait:   Properties.Resources.Msg_NoItemSeleced;
 
 
 
@@ -237,9 +237,10 @@ namespace AdminYourTube.UserControls
         }
         public virtual void ShowFilterDialog(){
             try {
-                AdminYourTube.Forms.frmFilterBuilder frm = new AdminYourTube.Forms.frmFilterBuilder(Project);
-                if (frm.ShowDialog(this) == DialogResult.OK) {
-                    FilterData(frm.SelectedFilter);
+                using (AdminYourTube.Forms.frmFilterBuilder frm = new AdminYourTube.Forms.frmFilterBuilder(Project)) {
+                    if (frm.ShowDialog(this) == DialogResult.OK) {
+                        FilterData(frm.SelectedFilter);
+                    }
                 }
             }
             catch (Exception ex) {
@@ -309,9 +310,10 @@ namespace AdminYourTube.UserControls
         }
 
         public virtual List<string> ShowReportColumnsDialog(DataTable table,List<string> SelectedColumns) {
-            AdminYourTube.Forms.frmReportColumns frm = new AdminYourTube.Forms.frmReportColumns(table, SelectedColumns);
-            frm.Text = Properties.Resources.Msg_ReportColumnsDlgText;
-            return DialogResult.OK == frm.ShowDialog(this) ? frm.SelectedColumns : SelectedColumns;
+            using (AdminYourTube.Forms.frmReportColumns frm = new AdminYourTube.Forms.frmReportColumns(table, SelectedColumns)) {
+                frm.Text = Properties.Resources.Msg_ReportColumnsDlgText;
+                return DialogResult.OK == frm.ShowDialog(this) ? frm.SelectedColumns : SelectedColumns;
+            }
         }
 
         public virtual void ExportData() {
