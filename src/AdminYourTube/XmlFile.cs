@@ -147,14 +147,15 @@ namespace AdminYourTube
                 // returned. valueString is parsed as markup, so text holding & or < must already
                 // be escaped.
                 var n = f_CreateAll(section, entry);
-                // xml parse
+                // xml parse; a null value empties the entry.
                 if (valueString != null)
                     n.InnerXml = valueString;
                 else
-                    n.Value = null;
+                    n.InnerText = null;
                 // The cache keeps valueString exactly as given, and GetValue returns that string
-                // instead of reading InnerXml back from the document.
-                add_lockup_pair(section, entry , valueString);
+                // instead of reading InnerXml back from the document. It is keyed by the trimmed
+                // names, as GetValue looks them up.
+                add_lockup_pair(section.Trim(), entry.Trim(), valueString);
                 return true;
             }
             catch
@@ -754,9 +755,12 @@ namespace AdminYourTube
             {
                 tmpFile = File.ReadAllText(FileName, System.Text.Encoding.UTF8);
             }
-            // The result is not used, so a file that fails to parse leaves the previous document
-            // in place, e.g. the bare root when called from the constructor.
+            // A file that fails to parse leaves the previous document in place, e.g. the bare
+            // root when called from the constructor. That file is first copied beside itself
+            // (FileName + ".bak"), so a later save over it loses nothing.
             bool loaded = LoadXmlTxt(tmpFile);            
+            if (!loaded)
+                File.Copy(FileName, FileName + ".bak", true);
         }
 
         /// <summary>
@@ -849,14 +853,15 @@ namespace AdminYourTube
             }
             catch { }
             // Unlike the other members, errors from saving and rewriting the file are not caught
-            // and reach the caller. The final text is the saved XML preceded by a line break,
-            // written as UTF-8 without a byte order mark.
+            // and reach the caller. The final text is the saved XML followed by a line break,
+            // written as UTF-8 without a byte order mark. Nothing may precede the text, since an
+            // XML declaration must come first in the file.
             this.xmlDocument.Save(backUpFile);
 
             // make a seperation in the file 
             File.WriteAllText
                  ( backUpFile
-                  ,Environment.NewLine + File.ReadAllText(backUpFile)
+                  ,File.ReadAllText(backUpFile) + Environment.NewLine
                  );
             
         }
@@ -867,7 +872,7 @@ namespace AdminYourTube
         public void SaveDocument()
         {
             // Writes to FileName through SaveBackUp, so the folder is created if needed and the
-            // same line break is prepended.
+            // same line break is appended.
             SaveBackUp(this.FileName);
         }
 
