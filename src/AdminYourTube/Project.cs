@@ -13,8 +13,8 @@ using Google.GData.YouTube;
 namespace AdminYourTube
 {
 	/// <summary>
-	/// DataView cannot be serialized, so it is skipped and rebuilt from DataTable on first access
-	/// after loading.
+	/// DataView cannot be serialized, so it is skipped and rebuilt from DataTable, with the saved
+	/// DataTableFilter, on first access after loading.
 	/// </summary>
 	[Serializable]
 	public class Project
@@ -51,7 +51,7 @@ namespace AdminYourTube
 
 		public DataView DataTableView
 		{
-			get { return this._DataTableView ?? (this._DataTableView = new DataView(DataTable)); }
+			get { return this._DataTableView ?? (this._DataTableView = new DataView(DataTable) { RowFilter = DataTableFilter }); }
 		}
 
 		public Dictionary<string, string> UserDefinedFilters

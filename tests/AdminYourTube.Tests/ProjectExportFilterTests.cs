@@ -51,6 +51,7 @@ namespace AdminYourTube.Tests
             File.WriteAllText(path, "");
             control.Project.LastProjectPath = path;
             Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.S));
+            Assert.Equal(2, ((Project)new Serializer(path).Load()).DataTableView.Count);
 
             var opened = form.OpenProject(path, false);
             Assert.IsType<ctrBackLinks>(opened);
