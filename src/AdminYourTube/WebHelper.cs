@@ -1091,8 +1091,8 @@ namespace AdminYourTube
 				while (enumerator2.MoveNext())
 				{
 					Match match = enumerator2.Current;
-					string value = match.Groups[2].Value;
-					bool flag = !value.Contains(webUrl);
+					string value = match.Groups[1].Value;
+					bool flag = value.Contains(webUrl);
 					bool flag2 = flag;
 					if (flag2)
 					{

@@ -54,6 +54,8 @@ namespace AdminYourTube.Tests
             Assert.Equal(google.Select(r => r.RankUrl), bing.Select(r => r.RankUrl));
             Assert.Equal("Travel Bug - City Walks in Europe and Asia", bing[0].Title);
             Assert.Equal("http://www.youtube.com/watch?v=tokyoNight10", helper.GetBingRankByWebService("tokyo", "tokyoNight10", 10).Single().RankUrl);
+            // Bing results page: the address of each result link.
+            Assert.Equal(google.Select(r => r.RankUrl), helper.GetBingRank("tokyo", "", 10).Select(r => r.RankUrl));
             var youtube = helper.GetYoutubeRank("guitar", "", 10);
             Assert.Equal(4, youtube.Count);
             Assert.Equal("http://www.youtube.com/watch?v=gtrLesson01", helper.GetYoutubeRank("guitar", "gtrLesson01", 10).Single().RankUrl);
