@@ -1252,6 +1252,8 @@ namespace AdminYourTube
 				string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(text);
 				string text2 = "";
 				text2 = WebHelper.DownloadWebPage("http://www.youtube.com/watch?v=" + videoIDFromUrl);
+				// The title comes from the watch page, before text2 may be replaced by the video info.
+				string text4 = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(text2, "<meta name=\"title\" content=\"", "\"", 0));
 				string text3 = Helper.GetTxtBtwn(text2, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
 				bool flag = text3 == "";
 				bool flag2 = flag;
@@ -1288,7 +1290,7 @@ namespace AdminYourTube
                         string[] array5 = Helper.Split(value, ",");
                         YouTubeVideoQuality youTubeVideoQuality = dataTableManger.NewRow() as YouTubeVideoQuality;
                         youTubeVideoQuality.VideoUrl = text;
-                        youTubeVideoQuality.VideoTitle = Helper.UrlDecode(text5);
+                        youTubeVideoQuality.VideoTitle = text4;
                         youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(array5[0]) + "&token=" + text5;
                         // Only formats that SetYQuality recognises become rows.
                         bool flag8 = WebHelper.SetYQuality(youTubeVideoQuality);
