@@ -1236,7 +1236,11 @@ namespace AdminYourTube
 			WebClient webClient = new WebClient();
 			webClient.Proxy = WebHelper.InitialProxy();
 			Stream stream = webClient.OpenRead(imageUrl);
-			Bitmap result = new Bitmap(stream);
+			// A bitmap reads from the stream it was made from for as long as it lives, so it gets a
+			// copy in memory, and the download stream can be closed.
+			MemoryStream memoryStream = new MemoryStream();
+			stream.CopyTo(memoryStream);
+			Bitmap result = new Bitmap(memoryStream);
 			stream.Flush();
 			stream.Close();
 			return result;
