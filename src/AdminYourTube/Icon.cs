@@ -76,7 +76,7 @@ namespace AdminYourTube
                 // marshalled struct size. The return value is ignored, and a zero hIcon is treated
                 // as "no icon". Without shell32 (Mono on other systems) the call throws, and there
                 // is no icon either.
-                ShellApi.SHGetFileInfo(fName, 0, ref info, (uint)Marshal.SizeOf(info), ShellApi.SHGFI_ICON | ShellApi.SHGFI_DISPLAYNAME);
+                ShellApi.SHGetFileInfo(fName, 0, ref info, (uint)Marshal.SizeOf(info), ShellApi.SHGFI_ICON | ShellApi.SHGFI_DISPLAYNAME | (small ? ShellApi.SHGFI_SMALLICON : 0));
 
                 // Icon.FromHandle wraps the native handle without owning it, so disposing the Icon
                 // does not release it. DestroyIcon is the call that releases it.

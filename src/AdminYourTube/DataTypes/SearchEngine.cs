@@ -61,7 +61,7 @@ namespace AdminYourTube.DataTypes {
             }
         }
         public long BackLinks {
-            get { return Get<int>("BackLinks"); }
+            get { return Get<long>("BackLinks"); }
             set {
                 Set("BackLinks", value);
             }
