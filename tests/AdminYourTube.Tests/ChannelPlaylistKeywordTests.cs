@@ -62,6 +62,8 @@ namespace AdminYourTube.Tests
         {
             var catalogue = StandIn.Server.Catalogue;
             var form = Start("tubeadmin", "secret");
+            var travelbug = catalogue.FindUser("travelbug");
+            travelbug.Playlists.Add(new StandInServer.Playlist { Id = "PLtravel2", Title = "Food stops", Summary = "" });
             try
             {
                 Assert.Empty(WithModals(() =>
@@ -78,11 +80,16 @@ namespace AdminYourTube.Tests
                     Assert.Equal(new[] { "chefmaria" }, Names(subscriptions));
                     Assert.False(channel.IsMyChannel);
 
-                    // Playlists: the drop-down lists them (no Management item on another's channel); one opens its videos.
+                    // Playlists: the drop-down lists them (no Management item on another's channel), each
+                    // again when it reopens; one opens its videos.
                     var playlists = Field<ToolStripDropDownButton>(channel, "toolStripSplitButton3");
                     playlists.ShowDropDown();
                     Assert.True(StandIn.WaitFor(() => playlists.DropDownItems.Cast<ToolStripItem>().Any(i => i.Text == "City walks")));
-                    Assert.Single(playlists.DropDownItems);
+                    Assert.Equal(2, playlists.DropDownItems.Count);
+                    playlists.HideDropDown();
+                    playlists.ShowDropDown();
+                    Assert.All(playlists.DropDownItems.Cast<ToolStripItem>(), i => Assert.True(i.Visible));
+                    playlists.HideDropDown();
                     playlists.DropDownItems[0].PerformClick();
                     Assert.True(StandIn.WaitFor(() => VisibleChild(channel) != null && VisibleChild(channel).Project.DataTable.Rows.Count == 3));
                     Assert.Contains("Rome in One Day", Titles(VisibleChild(channel)));
@@ -104,6 +111,7 @@ namespace AdminYourTube.Tests
             }
             finally
             {
+                travelbug.Playlists.RemoveAll(p => p.Id == "PLtravel2");
                 RestoreCatalogue();
                 Stop(form);
             }

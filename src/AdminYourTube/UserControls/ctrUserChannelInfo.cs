@@ -619,8 +619,8 @@ namespace AdminYourTube.UserControls
 
 			// On the owner's channel the menu ends with the separator and the management item, so
 			// index Count - 2 is the separator. With no playlists Count is 2 and it stays hidden;
-			// with one playlist Count is 3 and it shows.
-			if (Items.Count <= 1) { return; }
+			// with one playlist Count is 3 and it shows. Another user's menu holds playlists alone.
+			if (Items.Count <= 1 || !(Items[Items.Count - 2] is ToolStripSeparator)) { return; }
 			Items[Items.Count - 2].Visible = Items.Count > 2;
 		}
 
