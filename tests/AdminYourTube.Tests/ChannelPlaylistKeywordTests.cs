@@ -223,11 +223,16 @@ namespace AdminYourTube.Tests
                 Assert.Empty(WithModals(() =>
                 {
                     var keywords = new ctrYouTubeKeyword();
+                    // The marks change the bound rows, so they are written on the UI thread.
+                    int ui = Thread.CurrentThread.ManagedThreadId;
+                    bool markedOffUi = false;
+                    keywords.Project.DataTable.ColumnChanged += (s, e) => markedOffUi |= Thread.CurrentThread.ManagedThreadId != ui;
                     form.NewTab(false, keywords, "guitar");
                     Func<List<YouTubeKeyword>> rows = () => keywords.Project.DataTable.Rows.Cast<YouTubeKeyword>().ToList();
                     Assert.True(StandIn.WaitFor(() => rows().Count > 0 && rows().All(r => !string.IsNullOrEmpty(r.VidOnPage1)), 60));
                     Assert.Contains(rows(), r => r.Title == "guitar lesson 1 - basic chords for beginners");
                     Assert.All(rows(), r => Assert.Equal("+", r.VidOnPage1));
+                    Assert.False(markedOffUi);
 
                     // Every column shows a field of the keyword rows, the group column too.
                     var list = Field<DataListView>(keywords, "dataListView1");

@@ -340,11 +340,15 @@ namespace AdminYourTube.UserControls
                     continue;
                 }
                 // Any result other than -1 counts as a video on the first page. The "+" and "-"
-                // strings are the keys rankRender maps to images 3 and 4.
-                if (res != -1)
-                    row.VidOnPage1 = "+";
-                else
-                    row.VidOnPage1 = "-";
+                // strings are the keys rankRender maps to images 3 and 4. The bound row is written
+                // on the UI thread.
+                this.Invoke((MethodInvoker)delegate
+                {
+                    if (res != -1)
+                        row.VidOnPage1 = "+";
+                    else
+                        row.VidOnPage1 = "-";
+                });
                 this.backgroundWorker1.ReportProgress(i);
             }
             if (this.CheckFirstPageSearch())
