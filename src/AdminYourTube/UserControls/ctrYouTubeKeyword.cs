@@ -32,6 +32,8 @@ namespace AdminYourTube.UserControls
         {
             if (disposing)
             {
+                // A running page-one check stops with the control; its timer goes with components.
+                this.backgroundWorker1.Abort();
                 if (components != null)
                     components.Dispose();
             }
