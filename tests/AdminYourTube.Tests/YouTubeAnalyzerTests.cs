@@ -111,9 +111,14 @@ namespace AdminYourTube.Tests
             // Properties and thumbnails panels show the selected video.
             Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiProperties"));
             Assert.Same(control.Project.DataTable.Rows[0], Field<PropertyGrid>(control, "propertyGridVideo").SelectedObject);
-            Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiThumbnails"));
+            // The loader sets each thumbnail on the UI thread.
             var thumbnails = Field<FlowLayoutPanel>(control, "thumbnailsFlowLayoutPanel");
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            bool setOffUi = false;
+            thumbnails.ControlAdded += (s, e) => ((PictureBox)e.Control).SizeModeChanged += delegate { setOffUi |= Thread.CurrentThread.ManagedThreadId != ui; };
+            Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiThumbnails"));
             Assert.True(StandIn.WaitFor(() => thumbnails.Controls.Count > 0 && thumbnails.Controls.Cast<PictureBox>().All(p => p.Image != null)));
+            Assert.False(setOffUi);
             form.Close();
             ClearTabs();
         }

@@ -18,15 +18,23 @@ namespace AdminYourTube.UserControls
         {
             foreach (PictureBox pb in thumbnailsFlowLayoutPanel.Controls)
             {
+                // The download runs here; the picture boxes are set on the UI thread.
                 try
                 {
-                    pb.Image = WebHelper.DownloadImage(pb.Tag + "");
-                    pb.SizeMode = PictureBoxSizeMode.Normal;
+                    Image image = WebHelper.DownloadImage(pb.Tag + "");
+                    Invoke((MethodInvoker)delegate
+                    {
+                        pb.Image = image;
+                        pb.SizeMode = PictureBoxSizeMode.Normal;
+                    });
                 }
                 catch
                 {
-                    pb.Image = pb.ErrorImage;
-                    pb.SizeMode = PictureBoxSizeMode.CenterImage;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        pb.Image = pb.ErrorImage;
+                        pb.SizeMode = PictureBoxSizeMode.CenterImage;
+                    });
                 }
                 if (menuBackgroundWorker.CancellationPending)
                     break;
