@@ -119,6 +119,10 @@ namespace AdminYourTube.Tests
             Call(control, "cmsVideo_ItemClicked", control, Clicked(control, "tsmiThumbnails"));
             Assert.True(StandIn.WaitFor(() => thumbnails.Controls.Count > 0 && thumbnails.Controls.Cast<PictureBox>().All(p => p.Image != null)));
             Assert.False(setOffUi);
+            // Thumbnails shown again while a load runs: the new ones load too.
+            control.ShowThumbnails(control.Project.DataTable.Rows[0], true);
+            control.ShowThumbnails(control.Project.DataTable.Rows[0], true);
+            Assert.True(StandIn.WaitFor(() => thumbnails.Controls.Cast<PictureBox>().All(p => p.Image != null)));
             form.Close();
             ClearTabs();
         }

@@ -293,7 +293,7 @@ namespace AdminYourTube.UserControls
                 thumbnailsFlowLayoutPanel.Controls.Add(img);
             }
 
-            // A load already running is only cancelled here, not restarted.
+            // A load already running is cancelled here and then starts again on the new thumbnails.
             if (!menuBackgroundWorker.IsBusy)
                 menuBackgroundWorker.RunWorkerAsync();
             else

@@ -47,7 +47,8 @@ namespace AdminYourTube.UserControls
 
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            // Thumbnails shown while a load ran (cancelled, or just ending) get a new run.
+            if (e.Cancelled || (e.Error == null && thumbnailsFlowLayoutPanel.Controls.Cast<PictureBox>().Any(pb => pb.Image == null)))
             {
                 menuBackgroundWorker.RunWorkerAsync();
             }
