@@ -278,6 +278,9 @@ namespace AdminYourTube.UserControls
 
             listSplitContainer.Panel2Collapsed = false;
 
+            // The old picture boxes are released, not only removed.
+            while (thumbnailsFlowLayoutPanel.Controls.Count > 0)
+                thumbnailsFlowLayoutPanel.Controls[0].Dispose();
             thumbnailsFlowLayoutPanel.Controls.Clear();
 
             foreach (var item in v.Thumbnails)
