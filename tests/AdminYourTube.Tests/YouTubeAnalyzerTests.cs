@@ -39,6 +39,7 @@ namespace AdminYourTube.Tests
             Assert.True(next.Enabled);
             var first = (YouTubeVideo)control.Project.DataTable.Rows[0];
             Assert.StartsWith("http://www.youtube.com/watch?v=", first.URL);
+            Assert.Equal(StandIn.Server.Catalogue.FindVideo(WebHelper.GetVideoIDFromUrl(first.URL)).RatingAverage, first.Rating);
 
             // The PageRank loader fills every row from the stand-in's toolbar answer.
             Assert.True(StandIn.WaitFor(() => control.Project.DataTable.Rows.Cast<YouTubeVideo>().All(v => v.PageRank >= 0)));

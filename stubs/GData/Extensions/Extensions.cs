@@ -145,11 +145,11 @@ namespace Google.GData.Extensions
         }
     }
 
-    /// <summary>Names of the gd:rating element (GMediaNameTable.OpenSearchNamespace is the gd namespace).</summary>
+    /// <summary>Names of the gd:rating element's attributes; OpenSearchNamespace is the OpenSearch namespace.</summary>
     public class GMediaNameTable
     {
         public const string gPrefix = BaseNameTable.gDataPrefix;
-        public const string OpenSearchNamespace = BaseNameTable.gNamespace;
+        public const string OpenSearchNamespace = BaseNameTable.NSOpenSearch11;
         public const string Min = "min";
         public const string Max = "max";
         public const string NumRaters = "numRaters";

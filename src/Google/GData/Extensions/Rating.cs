@@ -17,7 +17,7 @@ namespace Google.GData.Extensions
         /// default empty constructor, initializes iself
         /// </summary>
         public Rating()
-            : base(XmlSchemaElement, GMediaNameTable.gPrefix, GMediaNameTable.OpenSearchNamespace)
+            : base(XmlSchemaElement, GMediaNameTable.gPrefix, Google.GData.Client.BaseNameTable.gNamespace)
         {
             // Min and max start at the default bounds so a new rating is already on the fixed
             // scale.
