@@ -82,7 +82,7 @@ namespace Google.GData.Client
         {
             get
             {
-                return "http://schemas.google.com/g/2005";
+                return "http://schemas.google.com/gdata/batch";
             }
         }
 
