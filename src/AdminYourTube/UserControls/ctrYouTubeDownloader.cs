@@ -610,7 +610,9 @@ namespace AdminYourTube.UserControls
 				try
 				{
 					YouTubeVideoQuality linestring = dataView[index].Row as YouTubeVideoQuality;
-					linestring.FileSize = GetUrlSize(linestring.DownloadUrl);
+					long size = GetUrlSize(linestring.DownloadUrl);
+					// The bound row is written on the UI thread.
+					this.Invoke((MethodInvoker)delegate { linestring.FileSize = size; });
 				}
 				catch { 
                 }
