@@ -506,7 +506,7 @@ namespace AdminYourTube.UserControls
 				}
 				else if (command == "openfolder")
 				{
-					Process.Start("IExplore", @"""" + savePath);
+					Process.Start("IExplore", @"""" + path + @"""");
 				}
 				else if (command == "start" || command == "refresh" || command == "none")
 				{
