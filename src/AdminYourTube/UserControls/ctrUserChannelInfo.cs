@@ -573,7 +573,7 @@ namespace AdminYourTube.UserControls
 			{
 				try
 				{
-					if (e.Cancel) { return; }
+					if (this.backgroundWorker2.CancellationPending) { e.Cancel = true; return; }
 
 					// Names already in imageList1 are skipped so a rerun only fetches new ones; a
 					// failure for one name does not stop the rest.
