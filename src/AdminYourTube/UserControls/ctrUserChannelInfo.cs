@@ -717,7 +717,7 @@ namespace AdminYourTube.UserControls
 			try
 			{
 				// Hidden before the error check so it also clears on failure; an error leaves the
-				// list and count label unchanged.
+				// list and count label unchanged, and is shown.
 				this.labelLoading.Visible = false;
 
 				if (e.Error != null)
@@ -747,8 +747,9 @@ namespace AdminYourTube.UserControls
 				}
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				Helper.ShowErrorMessage(ex);
 			}
 		}
 		#endregion
