@@ -194,7 +194,9 @@ namespace AdminYourTube.UserControls
 			UserChannelInfo Info = this.Project.DataTable.Rows[0] as UserChannelInfo;
 
 			this.splitContainer1.Panel2Collapsed = true;
-			// Child lists were loaded for the previous channel.
+			// Child lists were loaded for the previous channel; they are disposed (their loaders
+			// stop), not only removed.
+			while (this.splitContainer1.Panel2.Controls.Count > 0) { this.splitContainer1.Panel2.Controls[0].Dispose(); }
 			this.splitContainer1.Panel2.Controls.Clear();
 			this.btnSubscribe.Visible = this.IsMyChannel == false;
 
