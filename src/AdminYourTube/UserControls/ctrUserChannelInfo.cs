@@ -656,9 +656,11 @@ namespace AdminYourTube.UserControls
 				// the result.
 				this.toolStripSplitButton3.DropDownItems.Add(Resources.Management).Click += new EventHandler(delegate(object o, EventArgs arg)
 				{
-					frmPlayListEditor play = new frmPlayListEditor((List<Playlist>)e.Result);
-					if (DialogResult.OK != play.ShowDialog(this)) { return; }
-					this.DropDownFavoritesBackgroundWorker_RunWorkerCompleted(sender, new RunWorkerCompletedEventArgs(play.ResultsPlayLists, null, false));
+					using (frmPlayListEditor play = new frmPlayListEditor((List<Playlist>)e.Result))
+					{
+						if (DialogResult.OK != play.ShowDialog(this)) { return; }
+						this.DropDownFavoritesBackgroundWorker_RunWorkerCompleted(sender, new RunWorkerCompletedEventArgs(play.ResultsPlayLists, null, false));
+					}
 				});
 			}
 		}

@@ -97,13 +97,14 @@ namespace AdminYourTube.UserControls
 		{
 
 			// let the user pick the playlists.
-			frmPlayListEditor ffPlayListFrom = new frmPlayListEditor((List<Playlist>)e.Result);
-
-			// If the editor is cancelled, nothing is passed on to the upload step.
-			if (DialogResult.OK != ffPlayListFrom.ShowDialog(this))
-				return;
-			// do this to pass the selected playlist back into the process loop.
-			bwGetPlayLists_RunWorkerCompleted(sender, new RunWorkerCompletedEventArgs(ffPlayListFrom.ResultsPlayLists, null, false));
+			using (frmPlayListEditor ffPlayListFrom = new frmPlayListEditor((List<Playlist>)e.Result))
+			{
+				// If the editor is cancelled, nothing is passed on to the upload step.
+				if (DialogResult.OK != ffPlayListFrom.ShowDialog(this))
+					return;
+				// do this to pass the selected playlist back into the process loop.
+				bwGetPlayLists_RunWorkerCompleted(sender, new RunWorkerCompletedEventArgs(ffPlayListFrom.ResultsPlayLists, null, false));
+			}
 
 		}
 
