@@ -41,8 +41,13 @@ namespace AdminYourTube.Tests
             Assert.StartsWith("http://www.youtube.com/watch?v=", first.URL);
             Assert.Equal(StandIn.Server.Catalogue.FindVideo(WebHelper.GetVideoIDFromUrl(first.URL)).RatingAverage, first.Rating);
 
-            // The PageRank loader fills every row from the stand-in's toolbar answer.
+            // The PageRank loader fills every row from the stand-in's toolbar answer, on the UI thread.
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            bool rankedOffUi = false;
+            control.Project.DataTable.ColumnChanged += (s, e) => rankedOffUi |= Thread.CurrentThread.ManagedThreadId != ui;
+            foreach (YouTubeVideo v in control.Project.DataTable.Rows) v.PageRank = -1;
             Assert.True(StandIn.WaitFor(() => control.Project.DataTable.Rows.Cast<YouTubeVideo>().All(v => v.PageRank >= 0)));
+            Assert.False(rankedOffUi);
             Assert.Equal(StandIn.Server.Catalogue.FindVideo(WebHelper.GetVideoIDFromUrl(first.URL)).PageRank, first.PageRank);
 
             // The averages panel shows the averages text.

@@ -369,8 +369,12 @@ namespace AdminYourTube.UserControls
                             if ((olvVideos.IsFiltering) ? olvVideos.ModelFilter.Filter(dataRow) : true)
                             {
                                 var v = dataRow.Row as YouTubeVideo;
+                                // The rank is fetched here and written to the bound row on the UI thread.
                                 if (v.PageRank < 0)
-                                    v.PageRank = GooglePageRank.MyPR(v.URL);
+                                {
+                                    int pageRank = GooglePageRank.MyPR(v.URL);
+                                    Invoke((MethodInvoker)delegate { v.PageRank = pageRank; });
+                                }
 
                                 System.Threading.Thread.Sleep(50);
                             }
