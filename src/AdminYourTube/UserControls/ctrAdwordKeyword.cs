@@ -168,8 +168,8 @@ namespace AdminYourTube.UserControls
                     continue;
                 }
                 // An index of -1 means no result was found, which is stored as "No". The row is
-                // written on the UI thread (through the main window), which owns the list bound to it.
-                Form1.Instance.Invoke((MethodInvoker)delegate { vdo.VidOnPage1 = (index != -1) ? "Yes" : "No"; });
+                // written on the UI thread, which owns the list bound to it.
+                this.Invoke((MethodInvoker)delegate { vdo.VidOnPage1 = (index != -1) ? "Yes" : "No"; });
 
                 abortableBackgroundWorker1.ReportProgress(i);
             }
