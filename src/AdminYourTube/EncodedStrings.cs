@@ -4,7 +4,7 @@
 
 /// <summary>
 /// Maps a string number to its key. Declared outside any namespace, as its callers in
-/// AdminYourTube.Properties and in A name it unqualified.
+/// AdminYourTube.Properties and AdminYourTube.UserControls name it unqualified.
 /// </summary>
 internal static class EncodedStrings
 {

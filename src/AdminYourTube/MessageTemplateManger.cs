@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Security;
 using System.Windows.Forms;
-using O2.XRules.Database.APIs;
 
 namespace AdminYourTube
 {

@@ -35,9 +35,9 @@ namespace AdminYourTube.UserControls
                 {
                     // A reload happens only when the project carries Parameters under this key.
                     // Without them there is nothing to refetch, and the click does nothing.
-                    if (this.Project.ExtendedProperties[A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(35753)] is Parameters)
+                    if (this.Project.ExtendedProperties[EncodedStrings.Get(35753)] is Parameters)
                     {
-                        FillDataAsy(false, true, this.Project.ExtendedProperties[A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(35753)] as Parameters);                        
+                        FillDataAsy(false, true, this.Project.ExtendedProperties[EncodedStrings.Get(35753)] as Parameters);                        
                     }
                 }
                 else if (e.ClickedItem == tsmiUpload)
@@ -58,7 +58,7 @@ namespace AdminYourTube.UserControls
                     else if (e.ClickedItem == tsmiAddToFavorites)
                     {// add to favorite
                         new WebHelper().AddToFav(y.GetVideo);
-                        Forms.Form1.Instance.SetStatusText(y.Title + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481545), null);
+                        Forms.Form1.Instance.SetStatusText(y.Title + EncodedStrings.Get(481545), null);
                     }
                     else if (e.ClickedItem == tsmiBackLinks)
                     {// backlink video
@@ -70,7 +70,7 @@ namespace AdminYourTube.UserControls
                     }
                     else if (e.ClickedItem == tsmiCopyVideo)
                     {// copy video
-                        Forms.Form1.Instance.NewTab(false, new ctrYouTubeVideo(), A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(467517) + WebHelper.GetVideoIDFromUrl(y.URL));
+                        Forms.Form1.Instance.NewTab(false, new ctrYouTubeVideo(), EncodedStrings.Get(467517) + WebHelper.GetVideoIDFromUrl(y.URL));
                     }
                     else if (e.ClickedItem == tsmiDownload)
                     {// download videos
@@ -79,7 +79,7 @@ namespace AdminYourTube.UserControls
                         var x = olvVideos.SelectedObjects;
                         System.Collections.Generic.List<string> bag = new System.Collections.Generic.List<string>();
                         foreach (System.Data.DataRowView dataRow in x)
-                            bag.Add(dataRow[A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(37)] + "");
+                            bag.Add(dataRow[EncodedStrings.Get(37)] + "");
 
                         var v = Forms.Form1.Instance.NewTab(true, typeof(ctrYouTubeDownloader), new Parameters(bag.ToArray()));
                     }
@@ -103,7 +103,7 @@ namespace AdminYourTube.UserControls
                     {// delete video
                         // The video is deleted on the service first and the row is removed only
                         // afterwards. If the remote call fails, the row stays in the list.
-                        if (DialogResult.OK == MessageBox.Show(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481592), A.c90349cdcca4fdfec3445e803ff95b644.c795dd93813adfca25b1dd5d52a364f56, MessageBoxButtons.OKCancel))
+                        if (DialogResult.OK == MessageBox.Show(EncodedStrings.Get(481592), A.c90349cdcca4fdfec3445e803ff95b644.c795dd93813adfca25b1dd5d52a364f56, MessageBoxButtons.OKCancel))
                             try
                             {
                                 new WebHelper().DeleteVideo(y.GetVideo);
@@ -113,13 +113,13 @@ namespace AdminYourTube.UserControls
                             {
                                 // Any failure in the delete or the row removal is replaced by a
                                 // single generic error for the outer catch to show.
-                                throw new Exception(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481717));
+                                throw new Exception(EncodedStrings.Get(481717));
                             }
                     }
                     else if (e.ClickedItem == tsmiComments)
                     {// comments
                         if (DialogResult.OK == new Forms.frmPostComments(y).ShowDialog(this))
-                            Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481816), null);
+                            Forms.Form1.Instance.SetStatusText(EncodedStrings.Get(481816), null);
                     }
                     else if (e.ClickedItem == tsmiEdit)
                     {// Edit
@@ -129,7 +129,7 @@ namespace AdminYourTube.UserControls
                     else if (e.ClickedItem == tsmiSubscribe)
                     {//subscribe
                         Google.YouTube.Subscription s = new WebHelper().AddSubscription(Google.GData.YouTube.SubscriptionEntry.SubscriptionType.channel, y.User);
-                        Forms.Form1.Instance.SetStatusText(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41142) + y.User + A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(41346), null);
+                        Forms.Form1.Instance.SetStatusText(EncodedStrings.Get(41142) + y.User + EncodedStrings.Get(41346), null);
                     }
                 }
             }
@@ -157,7 +157,7 @@ namespace AdminYourTube.UserControls
             var y = SelectedVideo;
             // The uploader is compared ignoring case. With no selection, the video never counts as
             // the user's own.
-            var IsMyVideo = y != null && string.Equals(A.c8cf375fdd545d54773f939880c605160.cc2aaef6cce6dbb09acdcadf5d5278f89, y.User, StringComparison.CurrentCultureIgnoreCase);
+            var IsMyVideo = y != null && string.Equals(Globals.YoutubeUserName, y.User, StringComparison.CurrentCultureIgnoreCase);
             var c = FindParent(this) as ctrUserChannelInfo;
             var SelectCount = olvVideos.SelectedObjects.Count;
 
@@ -183,7 +183,7 @@ namespace AdminYourTube.UserControls
             // ctrUserChannelInfo.
             tsmiReload.Visible = SelectCount == 0 && c != null;
             tsmiProperties.Visible = propertiesSeparator.Visible = SelectCount == 1;
-            tsmiAccountAction.Visible = (A.c8cf375fdd545d54773f939880c605160.c7bc73fbf89ef3fbf2b08a74119ce04b7) ? SelectCount == 1 : false;
+            tsmiAccountAction.Visible = Globals.IsLoggedIn ? SelectCount == 1 : false;
             tsmiUpload.Visible = SelectCount == 0 && IsMyVideos;
         }
 
@@ -192,7 +192,7 @@ namespace AdminYourTube.UserControls
             try
             {// initial context menu before show
                 var y = SelectedVideo;
-                var IsMyVideo = y != null && string.Equals(A.c8cf375fdd545d54773f939880c605160.cc2aaef6cce6dbb09acdcadf5d5278f89, y.User, StringComparison.CurrentCultureIgnoreCase);
+                var IsMyVideo = y != null && string.Equals(Globals.YoutubeUserName, y.User, StringComparison.CurrentCultureIgnoreCase);
                 var c = FindParent(this) as ctrUserChannelInfo;
 
                 // Edit and delete stay hidden unless the enclosing channel is the user's own.
@@ -217,7 +217,7 @@ namespace AdminYourTube.UserControls
                 e.Handled = true;
                 return;
             }
-            if (e.Column.AspectName.ToLower() == A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481881))
+            if (e.Column.AspectName.ToLower() == EncodedStrings.Get(481881))
                 tsmiOpenUserChannel.PerformClick();
         }
 
@@ -279,12 +279,12 @@ namespace AdminYourTube.UserControls
         {
             //load MessageTemplates
             tsmiSendMessage.DropDownItems.Clear();
-            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890));
+            tsmiSendMessage.DropDownItems.Add(EncodedStrings.Get(481890));
             foreach (var t in MessageTemplateManger.Instance.FetchAll())
                 tsmiSendMessage.DropDownItems.Add(t.Subject).Tag = t;
 
             tsmiSendMessage.DropDownItems.Add(new ToolStripSeparator());
-            tsmiSendMessage.DropDownItems.Add(A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917));
+            tsmiSendMessage.DropDownItems.Add(EncodedStrings.Get(481917));
         }
 
         void tsmiSendMessage_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -292,9 +292,9 @@ namespace AdminYourTube.UserControls
             var y = SelectedVideo;
             // The fixed entries are matched by text before templates are checked. If a template
             // subject equals one of these texts, the fixed entry's behaviour wins.
-            if (e.ClickedItem.Text == A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481890))
+            if (e.ClickedItem.Text == EncodedStrings.Get(481890))
                 Helper.SendMessage(this, y.User, y.Title, null, false);
-            else if (e.ClickedItem.Text == A.cfabf877f47ee1d0565263048d53c07e3.c480f173bdd8e18d28fffaf16764a12fa(481917))
+            else if (e.ClickedItem.Text == EncodedStrings.Get(481917))
                 Helper.SendMessage(this, y.User, y.Title, null, true);
             else if (e.ClickedItem.Tag is MessageTemplate)
                 Helper.SendMessage(this, y.User, y.Title, e.ClickedItem.Tag as MessageTemplate, false);
