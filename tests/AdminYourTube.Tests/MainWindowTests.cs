@@ -1,10 +1,10 @@
 namespace AdminYourTube.Tests
 {
     /// <summary>
-    /// The shell's jobs: the main page (tiles, pins, ads, YouTube login), searches, tabs, settings,
+    /// The main window: the main page (tiles, pins, ads, YouTube login), searches, tabs, settings,
     /// register / about / links / updates, through Form1 and ctrMain as Program joins them.
     /// </summary>
-    public class ShellJobsTests
+    public class MainWindowTests
     {
         static Form1 StartForm()
         {
