@@ -46,9 +46,9 @@ namespace AdminYourTube.Tests
             // dialog; links fail quietly without a browser.
             var dialogs = new Dictionary<string, string>
             {
-                { ctrMain.YTKeywordTag, "YouTube Analyzer" }, { ctrMain.YTBacklinkTag, "Similar Keywords" },
-                { ctrMain.YTVideoQualityReportTag, "Site BackLinks" }, { ctrMain.YTUserChannelIdTag, "YouTube Channel" },
-                { ctrMain.YTUserInfoViaekeywordTag, "YouTube Downloader" }, { ctrMain.BLWUrlrankTag, "Url Rank" },
+                { ctrMain.YTAnalyzerTag, "YouTube Analyzer" }, { ctrMain.YTSimilarKeywordsTag, "Similar Keywords" },
+                { ctrMain.BLWSiteBacklinksTag, "Site BackLinks" }, { ctrMain.YTUserChannelIdTag, "YouTube Channel" },
+                { ctrMain.YTDownloaderTag, "YouTube Downloader" }, { ctrMain.BLWUrlrankTag, "Url Rank" },
                 { ctrMain.BLWFindSearchEngineTag, "Web Search" },
             };
             foreach (var tile in dialogs)
@@ -62,12 +62,12 @@ namespace AdminYourTube.Tests
             Assert.IsType<ctrSettings>(Assert.Single(form.OpenedTabs).Tag);
 
             // Pin from the tile menu: the toolbar button shows the tile; pinning twice keeps one.
-            main.GetItem(ctrMain.YTBacklinkTag).Selected = true;
+            main.GetItem(ctrMain.YTSimilarKeywordsTag).Selected = true;
             Call(main, "tsmiPinButton_Click", null, EventArgs.Empty);
-            PennedButton pinned = form.GetPennedButton(ctrMain.YTBacklinkTag);
+            PennedButton pinned = form.GetPennedButton(ctrMain.YTSimilarKeywordsTag);
             Assert.Equal("Similar Keywords", pinned.Text);
-            Assert.Equal(main.GetItem(ctrMain.YTBacklinkTag).SubItems[1].Text, pinned.ToolTipText);
-            Assert.Same(pinned, form.AddPinnedButton(ctrMain.YTBacklinkTag));
+            Assert.Equal(main.GetItem(ctrMain.YTSimilarKeywordsTag).SubItems[1].Text, pinned.ToolTipText);
+            Assert.Same(pinned, form.AddPinnedButton(ctrMain.YTSimilarKeywordsTag));
             Assert.Null(form.AddPinnedButton("no such tile"));
             Assert.Equal(new[] { "Similar Keywords" }, WithModals(() => pinned.PerformClick()));
             Call(main, "tsmiRemovePin_Click", null, EventArgs.Empty);
@@ -126,7 +126,7 @@ namespace AdminYourTube.Tests
         public void NewSearchAndAppendInATabWithTheLastSearchAndHistory()
         {
             var form = StartForm();
-            Assert.Equal(new[] { "Similar Keywords" }, WithModals(() => form.ServeMainControl(ctrMain.YTBacklinkTag), Search("guitar")));
+            Assert.Equal(new[] { "Similar Keywords" }, WithModals(() => form.ServeMainControl(ctrMain.YTSimilarKeywordsTag), Search("guitar")));
             var tab = (ctrYouTubeKeyword)Assert.Single(form.OpenedTabs).Tag;
             Assert.True(StandIn.WaitFor(() => !tab.IsBusy && tab.Project.DataTable.Rows.Count > 0));
             int guitarRows = tab.Project.DataTable.Rows.Count;

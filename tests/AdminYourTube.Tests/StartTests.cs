@@ -21,7 +21,7 @@ namespace AdminYourTube.Tests
             ClearTabs();
             var form = Start();
             form.AddPinnedButton(ctrMain.SettingsTag);
-            form.AddPinnedButton(ctrMain.YTBacklinkTag);
+            form.AddPinnedButton(ctrMain.YTSimilarKeywordsTag);
             var keywords = new[] { "guitar", "pasta", "tokyo" }.Select(word =>
             {
                 var tab = new ctrYouTubeKeyword();
@@ -33,10 +33,10 @@ namespace AdminYourTube.Tests
             form.Close();
             Settingx.Instance.Save();
             var file = new XmlFile(Path.Combine(Path.GetDirectoryName(Settingx.OpenProjectsPath), "Settings.xml"));
-            Assert.Equal(new[] { ctrMain.SettingsTag, ctrMain.YTBacklinkTag }, file.GetEntryNames("PinnedButtons"));
+            Assert.Equal(new[] { ctrMain.SettingsTag, ctrMain.YTSimilarKeywordsTag }, file.GetEntryNames("PinnedButtons"));
 
             form = Start();
-            Assert.Equal(new[] { ctrMain.SettingsTag, ctrMain.YTBacklinkTag }, form.PinnedButtons.Select(b => b.ButtonTag));
+            Assert.Equal(new[] { ctrMain.SettingsTag, ctrMain.YTSimilarKeywordsTag }, form.PinnedButtons.Select(b => b.ButtonTag));
             // The tabs come back in the order they were saved in.
             Assert.Equal(titles, form.OpenedTabs.Select(t => t.Text));
             var restored = (ctrYouTubeKeyword)form.OpenedTabs[0].Tag;

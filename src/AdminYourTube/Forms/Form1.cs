@@ -197,19 +197,19 @@ namespace AdminYourTube.Forms {
 
                         NewTab(false, new ctrYouTubeVideo(), OpenExcelDialog.FileName);
                         break;
-                    case ctrMain.YTKeywordTag:
+                    case ctrMain.YTAnalyzerTag:
                         ShowSearchForm(typeof(YouTubeVideo), true);
                         break;
-                    case ctrMain.YTBacklinkTag:
+                    case ctrMain.YTSimilarKeywordsTag:
                         ShowSearchForm(typeof(YouTubeKeyword), true);
                         break;
-                    case ctrMain.YTVideoQualityReportTag:
+                    case ctrMain.BLWSiteBacklinksTag:
                         ShowSearchForm(typeof(Backlinks), true);
                         break;
                     case ctrMain.YTUserChannelIdTag:
                         ShowSearchForm(typeof(UserChannelInfo), true);
                         break;
-                    case ctrMain.YTUserInfoViaekeywordTag:
+                    case ctrMain.YTDownloaderTag:
                         ShowSearchForm(typeof(YouTubeVideoQuality), true);
                         break;
                     case ctrMain.YTMyChannel:

@@ -20,13 +20,13 @@ namespace AdminYourTube.UserControls
         // and Form1.ServeMainControl pass around. Each value is the tile whose case it serves in
         // ServeMainControl.
         public const string OpenTag = "open";
-        public const string YTKeywordTag = "youtube";
+        public const string YTAnalyzerTag = "youtube";
         public const string YTVideoTag = "youtubefile";
-        public const string YTBacklinkTag = "keyword";
-        public const string YTVideoQualityReportTag = "backlinks";
+        public const string YTSimilarKeywordsTag = "keyword";
+        public const string BLWSiteBacklinksTag = "backlinks";
         public const string YTUserChannelIdTag = "channel";
         public const string YTMyChannel = "mychannel";
-        public const string YTUserInfoViaekeywordTag = "download";
+        public const string YTDownloaderTag = "download";
         public const string ADWPageTag = "adword";
         public const string ADWStartListTag = "adwordcsv";
         public const string BLWUrlrankTag = "urlrank";
