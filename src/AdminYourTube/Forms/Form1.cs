@@ -157,7 +157,7 @@ namespace AdminYourTube.Forms {
             if (GetControlTab(typeof(ctrAdwordPage), true) != null) return;
 
             xctrAdwordPage.Text = "Adword search";
-            ToolStripButton button = NewTab(xctrAdwordPage, true);
+            NewTab(xctrAdwordPage, true);
 
             xctrAdwordPage.ShowAdwordPage();
         }
@@ -240,7 +240,7 @@ namespace AdminYourTube.Forms {
                         DataTableManger csv = ctrAdwordKeyword.FromCsvFile(OpenAdwordCsvDialog.FileName);
                         ctrAdwordKeyword control = new ctrAdwordKeyword();
                         control.FillData(false, csv);
-                        ToolStripButton button = NewTab(control, true);
+                        NewTab(control, true);
 
                         break;
                     case ctrMain.SettingsTag:
@@ -251,10 +251,10 @@ namespace AdminYourTube.Forms {
                         Process.Start(Resources.WebSite);
                         break;
                     case ctrMain.ContactUsTag:
-                        Process process = Process.Start("mailto:" + Resources.Email);
+                        Process.Start("mailto:" + Resources.Email);
                         break;
                     case ctrMain.HelpTag:
-                        Process start = Process.Start(Resources.HelpLink);
+                        Process.Start(Resources.HelpLink);
                         break;
                     case ctrMain.BuyNowTag:
                         Process.Start(Resources.BuyNowLink);
@@ -659,7 +659,7 @@ namespace AdminYourTube.Forms {
                         if (!control.IsDisposed) {
                             // Calling NewTab again on a hosted control reuses its button. It
                             // refreshes the title and selects the tab without adding a second one.
-                            ToolStripButton _button = NewTab(control as Control, true);
+                            NewTab(control as Control, true);
                         }
                     }
                     catch (Exception ex) { Helper.ShowErrorMessage(ex); }
@@ -711,7 +711,7 @@ namespace AdminYourTube.Forms {
                 control = new ctrAdwordKeyword();
             // Results are appended only when "Append results" was the item chosen.
             control.FillData(appendSearchToolStripMenuItem.Tag != null, sender.LastResult);
-            ToolStripButton button = NewTab(control, true);
+            NewTab(control, true);
             // CloseTab selects a neighbouring tab, so the tab the search was for is selected again
             // afterwards.
             CloseTab(sender);
@@ -779,7 +779,7 @@ namespace AdminYourTube.Forms {
                 control.Project = project;
                 // The filter stored in the project is applied again before the tab is shown.
                 control.FilterData(control.GetDataTableFilter());
-                ToolStripButton newTab = NewTab(control as System.Windows.Forms.Control, true);
+                NewTab(control as System.Windows.Forms.Control, true);
                 this.RefreshEnable();
                 return control;
 
@@ -1209,7 +1209,7 @@ namespace AdminYourTube.Forms {
         /// <param name="sender">The about button</param>
         /// <param name="e">Events argruments</param>
         private void aboutToolStripMenuItem1_Click(object sender, EventArgs e) {
-            DialogResult _result = new frmAbout().ShowDialog(this);
+            new frmAbout().ShowDialog(this);
         }
         /// <summary>
         /// Checks for updates
@@ -1303,7 +1303,7 @@ namespace AdminYourTube.Forms {
         /// <param name="Event">Event arguments</param>
         void subMenuGoDownloading_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs Event) {
             try {
-                DialogResult DialogReturn = (Event.ClickedItem.Tag as Form).ShowDialog(this);
+                (Event.ClickedItem.Tag as Form).ShowDialog(this);
             }
             catch (Exception ex) { Helper.ShowErrorMessage(ex); }
         }
@@ -1366,7 +1366,7 @@ namespace AdminYourTube.Forms {
                                             MessageBoxIcon.Information);
                         return;
                     } else {
-                        DialogResult DialogReturn = new frmNewUpdate(up).ShowDialog(Instance);
+                        new frmNewUpdate(up).ShowDialog(Instance);
                     }
                 }
             }
