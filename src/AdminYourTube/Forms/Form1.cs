@@ -738,8 +738,8 @@ namespace AdminYourTube.Forms {
         /// interaction
         /// </summary>
         public void RefreshEnable() {
-            Control IControl = CurrentControl;
-            bool isIControl = IControl is IControl;
+            Control current = CurrentControl;
+            bool isIControl = current is IControl;
 
             // Enable
             seSepPin.Visible = seBeforeTabs.Visible = OpenedTabs.Count > 0;
@@ -749,14 +749,14 @@ namespace AdminYourTube.Forms {
 
             // My Channel tabs cannot be searched again, so the Search button is hidden for them.
             searchToolStripDropDownButton.Visible = isIControl &&
-                !(IControl is ctrUserChannelInfo &&
-                (IControl as ctrUserChannelInfo).IsMyChannel);
+                !(current is ctrUserChannelInfo &&
+                (current as ctrUserChannelInfo).IsMyChannel);
 
             filterToolStripButton.Visible = isIControl;
             xExportMenu.ExportItem.Enabled = isIControl;
 
-            closeToolStripButton.Visible = IControl != null && !(IControl is ctrMain);
-            clearFiltersToolStripButton.Visible = isIControl && (IControl as IControl).IsFiltering();
+            closeToolStripButton.Visible = current != null && !(current is ctrMain);
+            clearFiltersToolStripButton.Visible = isIControl && (current as IControl).IsFiltering();
 
             SetSelectedStatusText();
         }
@@ -854,11 +854,11 @@ namespace AdminYourTube.Forms {
 
             // This value is passed as appendData: it is true only when appending to an existing
             // tab.
-            bool selectTab = !forNewTab && appendSearchToolStripMenuItem.Tag != null;
+            bool appendData = !forNewTab && appendSearchToolStripMenuItem.Tag != null;
             // Every search starts again from the first result.
             control.Project.WebHelper.ResultsStartIndex = 0;
 
-            NewTab(selectTab, control, searchForm.SearchPatterns);
+            NewTab(appendData, control, searchForm.SearchPatterns);
             return true;
         }
 
