@@ -70,16 +70,16 @@ namespace AdminYourTube.Forms
 			}
 			// Moves the previously chosen columns to the top, in their saved order. Names with no
 			// matching column are skipped and don't advance the insert position.
-			int num = 0;
+			int position = 0;
 			if (SelectedColumns != null)
 			{
-				foreach (string text in SelectedColumns)
+				foreach (string columnName in SelectedColumns)
 				{
-					ListViewItem listViewItem2 = this.listView1.Items[text];
-					if (listViewItem2 != null)
+					ListViewItem item = this.listView1.Items[columnName];
+					if (item != null)
 					{
-						listViewItem2.Remove();
-						this.listView1.Items.Insert(num++, listViewItem2);
+						item.Remove();
+						this.listView1.Items.Insert(position++, item);
 					}
 				}
 			}
@@ -112,10 +112,9 @@ namespace AdminYourTube.Forms
 		}
 		private void btnMoveDown_Click(object sender, EventArgs e)
 		{
-			int num = this.listView1.SelectedItems.Count;
 			// Walks the selection from the bottom up so that a lower selected item moves before
 			// the one above it. Once an item is already last, the whole pass stops.
-			for (int i = num - 1; i > -1; i--)
+			for (int i = this.listView1.SelectedItems.Count - 1; i > -1; i--)
 			{
 				ListViewItem listViewItem = this.listView1.SelectedItems[i];
 				int index = listViewItem.Index;
@@ -123,11 +122,11 @@ namespace AdminYourTube.Forms
 				{
 					break;
 				}
-				ListViewItem value = this.listView1.Items[index + 1];
+				ListViewItem below = this.listView1.Items[index + 1];
 				// The selected item moves down by taking the row below it and reinserting that row
 				// at the selected item's old index.
 				this.listView1.Items.RemoveAt(listViewItem.Index + 1);
-				this.listView1.Items.Insert(index, value);
+				this.listView1.Items.Insert(index, below);
 				listViewItem.EnsureVisible();
 			}
 			// Reordering doesn't raise a selection event, so the button states are refreshed here.
@@ -144,9 +143,9 @@ namespace AdminYourTube.Forms
 				{
 					break;
 				}
-				ListViewItem value = this.listView1.Items[index - 1];
+				ListViewItem above = this.listView1.Items[index - 1];
 				this.listView1.Items.RemoveAt(listViewItem.Index - 1);
-				this.listView1.Items.Insert(index, value);
+				this.listView1.Items.Insert(index, above);
 				listViewItem.EnsureVisible();
 			}
 			this.listView1_ItemSelectionChanged(null, null);
@@ -162,8 +161,8 @@ namespace AdminYourTube.Forms
 		private void listView1_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
 		{
 			this.btnToggle.Enabled = (this.listView1.SelectedItems.Count > 0);
-			this.btnMoveUp.Enabled = ((this.listView1.SelectedItems.Count > 0 && this.listView1.SelectedItems[0].Index > 0) ? true : false);
-			this.btnMoveDown.Enabled = ((this.listView1.SelectedItems.Count > 0 && this.listView1.SelectedItems[this.listView1.SelectedItems.Count - 1].Index < this.listView1.Items.Count - 1) ? true : false);
+			this.btnMoveUp.Enabled = (this.listView1.SelectedItems.Count > 0 && this.listView1.SelectedItems[0].Index > 0);
+			this.btnMoveDown.Enabled = (this.listView1.SelectedItems.Count > 0 && this.listView1.SelectedItems[this.listView1.SelectedItems.Count - 1].Index < this.listView1.Items.Count - 1);
 		}
 		/// <summary>
 		/// Refills the caller's list in place, in display order. A new list is created only when
