@@ -138,8 +138,7 @@ namespace AdminYourTube.UserControls
         /// </summary>
         public void StartCheckVideoInFirstPage()
         {
-            bool workderIsBusy = abortableBackgroundWorker1.IsBusy;
-            if (workderIsBusy)
+            if (abortableBackgroundWorker1.IsBusy)
                 return;
             abortableBackgroundWorker1.RunWorkerAsync();
         }
@@ -176,7 +175,7 @@ namespace AdminYourTube.UserControls
 
             // If any row is still empty, for example because rows were added during the pass,
             // another full pass runs inside the same worker call.
-            if (WaitIfCanclled())
+            if (AllRowsChecked())
                 return;
             abortableBackgroundWorker1_DoWork(sender, e);
         }
@@ -185,7 +184,7 @@ namespace AdminYourTube.UserControls
         /// Returns true only when every row in the view has VidOnPage1 set. An empty view also
         /// returns true.
         /// </summary>
-        private bool WaitIfCanclled()
+        private bool AllRowsChecked()
         {
             for (int i = 0; i < Project.DataTableView.Count; i++)
             {
@@ -226,7 +225,7 @@ namespace AdminYourTube.UserControls
 
             if (e.ClickedItem == searchOnGoogleToolStripMenuItem)
             {
-                var form = Form1.Instance.NewTab(false, new ctrYouTubeVideo(), vd.Title);
+                Form1.Instance.NewTab(false, new ctrYouTubeVideo(), vd.Title);
             }
         }
 
@@ -235,7 +234,7 @@ namespace AdminYourTube.UserControls
             if (e.Column.AspectName != "Title")
                 return;
 
-            Process.Start(WebHelper.GetGoogleSearchUrl((string)e.SubItem.Text, 10));
+            Process.Start(WebHelper.GetGoogleSearchUrl(e.SubItem.Text, 10));
         }
 
 

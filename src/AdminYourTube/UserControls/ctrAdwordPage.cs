@@ -99,7 +99,7 @@ namespace AdminYourTube.UserControls
 
         private void btnClickMe_Click(object sender, EventArgs e)
         {
-            var fInited = IfQueryNotIsZero();
+            IfQueryNotIsZero();
         }
 
         private void UpdateFromHtml()
