@@ -89,8 +89,6 @@ namespace AdminYourTube.UserControls
             }
         }
 
-        #region Partial 1
-
         public override DataTableManger GetDataTable(
             bool appendData, Parameters parameters )
         {
@@ -105,18 +103,14 @@ namespace AdminYourTube.UserControls
 
         }
 
-        #endregion
-
         private void contextMenuListViewOverview_Opening( object sender, CancelEventArgs e )
         {
 
-            ToolStripMenuItem tsmi = miCopyColumns;
-            ToolStripMenuItem tsmiExport = exportMenuBuilder.ExportItem;
             // Open, export and copy only show when at least one row is selected.
             bool hasSelection = listViewUrlRank.SelectedItems.Count > 0;
             tsmiOpenInNewTab.Visible = hasSelection;
-            tsmiExport.Visible = hasSelection;
-            tsmi.Visible = hasSelection;
+            exportMenuBuilder.ExportItem.Visible = hasSelection;
+            miCopyColumns.Visible = hasSelection;
         }
 
         private void tsmiOpenInNewTab_Click( object sender, EventArgs e )
@@ -127,12 +121,10 @@ namespace AdminYourTube.UserControls
             }
 
             // Only the first selected row is opened.
-            object urlRank = listViewUrlRank.SelectedObjects[ 0 ];
+            UrlRank urlRank = ( listViewUrlRank.SelectedObjects[ 0 ] as DataRowView ).Row as UrlRank;
 
-            UrlRank urlRank1 = ( urlRank as DataRowView ).Row as UrlRank;
-
-            ToolStripButton toolStripButton = Form1.Instance.NewTab(
-                false, new ctrBackLinks(), urlRank1.URL );
+            Form1.Instance.NewTab(
+                false, new ctrBackLinks(), urlRank.URL );
         }
 
         protected override void Dispose( bool disposing )
