@@ -85,7 +85,7 @@ namespace AdminYourTube
                 if (Data == null && this.ActiveForSelectedRowsInListview != null && this.Control.ProjectListView != null)
                 {
                     // In selected-rows mode, a click with nothing selected is ignored.
-                    if(this.ActiveForSelectedRowsInListview == true && ((ListView)this.Control.ProjectListView).SelectedItems.Count == 0)
+                    if(this.ActiveForSelectedRowsInListview == true && this.Control.ProjectListView.SelectedItems.Count == 0)
                             return;
                     Data = Helper.ListviewToDataTable(
                         this.Control.ProjectListView, this.ActiveForSelectedRowsInListview == true);

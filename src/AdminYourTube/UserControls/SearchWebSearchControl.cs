@@ -68,7 +68,7 @@ namespace AdminYourTube.UserControls
 				if ( _searchTextBox.Items.Contains( result ) == true )
 					continue;
 
-				int r = _searchTextBox.Items.Add( result );
+				_searchTextBox.Items.Add( result );
 			}
 		}
 

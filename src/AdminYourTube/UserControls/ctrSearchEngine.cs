@@ -100,16 +100,16 @@ namespace AdminYourTube.UserControls
 
 		private void backinksToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (((ListView)objectListView1).SelectedItems.Count == 0) return;
-			var firstSelectedItem = ((ObjectListView)objectListView1).SelectedObjects[0];
+			if (objectListView1.SelectedItems.Count == 0) return;
+			var firstSelectedItem = objectListView1.SelectedObjects[0];
 			var currentRow = ((DataRowView)firstSelectedItem).Row as DataTypes.SearchEngine;
 			AdminYourTube.Forms.Form1.Instance.NewTab(false, new ctrBackLinks(), currentRow.URL);
 		}
 
 		private void showViedosToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (((ListView)objectListView1).SelectedItems.Count == 0) return;
-			var firstSelectedItem = ((ObjectListView)objectListView1).SelectedObjects[0];
+			if (objectListView1.SelectedItems.Count == 0) return;
+			var firstSelectedItem = objectListView1.SelectedObjects[0];
 			var currentRow = ((DataRowView)firstSelectedItem).Row as DataTypes.SearchEngine;
 			
 			AdminYourTube.Forms.Form1.Instance.NewTab(false, new ctrYouTubeVideo(), currentRow.SearchKeyword);
