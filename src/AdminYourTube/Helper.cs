@@ -75,8 +75,7 @@ namespace AdminYourTube
             menuItem.DropDownItems.Clear();
             foreach (OLVColumn column in listView.AllColumns)
             {
-                OLVColumn col = column;
-                string text = string.IsNullOrEmpty(col.Text) ? col.AspectName : col.Text;
+                string text = string.IsNullOrEmpty(column.Text) ? column.AspectName : column.Text;
                 ToolStripMenuItem item = new ToolStripMenuItem(text);
                 item.Click += delegate(object sender, EventArgs e)
                 {
@@ -84,7 +83,7 @@ namespace AdminYourTube
                     foreach (object model in listView.SelectedObjects)
                     {
                         if (sb.Length > 0) sb.Append(Environment.NewLine);
-                        sb.Append(col.GetStringValue(model));
+                        sb.Append(column.GetStringValue(model));
                     }
                     if (sb.Length > 0)
                         Clipboard.SetText(sb.ToString());
