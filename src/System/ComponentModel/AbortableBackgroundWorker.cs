@@ -23,13 +23,13 @@ namespace System.ComponentModel {
         /// </summary>
         public void RunWork(object objectState) {
             DoWorkEventArgs e = new DoWorkEventArgs(objectState);
-            Exception e1 = null;
+            Exception error = null;
             try {
                 this.OnDoWork(e);
             } catch (Exception ex) {
-                e1 = ex;
+                error = ex;
             }
-            this.OnRunWorkerCompleted(new RunWorkerCompletedEventArgs(e.Result, e1, e.Cancel));
+            this.OnRunWorkerCompleted(new RunWorkerCompletedEventArgs(e.Result, error, e.Cancel));
         }
         protected override void OnDoWork(DoWorkEventArgs e) {
             // The thread is recorded before the handler runs so that Abort can reach it while work
@@ -57,8 +57,7 @@ namespace System.ComponentModel {
         /// CancellationPending can stop on their own. Exceptions from the abort are swallowed.
         /// </summary>
         public void Abort() {
-            bool abort = this.IsBusy;
-            if (!abort)
+            if (!this.IsBusy)
             {
                 return; 
             }
@@ -67,8 +66,7 @@ namespace System.ComponentModel {
 
             try {
                 lock (this.abortLock) {
-                    abort = (this.workerThread != null);
-                    if (abort) {
+                    if (this.workerThread != null) {
                         this.workerThread.Abort();
                         this.workerThread = null;
                     }
