@@ -256,7 +256,7 @@ namespace AdminYourTube.UserControls
             this.tsmiYoutubeGrabber.Name = "tsmiYoutubeGrabber";
             this.tsmiYoutubeGrabber.Size = new System.Drawing.Size(199, 22);
             this.tsmiYoutubeGrabber.Text = "YouTube grabber";
-            this.tsmiYoutubeGrabber.Click += new System.EventHandler(this.tsmiFfmpeuListener_Click);
+            this.tsmiYoutubeGrabber.Click += new System.EventHandler(this.tsmiYoutubeGrabber_Click);
             // 
             // scMain
             // 

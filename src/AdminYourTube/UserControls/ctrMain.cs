@@ -441,7 +441,7 @@ namespace AdminYourTube.UserControls
         /// <summary>
         /// Toolstrip item simply launches the drop form listener.
         /// </summary>
-        private void tsmiFfmpeuListener_Click(object sender, EventArgs e)
+        private void tsmiYoutubeGrabber_Click(object sender, EventArgs e)
         {
             try
             {
