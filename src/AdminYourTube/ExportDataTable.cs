@@ -94,7 +94,7 @@ namespace AdminYourTube
             // may be table column 3.
             return DataTable.Table.Columns[columns[index]];
         }
-        public void ExportToToCSV(string filePath)
+        public void ExportToCSV(string filePath)
         {
             StringBuilder sb = new StringBuilder();
             SetColumns(sb, columns.Count, index => GetColumn(index).Caption);

@@ -25,7 +25,7 @@ namespace AdminYourTube.Tests
         [Fact]
         public void CsvHasCaptionsThenRowsInViewOrder()
         {
-            string csv = Export(Exporter(null), (e, p) => e.ExportToToCSV(p));
+            string csv = Export(Exporter(null), (e, p) => e.ExportToCSV(p));
             Assert.Equal("\"Video title\",\"Views\"\r\n\"a\",\"1\"\r\n\"b\",\"2\"\r\n", csv.Replace("\r\n", "\n").Replace("\n", "\r\n"));
         }
 
@@ -51,7 +51,7 @@ namespace AdminYourTube.Tests
         {
             var exporter = Exporter(null);
             exporter.DataTable.Table.Rows.Add("say \"hi\"", 3);
-            Assert.Contains("\"say \"\"hi\"\"\",\"3\"", Export(exporter, (e, p) => e.ExportToToCSV(p)));
+            Assert.Contains("\"say \"\"hi\"\"\",\"3\"", Export(exporter, (e, p) => e.ExportToCSV(p)));
 
             string html = Export(exporter, (e, p) => e.ExportToHtmlPage(p, "t"));
             Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(html, "<tr[ >]").Count);

@@ -339,7 +339,7 @@ namespace AdminYourTube.UserControls
             // FilterIndex is 1-based and follows the order of the filter string: 1 CSV, 2 text, 3
             // HTML. Any other index writes nothing.
             if (ExporFileDialog.FilterIndex == 1)
-                edt.ExportToToCSV(ExporFileDialog.FileName);
+                edt.ExportToCSV(ExporFileDialog.FileName);
             else if (ExporFileDialog.FilterIndex == 2)
                 edt.ExportToTextFile(ExporFileDialog.FileName);
             else if (ExporFileDialog.FilterIndex == 3)
