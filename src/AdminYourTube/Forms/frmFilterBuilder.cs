@@ -113,10 +113,10 @@ namespace AdminYourTube.Forms {
 					continue;
 				}
 
-				int Add = FiltersList.Items.Add(new CBItem(Filter.Key, Filter.Value));
+				int Index = FiltersList.Items.Add(new CBItem(Filter.Key, Filter.Value));
 
 				if (Filter.Value == Project.DataTableFilter) {
-					FiltersList.SelectedIndex = Add;
+					FiltersList.SelectedIndex = Index;
 				}
 			}
 		}

@@ -92,11 +92,11 @@ namespace AdminYourTube.UserControls
 
 		static ImageGetterDelegate pageRankImageGetter =
 			(rowObject) => {
-				 var annotation = ((rowObject as DataRowView)
+				 var row = ((rowObject as DataRowView)
 					.Row) as Backlinks;
 				// The resource name is built from the rank, so a PageRank of 4 looks up
 				// "bar4green".
-				return Resources.ResourceManager.GetObject("bar" + annotation.PageRank + "green");
+				return Resources.ResourceManager.GetObject("bar" + row.PageRank + "green");
 			};
 
 		static AspectToStringConverterDelegate pageRankTextConverter =
