@@ -219,9 +219,7 @@ namespace AdminYourTube.UserControls
             if (clickedItems.Count == 0)
                 return;
             // Only the first selected row is used.
-            var obj = clickedItems[0];
-            var view = obj as DataRowView;
-            AdwordKeyword vd = view.Row as AdwordKeyword;
+            AdwordKeyword vd = (clickedItems[0] as DataRowView).Row as AdwordKeyword;
 
             if (e.ClickedItem == searchOnGoogleToolStripMenuItem)
             {
