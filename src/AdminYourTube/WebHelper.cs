@@ -86,8 +86,7 @@ namespace AdminYourTube
 		{
 			// Throws at once when edit settings have not been loaded, because the developer key is
 			// read from them.
-			bool flag = AyTSettings.EditSettings == null;
-			if (flag)
+			if (AyTSettings.EditSettings == null)
 			{
 				throw new Exception("Edit Settings=null");
 			}
@@ -96,10 +95,8 @@ namespace AdminYourTube
 			string text = Encryption.Decrypt(AyTSettings.EditSettings.YouTubeDeveloperKey);
 			// An empty user name builds settings that carry only the application name and
 			// developer key, with no user credentials.
-			bool flag2 = string.IsNullOrEmpty(userName);
-            bool flag3 = flag2;
             YouTubeRequestSettings settings;
-            if (flag3)
+            if (string.IsNullOrEmpty(userName))
             {
                 settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, text);
             }
@@ -109,8 +106,7 @@ namespace AdminYourTube
             }
 			YouTubeRequest youTubeRequest = new YouTubeRequest(settings);
 			youTubeRequest.Proxy = WebHelper.InitialProxy();
-			bool flag4 = EnablePaging;
-			if (flag4)
+			if (EnablePaging)
 			{
                 // One page holds exactly ResultsCount entries, and no more than that are requested
                 // in total.
@@ -151,9 +147,7 @@ namespace AdminYourTube
 			int subscribers;
 			// Each count is set only when the service value parses as an int; otherwise the row
 			// keeps its default.
-			bool flag = int.TryParse(profileEntry.Statistics.SubscriberCount, out subscribers);
-            bool flag2 = flag;
-            if (flag2)
+            if (int.TryParse(profileEntry.Statistics.SubscriberCount, out subscribers))
             {
                 userChannelInfo.Subscribers = subscribers;
             }
@@ -162,39 +156,29 @@ namespace AdminYourTube
 			userChannelInfo.Updated = profileEntry.Updated;
 			userChannelInfo.UserName = profileEntry.UserName;
 			int videoWatchCount;
-			bool flag3 = int.TryParse(profileEntry.Statistics.WatchCount, out videoWatchCount);
-            bool flag4 = flag3;
-            if (flag4)
+            if (int.TryParse(profileEntry.Statistics.WatchCount, out videoWatchCount))
             {
                 userChannelInfo.VideoWatchCount = videoWatchCount;
             }
 			int viewCount;
-			bool flag5 = int.TryParse(profileEntry.Statistics.ViewCount, out viewCount);
-            bool flag6 = flag5;
-            if (flag6)
+            if (int.TryParse(profileEntry.Statistics.ViewCount, out viewCount))
             {
                 userChannelInfo.ViewCount = viewCount;
             }
 			int favoriteCount;
-			bool flag7 = int.TryParse(profileEntry.Statistics.FavoriteCount, out favoriteCount);
-            bool flag8 = flag7;
-            if (flag8)
+            if (int.TryParse(profileEntry.Statistics.FavoriteCount, out favoriteCount))
             {
                 userChannelInfo.FavoriteCount = favoriteCount;
             }
 			userChannelInfo.Age = profileEntry.Age;
 			foreach (IExtensionElementFactory iExtensionElementFactory in profileEntry.ExtensionElements)
 			{
-				bool flag9 = !(iExtensionElementFactory is XmlExtension);
-                bool flag10 = !flag9;
-                if (flag10)
+                if (iExtensionElementFactory is XmlExtension)
                 {
                     XmlExtension xmlExtension = (XmlExtension)iExtensionElementFactory;
                     // The thumbnail name is matched without regard to case. If there are several,
                     // the last one wins; with none, the empty string set above stays.
-                    bool flag11 = string.Equals(xmlExtension.XmlName, "thumbnail", StringComparison.CurrentCultureIgnoreCase);
-                    bool flag12 = flag11;
-                    if (flag12)
+                    if (string.Equals(xmlExtension.XmlName, "thumbnail", StringComparison.CurrentCultureIgnoreCase))
                     {
                         userChannelInfo.Thumbnail = (xmlExtension.Node.Attributes["url"].Value ?? "");
                     }
@@ -232,8 +216,7 @@ namespace AdminYourTube
 		public Video GetVideo(string videoUrl)
 		{
 			string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(videoUrl);
-			bool flag = !string.IsNullOrEmpty(videoIDFromUrl);
-			if (!flag)
+			if (string.IsNullOrEmpty(videoIDFromUrl))
 			{
 				// The video id must be non-empty before any request is made.
 				throw new Exception("incorrect video url : ");
@@ -247,8 +230,7 @@ namespace AdminYourTube
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			// Nothing is sent when neither the title nor the description has changed.
-			bool flag = item.Title == newTitle && item.Description == newDescription;
-			if (!flag)
+			if (item.Title != newTitle || item.Description != newDescription)
 			{
                 string[] array = new string[]
 				{
@@ -266,12 +248,10 @@ namespace AdminYourTube
 				}
 				finally
 				{
-					bool flag2 = array != null;
                     // Reached only when the update threw, because a successful update clears the
                     // saved pair first; the caller's object then gets back its original title and
                     // description instead of keeping values the service never accepted.
-                    bool flag3 = flag2;
-                    if (flag3)
+                    if (array != null)
                     {
                         item.Title = array[0];
                         item.Description = array[1];
@@ -285,16 +265,14 @@ namespace AdminYourTube
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			// A rating is sent only when it lies between 1 and 5; 0 means "no rating". The rating
 			// is stored on the caller's video before it is sent.
-			bool flag = ratings > 0 && ratings <= 5;
-			if (flag)
+			if (ratings > 0 && ratings <= 5)
 			{
 				item.Rating = ratings;
 				Video result = youTubeRequest.Insert<Video>(item.RatingsUri, item);
 			}
 			// The comment is posted after the rating, so if the rating request throws, no comment
 			// is posted. A null or empty comment is skipped.
-			bool flag2 = string.IsNullOrEmpty(comments);
-			if (!flag2)
+			if (!string.IsNullOrEmpty(comments))
 			{
 				Comment comment = new Comment();
 				comment.Content = comments;
@@ -564,8 +542,7 @@ namespace AdminYourTube
 				youTubeVideo.ETag = video.ETag;
 				youTubeVideo.VideoId = video.VideoId;
 				youTubeVideo.SearchKeyword = searchKeyword;
-				bool flag = video.Contents.Count > 0;
-				if (flag)
+				if (video.Contents.Count > 0)
 				{
 					youTubeVideo.ContentUrl = video.Contents[0].Url;
                 }
@@ -574,14 +551,12 @@ namespace AdminYourTube
                 youTubeVideo.Description = video.Description;
                 youTubeVideo.DescriptionLink = video.Description == null || (!video.Description.Contains("http:") && !video.Description.Contains("https:") && !video.Description.Contains("www.")) ? "False" : "True";
                 youTubeVideo.DescriptionLink = !Helper.IsContainsUrl(video.Description) ? "False" : "True";
-                bool flag2 = video.YouTubeEntry.Statistics != null;
-				if (flag2)
+				if (video.YouTubeEntry.Statistics != null)
 				{
 					youTubeVideo.Favorites = Convert.ToInt32(video.YouTubeEntry.Statistics.FavoriteCount);
 					youTubeVideo.Views = Convert.ToInt32(video.YouTubeEntry.Statistics.ViewCount);
 				}
-				bool flag3 = video.Media != null && video.Media.Duration != null;
-				if (flag3)
+				if (video.Media != null && video.Media.Duration != null)
 				{
 					youTubeVideo.Duration = TimeSpan.FromSeconds((double)Convert.ToInt32(video.Media.Duration.Seconds));
 				}
@@ -599,14 +574,12 @@ namespace AdminYourTube
 				{
 					youTubeVideo.Thumbnails.Add(mediaThumbnail.Url);
 				}
-				bool flag4 = video.YouTubeEntry.Location != null;
-				if (flag4)
+				if (video.YouTubeEntry.Location != null)
 				{
 					youTubeVideo.Latitude = video.YouTubeEntry.Location.Latitude;
 					youTubeVideo.Longitude = video.YouTubeEntry.Location.Longitude;
 				}
-				bool flag5 = !dataTableManger.IsDataRowExists(youTubeVideo);
-				if (flag5)
+				if (!dataTableManger.IsDataRowExists(youTubeVideo))
 				{
                     dataTableManger.Rows.Add(youTubeVideo);
                     // Rank counts only rows actually added, offset by the start index of this
@@ -645,16 +618,13 @@ namespace AdminYourTube
 			string text = "";
 			// With a marker given, reading stops after the first line that contains it, and that
 			// line is kept. Lines are joined again with Environment.NewLine.
-			bool flag = FinalContentToReach != null;
-			if (flag)
+			if (FinalContentToReach != null)
 			{
 				while (!streamReader.EndOfStream)
 				{
 					string text2 = streamReader.ReadLine();
 					text = text + text2 + Environment.NewLine;
-					bool flag2 = text2.Contains(FinalContentToReach);
-                    bool flag3 = flag2;
-                    if (flag3)
+                    if (text2.Contains(FinalContentToReach))
                     {
                         break;
                     }
@@ -684,16 +654,14 @@ namespace AdminYourTube
 					backlinks.AnchorText = backLink["AnchorText"];
 					backlinks.URL = backLink["SourceURL"];
 					backlinks.PageRank = GooglePageRank.MyPR(backlinks.URL);
-					bool flag = !dataTableManger.IsDataRowExists(backlinks);
-					if (flag)
+					if (!dataTableManger.IsDataRowExists(backlinks))
 					{
 						dataTableManger.Rows.Add(backlinks);
 					}
 					// The cap counts only distinct rows added, so duplicates do not use up the
 					// limit. Page rank is still looked up for each duplicate before it is
 					// rejected.
-					bool flag2 = dataTableManger.Rows.Count >= this.ResultsCount;
-					if (flag2)
+					if (dataTableManger.Rows.Count >= this.ResultsCount)
 					{
 						break;
 					}
@@ -716,14 +684,12 @@ namespace AdminYourTube
 				urlRank.URL = text;
 				urlRank.PageRank = GooglePageRank.MyPR(text);
 				urlRank.BackLinks = MajesticSEO.Helper.GetBakLinksCount(text);
-				bool flag = !dataTableManger.IsDataRowExists(urlRank);
-				if (flag)
+				if (!dataTableManger.IsDataRowExists(urlRank))
 				{
 					dataTableManger.Rows.Add(urlRank);
 				}
 				// URLs after the first ResultsCount distinct rows are never looked up.
-				bool flag2 = dataTableManger.Rows.Count >= this.ResultsCount;
-				if (flag2)
+				if (dataTableManger.Rows.Count >= this.ResultsCount)
 				{
 					break;
 				}
@@ -765,8 +731,7 @@ namespace AdminYourTube
 					ex = ex2;
 				}
 			}
-			bool flag = dictionary.Count == 0 && ex != null;
-			if (flag)
+			if (dictionary.Count == 0 && ex != null)
 			{
 				throw ex;
 			}
@@ -783,13 +748,11 @@ namespace AdminYourTube
 						while (enumerator3.MoveNext())
 						{
 							RankResult rr = enumerator3.Current;
-							bool flag2 = !rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase);
-							if (flag2)
+							if (!rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase))
 							{
 								rr.RankUrl = "http://" + rr.RankUrl;
 							}
-							bool flag3 = !rr.RankUrl.EndsWith("/");
-							if (flag3)
+							if (!rr.RankUrl.EndsWith("/"))
 							{
 								rr.RankUrl += "/";
 							}
@@ -799,16 +762,14 @@ namespace AdminYourTube
 							searchEngine.Rank = rr.RankValue;
 							searchEngine.URL = rr.RankUrl;
 							searchEngine.PageTitle = rr.Title;
-							bool flag4 = !dataTableManger.IsDataRowExists(searchEngine);
-							if (flag4)
+							if (!dataTableManger.IsDataRowExists(searchEngine))
 							{
                                 dataTableManger.Rows.Add(searchEngine);
 								// Page rank and backlinks are looked up only for rows actually
 								// added, so a duplicate address costs no extra requests. The page
 								// title from the backlink lookup replaces the one from the search
 								// engine.
-								bool loadUrlInfo = LoadUrlInfo;
-								if (loadUrlInfo)
+								if (LoadUrlInfo)
 								{
 									searchEngine.PageRank = GooglePageRank.MyPR(rr.RankUrl);
 									string pageTitle;
@@ -842,9 +803,7 @@ namespace AdminYourTube
             {
                 // The loop stops at ResultsCount suggestions, or as soon as a suggestion has no
                 // full triple of numbers behind it.
-                bool flag = i >= this.ResultsCount || i * 3 + 2 >= array3.Length;
-                bool flag2 = flag;
-                if (flag2)
+                if (i >= this.ResultsCount || i * 3 + 2 >= array3.Length)
                 {
                     break;
                 }
@@ -860,9 +819,7 @@ namespace AdminYourTube
                 youTubeKeyword.WordCount = Helper.CountWords(youTubeKeyword.Title);
                 youTubeKeyword.CharCount = youTubeKeyword.Title.Length;
                 youTubeKeyword.VidOnPage1 = null;
-                bool flag3 = !dataTableManger.IsDataRowExists(youTubeKeyword);
-                bool flag4 = flag3;
-                if (flag4)
+                if (!dataTableManger.IsDataRowExists(youTubeKeyword))
                 {
                     dataTableManger.Rows.Add(youTubeKeyword);
                 }
@@ -888,51 +845,29 @@ namespace AdminYourTube
 		{
             // The depth is rounded up to the nearest allowed page size: 10, 15, 20, 30, 40 or 100.
             // Example: 25 becomes 30, 41 becomes 100. Zero and negative values become 10.
-            bool flag = searchDepth <= 10;
-            bool flag2 = flag;
-            if (flag2)
+            if (searchDepth <= 10)
             {
                 searchDepth = 10;
             }
+            else if (searchDepth <= 15)
+            {
+                searchDepth = 15;
+            }
+            else if (searchDepth <= 20)
+            {
+                searchDepth = 20;
+            }
+            else if (searchDepth <= 30)
+            {
+                searchDepth = 30;
+            }
+            else if (searchDepth <= 40)
+            {
+                searchDepth = 40;
+            }
             else
             {
-                bool flag3 = searchDepth <= 15;
-                bool flag4 = flag3;
-                if (flag4)
-                {
-                    searchDepth = 15;
-                }
-                else
-                {
-                    bool flag5 = searchDepth <= 20;
-                    bool flag6 = flag5;
-                    if (flag6)
-                    {
-                        searchDepth = 20;
-                    }
-                    else
-                    {
-                        bool flag7 = searchDepth <= 30;
-                        bool flag8 = flag7;
-                        if (flag8)
-                        {
-                            searchDepth = 30;
-                        }
-                        else
-                        {
-                            bool flag9 = searchDepth <= 40;
-                            bool flag10 = flag9;
-                            if (flag10)
-                            {
-                                searchDepth = 40;
-                            }
-                            else
-                            {
-                                searchDepth = 100;
-                            }
-                        }
-                    }
-                }
+                searchDepth = 100;
             }
             return string.Format("http://uk.search.yahoo.com/search?n={0}&ei=UTF-8&y=Search&p={1}", searchDepth, HttpUtility.UrlEncode(keyword));
         }
@@ -961,9 +896,7 @@ namespace AdminYourTube
 			{
 				int num = matchCollection[i].Index;
 				int num2 = webHTML.IndexOf("</a>", num);
-				bool flag = num == -1 || num2 == -1;
-				bool flag2 = flag;
-                if (flag2)
+                if (num == -1 || num2 == -1)
                 {
                     continue;
                 }
@@ -972,17 +905,14 @@ namespace AdminYourTube
 				foreach (string text2 in urls)
 				{
 					// Empty URLs are ignored, since every string contains "".
-					bool flag3 = text2 == "" || !text.Contains(text2);
-					bool flag4 = flag3;
-					if (flag4)
+					if (text2 == "" || !text.Contains(text2))
 					{
 						continue;
 					}
 					// The result is the 1-based position of the first anchor that contains any of
 					// the URLs, or -1 if none does. Every anchor and URL pair that matches adds
 					// one to videoCount.
-					bool flag5 = result == -1;
-					if (flag5)
+					if (result == -1)
 					{
 						result = i + 1;
 					}
@@ -1001,25 +931,19 @@ namespace AdminYourTube
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
 				string lastTxtBtwn = Helper.GetLastTxtBtwn(text, "<a href=\"", "\"", matchCollection[i].Index);
-                bool flag = string.IsNullOrEmpty(lastTxtBtwn);
-				bool flag2 = flag;
-                if (flag2)
+                if (string.IsNullOrEmpty(lastTxtBtwn))
                 {
                     continue;
                 }
                 string txtBtwn = Helper.GetTxtBtwn(text, "\"cite", "</div>", matchCollection[i].Index);
-                bool flag3 = lastTxtBtwn.Contains(webUrl);
-                bool flag4 = flag3;
-                if (flag4)
+                if (lastTxtBtwn.Contains(webUrl))
                 {
                     // The rank is the anchor's 1-based position among every "<a href=" on the
                     // page, not only the result links. An empty webUrl matches every link.
                     list.Add(new RankResult(lastTxtBtwn, Helper.StripHTML(txtBtwn), i + 1));
                 }
                 // Scanning stops once searchDepth matching links have been collected.
-                bool flag5 = list.Count >= searchDepth;
-				bool flag6 = flag5;
-				if (flag6)
+				if (list.Count >= searchDepth)
 				{
 					break;
 				}
@@ -1041,16 +965,12 @@ namespace AdminYourTube
 			int num = 1;
 			foreach (Video video in feed.Entries)
 			{
-				bool flag = video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl);
-				bool flag2 = flag;
-				if (flag2)
+				if (video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl))
 				{
 					string text = video.WatchPage.AbsoluteUri ?? "";
 					list.Add(new RankResult(text, video.Title, num));
 				}
-				bool flag3 = num >= searchDepth;
-				bool flag4 = flag3;
-				if (flag4)
+				if (num >= searchDepth)
 				{
 					break;
 				}
@@ -1092,9 +1012,7 @@ namespace AdminYourTube
 				{
 					Match match = enumerator2.Current;
 					string value = match.Groups[1].Value;
-					bool flag = value.Contains(webUrl);
-					bool flag2 = flag;
-					if (flag2)
+					if (value.Contains(webUrl))
 					{
 						list.Add(new RankResult(value, "", ++num));
 					}
@@ -1124,17 +1042,13 @@ namespace AdminYourTube
 			int num = 0;
 			// A response with no web results gives an empty list. Ranks count only the results
 			// that were kept.
-			bool flag = searchResponse.Web.Results == null;
-			bool flag2 = !flag;
-			if (flag2)
+			if (searchResponse.Web.Results != null)
 			{
 				WebResult[] results = searchResponse.Web.Results;
 				for (int i = 0; i < results.Length; i++)
 				{
 					WebResult webResult = results[i];
-					bool flag3 = webResult.Url.Contains(webUrl);
-					bool flag4 = flag3;
-					if (flag4)
+					if (webResult.Url.Contains(webUrl))
 					{
 						list.Add(new RankResult(webResult.Url, webResult.Title, ++num));
 					}
@@ -1155,16 +1069,12 @@ namespace AdminYourTube
 			{
 				string value = matchCollection[i].Groups[1].Success ? matchCollection[i].Groups[1].Value : matchCollection[i].Groups[2].Value;
                 string pageTitle = (matchCollection[i].Groups.Count > 5) ? matchCollection[i].Groups[5].Value : "";
-				bool flag = value.Contains(webUrl);
-				bool flag2 = flag;
-				if (flag2)
+				if (value.Contains(webUrl))
 				{
 					list.Add(new RankResult(value, Helper.StripHTML(pageTitle), i + 1));
 				}
 				// Scanning stops once searchDepth matching results have been collected.
-				bool flag3 = list.Count >= searchDepth;
-				bool flag4 = flag3;
-				if (flag4)
+				if (list.Count >= searchDepth)
 				{
 					break;
 				}
@@ -1178,10 +1088,8 @@ namespace AdminYourTube
 			{
 				'/'
 			});
-			bool flag = !url.ToLower().Contains("youtube.com/");
-			bool flag2 = flag;
 			string result;
-			if (flag2)
+			if (!url.ToLower().Contains("youtube.com/"))
 			{
 				// Input that is not a YouTube address is returned unchanged apart from trailing
 				// slashes, so a bare video ID passes straight through. Example: "abc/" gives
@@ -1202,9 +1110,7 @@ namespace AdminYourTube
 				// none, the result is an empty string.
 				foreach (string text2 in array)
 				{
-					bool flag3 = text2.StartsWith("v=");
-					bool flag4 = flag3;
-					if (flag4)
+					if (text2.StartsWith("v="))
 					{
 						text = text2.Substring(text2.IndexOf("v=") + 2);
 					}
@@ -1259,9 +1165,7 @@ namespace AdminYourTube
 				// The title comes from the watch page, before text2 may be replaced by the video info.
 				string text4 = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(text2, "<meta name=\"title\" content=\"", "\"", 0));
 				string text3 = Helper.GetTxtBtwn(text2, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
-				bool flag = text3 == "";
-				bool flag2 = flag;
-                if (flag2)
+                if (text3 == "")
                 {
                     text2 = WebHelper.DownloadWebPage("http://www.youtube.com/get_video_info?video_id=" + videoIDFromUrl + "&asv=3&el=detailpage&hl=ru_RU");
                     text3 = HttpUtility.UrlDecode(Helper.GetTxtBtwn(text2, "token=", "\"", 0));
@@ -1270,22 +1174,18 @@ namespace AdminYourTube
                 // The token is tried in three forms in turn, each used only when the one before it
                 // found nothing.
                 string text5 = Helper.GetTxtBtwn(text2, "post", "&", 0);
-                bool flag4 = text5 == "";
-				bool flag5 = flag4;
-                if (flag5)
+                if (text5 == "")
                 {
                     text5 = Helper.GetTxtBtwn(text2, "token=", "&", 0);
                 }
-                bool flag3 = text5 == "";
-                if (flag3)
+                if (text5 == "")
                 {
                     text5 = Helper.GetTxtBtwn(text2, "&token=", "\"", 0);
                 }
 
                 text5 = text5.Replace("t=", "").Replace("%253D", "=").Replace("%25253D%25253D", "==").Replace("%252B", "+").Replace("%25252F", "/");
                 // Format rows are built only when the token text contains "url".
-                bool flag6 = text3.Contains("url");
-                if (flag6)
+                if (text3.Contains("url"))
                 {
                     string[] array4 = Helper.Split(text3, ",");
                     for (int j = 0; j < array4.Length; j++)
@@ -1297,9 +1197,7 @@ namespace AdminYourTube
                         youTubeVideoQuality.VideoTitle = text4;
                         youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(array5[0]) + "&token=" + text5;
                         // Only formats that SetYQuality recognises become rows.
-                        bool flag8 = WebHelper.SetYQuality(youTubeVideoQuality);
-                        bool flag9 = flag8;
-                        if (flag9)
+                        if (WebHelper.SetYQuality(youTubeVideoQuality))
                         {
                             dataTableManger.Rows.Add(youTubeVideoQuality);
                         }
@@ -1356,30 +1254,22 @@ namespace AdminYourTube
 		public static IWebProxy InitialProxy()
 		{
             string value = Settingx.Instance.ProxyAddress;
-            bool flag = Settingx.Instance.UseSystemProxy;
-            bool flag2 = flag;
             // When the system proxy is in use, it replaces the configured proxy address, though
             // the configured port and credentials still apply.
-            if (flag2)
+            if (Settingx.Instance.UseSystemProxy)
             {
                 value = WebHelper.GetSytemProxyAddress();
             }
-            bool flag3 = string.IsNullOrEmpty(value);
-            bool flag4 = !flag3;
             IWebProxy result;
-            if (flag4)
+            if (!string.IsNullOrEmpty(value))
             {
-                bool flag5 = !string.IsNullOrEmpty(Settingx.Instance.ProxyPort);
-                bool flag6 = flag5;
-                if (flag6)
+                if (!string.IsNullOrEmpty(Settingx.Instance.ProxyPort))
                 {
                     // Example: address "host" with port "8080" gives "host:8080".
                     value = value + ":" + Settingx.Instance.ProxyPort;
                 }
                 WebProxy webProxy = new WebProxy(value);
-                bool flag7 = !string.IsNullOrEmpty(Settingx.Instance.ProxyUserName);
-                bool flag8 = flag7;
-                if (flag8)
+                if (!string.IsNullOrEmpty(Settingx.Instance.ProxyUserName))
                 {
                     webProxy.Credentials = new NetworkCredential(Settingx.Instance.ProxyUserName, Settingx.Instance.ProxyPassword, Settingx.Instance.ProxyDomain);
                 }
@@ -1403,10 +1293,8 @@ namespace AdminYourTube
 		private static string GetSytemProxyAddress()
 		{
             IWebProxy defaultWebProxy = System.Net.WebRequest.DefaultWebProxy;
-            bool flag = defaultWebProxy == null;
-            bool flag2 = flag;
             string result;
-            if (flag2)
+            if (defaultWebProxy == null)
             {
                 result = null;
             }
@@ -1415,9 +1303,7 @@ namespace AdminYourTube
                 WebProxy webProxy = null;
                 // The default proxy is often a wrapper rather than a WebProxy, so its "WebProxy"
                 // property is read through reflection, public or not.
-                bool flag3 = !(defaultWebProxy is WebProxy);
-                bool flag4 = flag3;
-                if (flag4)
+                if (!(defaultWebProxy is WebProxy))
                 {
                     Type type = defaultWebProxy.GetType();
                     object value = type.GetProperty("WebProxy", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(defaultWebProxy, null);
@@ -1427,9 +1313,7 @@ namespace AdminYourTube
                 {
                     webProxy = (defaultWebProxy as WebProxy);
                 }
-                bool flag5 = webProxy == null || webProxy.Address == null || string.IsNullOrEmpty(webProxy.Address.AbsolutePath);
-                bool flag6 = flag5;
-                if (flag6)
+                if (webProxy == null || webProxy.Address == null || string.IsNullOrEmpty(webProxy.Address.AbsolutePath))
                 {
                     result = null;
                 }
