@@ -92,17 +92,17 @@ namespace AdminYourTube
 			}
 			// The developer key is stored encrypted and is decrypted again on every request that
 			// gets built.
-			string text = Encryption.Decrypt(AyTSettings.EditSettings.YouTubeDeveloperKey);
+			string developerKey = Encryption.Decrypt(AyTSettings.EditSettings.YouTubeDeveloperKey);
 			// An empty user name builds settings that carry only the application name and
 			// developer key, with no user credentials.
             YouTubeRequestSettings settings;
             if (string.IsNullOrEmpty(userName))
             {
-                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, text);
+                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, developerKey);
             }
             else
             {
-                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, text, userName, password);
+                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, developerKey, userName, password);
             }
 			YouTubeRequest youTubeRequest = new YouTubeRequest(settings);
 			youTubeRequest.Proxy = WebHelper.InitialProxy();
@@ -232,7 +232,7 @@ namespace AdminYourTube
 			// Nothing is sent when neither the title nor the description has changed.
 			if (item.Title != newTitle || item.Description != newDescription)
 			{
-                string[] array = new string[]
+                string[] saved = new string[]
 				{
 					item.Title,
 					item.Description
@@ -241,20 +241,20 @@ namespace AdminYourTube
 				{
 					item.Title = newTitle;
 					item.Description = newDescription;
-					Video result = youTubeRequest.Update<Video>(item);
+					youTubeRequest.Update<Video>(item);
 					// Clearing the saved pair marks the update as successful, so the finally block
 					// leaves the new title and description in place.
-					array = null;
+					saved = null;
 				}
 				finally
 				{
                     // Reached only when the update threw, because a successful update clears the
                     // saved pair first; the caller's object then gets back its original title and
                     // description instead of keeping values the service never accepted.
-                    if (array != null)
+                    if (saved != null)
                     {
-                        item.Title = array[0];
-                        item.Description = array[1];
+                        item.Title = saved[0];
+                        item.Description = saved[1];
                     }
                 }
             }
@@ -268,7 +268,7 @@ namespace AdminYourTube
 			if (ratings > 0 && ratings <= 5)
 			{
 				item.Rating = ratings;
-				Video result = youTubeRequest.Insert<Video>(item.RatingsUri, item);
+				youTubeRequest.Insert<Video>(item.RatingsUri, item);
 			}
 			// The comment is posted after the rating, so if the rating request throws, no comment
 			// is posted. A null or empty comment is skipped.
@@ -276,7 +276,7 @@ namespace AdminYourTube
 			{
 				Comment comment = new Comment();
 				comment.Content = comments;
-				Comment result2 = youTubeRequest.AddComment(item, comment);
+				youTubeRequest.AddComment(item, comment);
 			}
 		}
 
@@ -290,7 +290,7 @@ namespace AdminYourTube
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			string atomUri = "http://gdata.youtube.com/feeds/api/users/default/favorites";
-			Video result = youTubeRequest.Insert<Video>(new Uri(atomUri), item);
+			youTubeRequest.Insert<Video>(new Uri(atomUri), item);
 		}
 
 		/// <summary>
@@ -326,16 +326,14 @@ namespace AdminYourTube
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			Subscription subscription = new Subscription();
 			subscription.Type = type;
-			SubscriptionEntry.SubscriptionType subscriptionType = type;
-			SubscriptionEntry.SubscriptionType subscriptionType2 = subscriptionType;
 			// Channel and favorites subscriptions take the parameter as a user name, playlist
 			// takes it as a playlist id, and query takes it as a query string. Other types leave
 			// all three unset. Appending "" turns a null parameter into an empty string.
-			if (subscriptionType2 != SubscriptionEntry.SubscriptionType.channel && subscriptionType2 != SubscriptionEntry.SubscriptionType.favorites)
+			if (type != SubscriptionEntry.SubscriptionType.channel && type != SubscriptionEntry.SubscriptionType.favorites)
 			{
-				if (subscriptionType2 != SubscriptionEntry.SubscriptionType.playlist)
+				if (type != SubscriptionEntry.SubscriptionType.playlist)
 				{
-					if (subscriptionType2 == SubscriptionEntry.SubscriptionType.query)
+					if (type == SubscriptionEntry.SubscriptionType.query)
 					{
 						subscription.QueryString = (parameter + "");
 					}
@@ -601,8 +599,7 @@ namespace AdminYourTube
 		public static string DownloadWebPage(string Url)
 		{
 			// The public overload always reads the whole response.
-			string result = WebHelper.DownloadWebPage(Url, null);
-			return result;
+			return WebHelper.DownloadWebPage(Url, null);
 		}
 
 		private static string DownloadWebPage(string Url, string FinalContentToReach)
@@ -615,16 +612,16 @@ namespace AdminYourTube
 			System.Net.WebResponse response = httpWebRequest.GetResponse();
 			Stream responseStream = response.GetResponseStream();
 			StreamReader streamReader = new StreamReader(responseStream);
-			string text = "";
+			string content = "";
 			// With a marker given, reading stops after the first line that contains it, and that
 			// line is kept. Lines are joined again with Environment.NewLine.
 			if (FinalContentToReach != null)
 			{
 				while (!streamReader.EndOfStream)
 				{
-					string text2 = streamReader.ReadLine();
-					text = text + text2 + Environment.NewLine;
-                    if (text2.Contains(FinalContentToReach))
+					string line = streamReader.ReadLine();
+					content = content + line + Environment.NewLine;
+                    if (line.Contains(FinalContentToReach))
                     {
                         break;
                     }
@@ -632,13 +629,12 @@ namespace AdminYourTube
             }
 			else
 			{
-				text = streamReader.ReadToEnd();
+				content = streamReader.ReadToEnd();
 			}
 			streamReader.Close();
 			responseStream.Close();
 			response.Close();
-			string result = text;
-			return result;
+			return content;
 		}
 
 		public DataTableManger GetBacklinks(string vidurl)
@@ -788,33 +784,33 @@ namespace AdminYourTube
         {
             DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeKeyword));
             string url = "http://clients1.google.com/complete/search?client=youtube&hl=en-US&gl=US&gs_rn=23&ds=yt&cp=1&q=" + Helper.URLEncode(keyword) + "&xhr=t";
-            string s = WebHelper.DownloadWebPage(url);
-            string[] array = s.Split(new char[]
+            string reply = WebHelper.DownloadWebPage(url);
+            string[] segments = reply.Split(new char[]
             {
                 '[',
                 ']'
             });
             // The reply is split on square brackets. Segment 1 holds the suggestion texts, and
             // segment 3 holds three numbers for each suggestion.
-            string[] array2 = array[1].Replace("\"", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            string[] array3 = array[3].Replace("\"0\"", "").Replace("window.google.ac.h", "").Replace("(\"", "").Replace("\")", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            int result;
-            for (int i = 0; i < array2.Length; i++)
+            string[] titles = segments[1].Replace("\"", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] counts = segments[3].Replace("\"0\"", "").Replace("window.google.ac.h", "").Replace("(\"", "").Replace("\")", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            int number;
+            for (int i = 0; i < titles.Length; i++)
             {
                 // The loop stops at ResultsCount suggestions, or as soon as a suggestion has no
                 // full triple of numbers behind it.
-                if (i >= this.ResultsCount || i * 3 + 2 >= array3.Length)
+                if (i >= this.ResultsCount || i * 3 + 2 >= counts.Length)
                 {
                     break;
                 }
                 YouTubeKeyword youTubeKeyword = dataTableManger.NewRow() as YouTubeKeyword;
-                youTubeKeyword.Title = Helper.DecodeString(array2[i]);
+                youTubeKeyword.Title = Helper.DecodeString(titles[i]);
                 // Suggestion i reads its numbers from positions 3i, 3i+1 and 3i+2. Example: i = 2
                 // reads 6, 7 and 8 as broad, exact and phrase. Any number that fails to parse
                 // becomes 0.
-                youTubeKeyword.Broad = (int.TryParse(array3[i * 3], out result) ? result : 0);
-                youTubeKeyword.Exact = (int.TryParse(array3[i * 3 + 1], out result) ? result : 0);
-                youTubeKeyword.Phrase = (int.TryParse(array3[i * 3 + 2], out result) ? result : 0);
+                youTubeKeyword.Broad = (int.TryParse(counts[i * 3], out number) ? number : 0);
+                youTubeKeyword.Exact = (int.TryParse(counts[i * 3 + 1], out number) ? number : 0);
+                youTubeKeyword.Phrase = (int.TryParse(counts[i * 3 + 2], out number) ? number : 0);
                 youTubeKeyword.SearchKeyword = keyword;
                 youTubeKeyword.WordCount = Helper.CountWords(youTubeKeyword.Title);
                 youTubeKeyword.CharCount = youTubeKeyword.Title.Length;
@@ -894,18 +890,18 @@ namespace AdminYourTube
 			MatchCollection matchCollection = Regex.Matches(webHTML, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				int num = matchCollection[i].Index;
-				int num2 = webHTML.IndexOf("</a>", num);
-                if (num == -1 || num2 == -1)
+				int start = matchCollection[i].Index;
+				int end = webHTML.IndexOf("</a>", start);
+                if (start == -1 || end == -1)
                 {
                     continue;
                 }
-				num += "<a href=".Length;
-				string text = webHTML.Substring(num, num2 - num);
-				foreach (string text2 in urls)
+				start += "<a href=".Length;
+				string anchor = webHTML.Substring(start, end - start);
+				foreach (string url in urls)
 				{
 					// Empty URLs are ignored, since every string contains "".
-					if (text2 == "" || !text.Contains(text2))
+					if (url == "" || !anchor.Contains(url))
 					{
 						continue;
 					}
@@ -1099,23 +1095,23 @@ namespace AdminYourTube
 			else
 			{
 				url = url.Substring(url.IndexOf('/') + 1);
-				string[] array = url.Split(new char[]
+				string[] parts = url.Split(new char[]
 				{
 					'?',
 					'&'
 				});
-				string text = "";
+				string videoId = "";
 				// Among the '?' and '&'-separated pieces, the last one starting with "v=" wins:
 				// "http://www.youtube.com/watch?v=abc&feature=related" gives "abc". If there is
 				// none, the result is an empty string.
-				foreach (string text2 in array)
+				foreach (string part in parts)
 				{
-					if (text2.StartsWith("v="))
+					if (part.StartsWith("v="))
 					{
-						text = text2.Substring(text2.IndexOf("v=") + 2);
+						videoId = part.Substring(part.IndexOf("v=") + 2);
 					}
 				}
-				result = text;
+				result = videoId;
 			}
 			return result;
 		}
@@ -1155,47 +1151,43 @@ namespace AdminYourTube
 		public static DataTableManger GetYouTubeVideoUrls(params string[] videosUrls)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeVideoQuality));
-			string[] array = videosUrls;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string videoUrl in videosUrls)
 			{
-				string text = array[i];
-				string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(text);
-				string text2 = "";
-				text2 = WebHelper.DownloadWebPage("http://www.youtube.com/watch?v=" + videoIDFromUrl);
-				// The title comes from the watch page, before text2 may be replaced by the video info.
-				string text4 = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(text2, "<meta name=\"title\" content=\"", "\"", 0));
-				string text3 = Helper.GetTxtBtwn(text2, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
-                if (text3 == "")
+				string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(videoUrl);
+				string page = WebHelper.DownloadWebPage("http://www.youtube.com/watch?v=" + videoIDFromUrl);
+				// The title comes from the watch page, before the page may be replaced by the video info.
+				string title = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(page, "<meta name=\"title\" content=\"", "\"", 0));
+				string streamMap = Helper.GetTxtBtwn(page, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
+                if (streamMap == "")
                 {
-                    text2 = WebHelper.DownloadWebPage("http://www.youtube.com/get_video_info?video_id=" + videoIDFromUrl + "&asv=3&el=detailpage&hl=ru_RU");
-                    text3 = HttpUtility.UrlDecode(Helper.GetTxtBtwn(text2, "token=", "\"", 0));
+                    page = WebHelper.DownloadWebPage("http://www.youtube.com/get_video_info?video_id=" + videoIDFromUrl + "&asv=3&el=detailpage&hl=ru_RU");
+                    streamMap = HttpUtility.UrlDecode(Helper.GetTxtBtwn(page, "token=", "\"", 0));
                 }
 
                 // The token is tried in three forms in turn, each used only when the one before it
                 // found nothing.
-                string text5 = Helper.GetTxtBtwn(text2, "post", "&", 0);
-                if (text5 == "")
+                string token = Helper.GetTxtBtwn(page, "post", "&", 0);
+                if (token == "")
                 {
-                    text5 = Helper.GetTxtBtwn(text2, "token=", "&", 0);
+                    token = Helper.GetTxtBtwn(page, "token=", "&", 0);
                 }
-                if (text5 == "")
+                if (token == "")
                 {
-                    text5 = Helper.GetTxtBtwn(text2, "&token=", "\"", 0);
+                    token = Helper.GetTxtBtwn(page, "&token=", "\"", 0);
                 }
 
-                text5 = text5.Replace("t=", "").Replace("%253D", "=").Replace("%25253D%25253D", "==").Replace("%252B", "+").Replace("%25252F", "/");
-                // Format rows are built only when the token text contains "url".
-                if (text3.Contains("url"))
+                token = token.Replace("t=", "").Replace("%253D", "=").Replace("%25253D%25253D", "==").Replace("%252B", "+").Replace("%25252F", "/");
+                // Format rows are built only when the stream map contains "url".
+                if (streamMap.Contains("url"))
                 {
-                    string[] array4 = Helper.Split(text3, ",");
-                    for (int j = 0; j < array4.Length; j++)
+                    string[] streamItems = Helper.Split(streamMap, ",");
+                    foreach (string streamItem in streamItems)
                     {
-                        string value = array4[j];
-                        string[] array5 = Helper.Split(value, ",");
+                        string[] streamFields = Helper.Split(streamItem, ",");
                         YouTubeVideoQuality youTubeVideoQuality = dataTableManger.NewRow() as YouTubeVideoQuality;
-                        youTubeVideoQuality.VideoUrl = text;
-                        youTubeVideoQuality.VideoTitle = text4;
-                        youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(array5[0]) + "&token=" + text5;
+                        youTubeVideoQuality.VideoUrl = videoUrl;
+                        youTubeVideoQuality.VideoTitle = title;
+                        youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(streamFields[0]) + "&token=" + token;
                         // Only formats that SetYQuality recognises become rows.
                         if (WebHelper.SetYQuality(youTubeVideoQuality))
                         {
