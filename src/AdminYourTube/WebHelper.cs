@@ -527,7 +527,7 @@ namespace AdminYourTube
 		public DataTableManger ConvertYoutubeVideoClass(IEnumerable vids, string searchKeyword)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeVideo));
-			int num = 1;
+			int rank = 1;
 			foreach (Video video in vids)
 			{
                     // Entries without a watch page are dropped before any row is built, so they
@@ -583,7 +583,7 @@ namespace AdminYourTube
                     // Rank counts only rows actually added, offset by the start index of this
                     // page. Example: with ResultsStartIndex 20, the third distinct video gets rank
                     // 23.
-                    youTubeVideo.Rank = num++ + this.ResultsStartIndex;
+                    youTubeVideo.Rank = rank++ + this.ResultsStartIndex;
 				}
 			}
 			return dataTableManger;
@@ -672,14 +672,12 @@ namespace AdminYourTube
 		public DataTableManger GetUrlRank(params string[] Urls)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(UrlRank));
-			string[] array = Urls;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string url in Urls)
 			{
-				string text = array[i];
 				UrlRank urlRank = dataTableManger.NewRow() as UrlRank;
-				urlRank.URL = text;
-				urlRank.PageRank = GooglePageRank.MyPR(text);
-				urlRank.BackLinks = MajesticSEO.Helper.GetBakLinksCount(text);
+				urlRank.URL = url;
+				urlRank.PageRank = GooglePageRank.MyPR(url);
+				urlRank.BackLinks = MajesticSEO.Helper.GetBakLinksCount(url);
 				if (!dataTableManger.IsDataRowExists(urlRank))
 				{
 					dataTableManger.Rows.Add(urlRank);
@@ -878,9 +876,8 @@ namespace AdminYourTube
 		{
 			// Only the first 10 results are fetched, whatever the caller's search depth.
 			string googleSearchUrl = WebHelper.GetGoogleSearchUrl(keyword, 10);
-			string text = WebHelper.DownloadWebPage(googleSearchUrl);
-            int result = this.GetGoogleRankForVideosInHtml(text, out videoCount, urls);
-			return result;
+			string html = WebHelper.DownloadWebPage(googleSearchUrl);
+			return this.GetGoogleRankForVideosInHtml(html, out videoCount, urls);
 		}
 
 		private int GetGoogleRankForVideosInHtml(string webHTML, out int videoCount, IEnumerable urls)
@@ -921,22 +918,22 @@ namespace AdminYourTube
 		public List<RankResult> GetGoogleRank(string keyword, string webUrl, int searchDepth)
 		{
 			string googleSearchUrl = WebHelper.GetGoogleSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(googleSearchUrl);
+			string html = WebHelper.DownloadWebPage(googleSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			MatchCollection matchCollection = Regex.Matches(text, "<a href=");
+			MatchCollection matchCollection = Regex.Matches(html, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				string lastTxtBtwn = Helper.GetLastTxtBtwn(text, "<a href=\"", "\"", matchCollection[i].Index);
-                if (string.IsNullOrEmpty(lastTxtBtwn))
+				string link = Helper.GetLastTxtBtwn(html, "<a href=\"", "\"", matchCollection[i].Index);
+                if (string.IsNullOrEmpty(link))
                 {
                     continue;
                 }
-                string txtBtwn = Helper.GetTxtBtwn(text, "\"cite", "</div>", matchCollection[i].Index);
-                if (lastTxtBtwn.Contains(webUrl))
+                string title = Helper.GetTxtBtwn(html, "\"cite", "</div>", matchCollection[i].Index);
+                if (link.Contains(webUrl))
                 {
                     // The rank is the anchor's 1-based position among every "<a href=" on the
                     // page, not only the result links. An empty webUrl matches every link.
-                    list.Add(new RankResult(lastTxtBtwn, Helper.StripHTML(txtBtwn), i + 1));
+                    list.Add(new RankResult(link, Helper.StripHTML(title), i + 1));
                 }
                 // Scanning stops once searchDepth matching links have been collected.
 				if (list.Count >= searchDepth)
@@ -958,19 +955,19 @@ namespace AdminYourTube
 			Feed<Video> feed = youTubeRequest.Get<Video>(new FeedQuery(requestUrl));
 			// The rank counts every feed entry, including the ones left out because they do not
 			// contain the given video id, so it equals the position in the feed.
-			int num = 1;
+			int position = 1;
 			foreach (Video video in feed.Entries)
 			{
 				if (video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl))
 				{
-					string text = video.WatchPage.AbsoluteUri ?? "";
-					list.Add(new RankResult(text, video.Title, num));
+					string watchUrl = video.WatchPage.AbsoluteUri ?? "";
+					list.Add(new RankResult(watchUrl, video.Title, position));
 				}
-				if (num >= searchDepth)
+				if (position >= searchDepth)
 				{
 					break;
 				}
-				num++;
+				position++;
 			}
 			return list;
 		}
@@ -978,40 +975,34 @@ namespace AdminYourTube
 		public List<RankResult> GetBingRank(string keyword, string webUrl, int searchDepth)
 		{
 			string bingSearchUrl = WebHelper.GetBingSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(bingSearchUrl);
+			string page = WebHelper.DownloadWebPage(bingSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			string webHtml = text.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("%3a", "").Replace("%2f", "");
-			List<Match> list2 = new List<Match>();
+			string webHtml = page.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("%3a", "").Replace("%2f", "");
+			List<Match> matches = new List<Match>();
 			foreach (string pattern in new string[]
 			{
 				"<h3 class=\"sb_meta\"><cite>",
 				"<h3><a href=\""
 			})
 			{
-				foreach (object obj in Regex.Matches(webHtml, pattern + "(.+?)\""))
+				foreach (Match match in Regex.Matches(webHtml, pattern + "(.+?)\""))
 				{
-					Match item = (Match)obj;
-					list2.Add(item);
+					matches.Add(match);
 				}
 			}
 			// Matches from both patterns are sorted by their position, so ranks follow page order
 			// and not the order of the patterns.
-			list2.Sort(delegate(Match w, Match q)
+			matches.Sort(delegate(Match w, Match q)
 			{
-				int result = w.Index.CompareTo(q.Index);
-                return result;
+				return w.Index.CompareTo(q.Index);
             });
-			int num = 0;
-			using (List<Match>.Enumerator enumerator2 = list2.GetEnumerator())
+			int rank = 0;
+			foreach (Match match in matches)
 			{
-				while (enumerator2.MoveNext())
+				string value = match.Groups[1].Value;
+				if (value.Contains(webUrl))
 				{
-					Match match = enumerator2.Current;
-					string value = match.Groups[1].Value;
-					if (value.Contains(webUrl))
-					{
-						list.Add(new RankResult(value, "", ++num));
-					}
+					list.Add(new RankResult(value, "", ++rank));
 				}
 			}
 			return list;
@@ -1035,7 +1026,7 @@ namespace AdminYourTube
 			};
 			List<RankResult> list = new List<RankResult>();
 			SearchResponse searchResponse = bingService.Search(searchRequest);
-			int num = 0;
+			int rank = 0;
 			// A response with no web results gives an empty list. Ranks count only the results
 			// that were kept.
 			if (searchResponse.Web.Results != null)
@@ -1046,7 +1037,7 @@ namespace AdminYourTube
 					WebResult webResult = results[i];
 					if (webResult.Url.Contains(webUrl))
 					{
-						list.Add(new RankResult(webResult.Url, webResult.Title, ++num));
+						list.Add(new RankResult(webResult.Url, webResult.Title, ++rank));
 					}
 				}
 			}
@@ -1056,9 +1047,9 @@ namespace AdminYourTube
 		public List<RankResult> GetYahooRank(string keyword, string webUrl, int searchDepth)
 		{
 			string yahooSearchUrl = WebHelper.GetYahooSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(yahooSearchUrl);
+			string page = WebHelper.DownloadWebPage(yahooSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			string webHtml = text.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("</B>", "").Replace("<b>", "");
+			string webHtml = page.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("</B>", "").Replace("<b>", "");
             string pattern = "class=\"yschurl\">(.+?)</span>|<span>(.+?)</span><p class=\"sh\">";
 			MatchCollection matchCollection = Regex.Matches(webHtml, pattern);
 			for (int i = 0; i < matchCollection.Count; i++)
@@ -1245,22 +1236,22 @@ namespace AdminYourTube
 
 		public static IWebProxy InitialProxy()
 		{
-            string value = Settingx.Instance.ProxyAddress;
+            string address = Settingx.Instance.ProxyAddress;
             // When the system proxy is in use, it replaces the configured proxy address, though
             // the configured port and credentials still apply.
             if (Settingx.Instance.UseSystemProxy)
             {
-                value = WebHelper.GetSytemProxyAddress();
+                address = WebHelper.GetSytemProxyAddress();
             }
             IWebProxy result;
-            if (!string.IsNullOrEmpty(value))
+            if (!string.IsNullOrEmpty(address))
             {
                 if (!string.IsNullOrEmpty(Settingx.Instance.ProxyPort))
                 {
                     // Example: address "host" with port "8080" gives "host:8080".
-                    value = value + ":" + Settingx.Instance.ProxyPort;
+                    address = address + ":" + Settingx.Instance.ProxyPort;
                 }
-                WebProxy webProxy = new WebProxy(value);
+                WebProxy webProxy = new WebProxy(address);
                 if (!string.IsNullOrEmpty(Settingx.Instance.ProxyUserName))
                 {
                     webProxy.Credentials = new NetworkCredential(Settingx.Instance.ProxyUserName, Settingx.Instance.ProxyPassword, Settingx.Instance.ProxyDomain);
