@@ -370,13 +370,9 @@ namespace AdminYourTube
             YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			Feed<Playlist> playlistsFeed = youTubeRequest.GetPlaylistsFeed(UserName);
 			List<Playlist> list = new List<Playlist>();
-			using (IEnumerator<Playlist> enumerator = playlistsFeed.Entries.GetEnumerator())
+			foreach (Playlist item in playlistsFeed.Entries)
 			{
-				while (enumerator.MoveNext())
-				{
-					Playlist item = enumerator.Current;
-					list.Add(item);
-				}
+				list.Add(item);
 			}
 			return list;
 		}
@@ -640,27 +636,23 @@ namespace AdminYourTube
 		public DataTableManger GetBacklinks(string vidurl)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(Backlinks));
-			using (List<Dictionary<string, string>>.Enumerator enumerator = (MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl) ?? new List<Dictionary<string, string>>()).GetEnumerator())
+			foreach (Dictionary<string, string> backLink in MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl) ?? new List<Dictionary<string, string>>())
 			{
-				while (enumerator.MoveNext())
+				Backlinks backlinks = dataTableManger.NewRow() as Backlinks;
+				backlinks.SearchKeyword = vidurl;
+				backlinks.AnchorText = backLink["AnchorText"];
+				backlinks.URL = backLink["SourceURL"];
+				backlinks.PageRank = GooglePageRank.MyPR(backlinks.URL);
+				if (!dataTableManger.IsDataRowExists(backlinks))
 				{
-					Dictionary<string, string> backLink = enumerator.Current;
-					Backlinks backlinks = dataTableManger.NewRow() as Backlinks;
-					backlinks.SearchKeyword = vidurl;
-					backlinks.AnchorText = backLink["AnchorText"];
-					backlinks.URL = backLink["SourceURL"];
-					backlinks.PageRank = GooglePageRank.MyPR(backlinks.URL);
-					if (!dataTableManger.IsDataRowExists(backlinks))
-					{
-						dataTableManger.Rows.Add(backlinks);
-					}
-					// The cap counts only distinct rows added, so duplicates do not use up the
-					// limit. Page rank is still looked up for each duplicate before it is
-					// rejected.
-					if (dataTableManger.Rows.Count >= this.ResultsCount)
-					{
-						break;
-					}
+					dataTableManger.Rows.Add(backlinks);
+				}
+				// The cap counts only distinct rows added, so duplicates do not use up the
+				// limit. Page rank is still looked up for each duplicate before it is
+				// rejected.
+				if (dataTableManger.Rows.Count >= this.ResultsCount)
+				{
+					break;
 				}
 			}
 			// The total comes from a separate call and can be larger than the number of rows
@@ -730,47 +722,39 @@ namespace AdminYourTube
 				throw ex;
 			}
 			DataTableManger dataTableManger = new DataTableManger(typeof(SearchEngine));
-			using (IEnumerator<KeyValuePair<ESearchEngine, List<RankResult>>> enumerator2 = dictionary.GetEnumerator())
+			foreach (KeyValuePair<ESearchEngine, List<RankResult>> keyValuePair in dictionary)
 			{
-				while (enumerator2.MoveNext())
+				ESearchEngine key = keyValuePair.Key;
+				List<RankResult> value = keyValuePair.Value;
+				foreach (RankResult rr in value)
 				{
-					KeyValuePair<ESearchEngine, List<RankResult>> keyValuePair = enumerator2.Current;
-					ESearchEngine key = keyValuePair.Key;
-					List<RankResult> value = keyValuePair.Value;
-					using (List<RankResult>.Enumerator enumerator3 = value.GetEnumerator())
+					if (!rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase))
 					{
-						while (enumerator3.MoveNext())
+						rr.RankUrl = "http://" + rr.RankUrl;
+					}
+					if (!rr.RankUrl.EndsWith("/"))
+					{
+						rr.RankUrl += "/";
+					}
+                    SearchEngine searchEngine = dataTableManger.NewRow() as SearchEngine;
+					searchEngine.Engine = key + "";
+					searchEngine.SearchKeyword = searchKeyword;
+					searchEngine.Rank = rr.RankValue;
+					searchEngine.URL = rr.RankUrl;
+					searchEngine.PageTitle = rr.Title;
+					if (!dataTableManger.IsDataRowExists(searchEngine))
+					{
+                        dataTableManger.Rows.Add(searchEngine);
+						// Page rank and backlinks are looked up only for rows actually
+						// added, so a duplicate address costs no extra requests. The page
+						// title from the backlink lookup replaces the one from the search
+						// engine.
+						if (LoadUrlInfo)
 						{
-							RankResult rr = enumerator3.Current;
-							if (!rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase))
-							{
-								rr.RankUrl = "http://" + rr.RankUrl;
-							}
-							if (!rr.RankUrl.EndsWith("/"))
-							{
-								rr.RankUrl += "/";
-							}
-                            SearchEngine searchEngine = dataTableManger.NewRow() as SearchEngine;
-							searchEngine.Engine = key + "";
-							searchEngine.SearchKeyword = searchKeyword;
-							searchEngine.Rank = rr.RankValue;
-							searchEngine.URL = rr.RankUrl;
-							searchEngine.PageTitle = rr.Title;
-							if (!dataTableManger.IsDataRowExists(searchEngine))
-							{
-                                dataTableManger.Rows.Add(searchEngine);
-								// Page rank and backlinks are looked up only for rows actually
-								// added, so a duplicate address costs no extra requests. The page
-								// title from the backlink lookup replaces the one from the search
-								// engine.
-								if (LoadUrlInfo)
-								{
-									searchEngine.PageRank = GooglePageRank.MyPR(rr.RankUrl);
-									string pageTitle;
-									searchEngine.BackLinks = MajesticSEO.Helper.GetBakLinksCount(rr.RankUrl, out pageTitle);
-									searchEngine.PageTitle = pageTitle;
-								}
-							}
+							searchEngine.PageRank = GooglePageRank.MyPR(rr.RankUrl);
+							string pageTitle;
+							searchEngine.BackLinks = MajesticSEO.Helper.GetBakLinksCount(rr.RankUrl, out pageTitle);
+							searchEngine.PageTitle = pageTitle;
 						}
 					}
 				}
