@@ -1,7 +1,7 @@
 namespace AdminYourTube.Tests
 {
     /// <summary>
-    /// The YouTube downloader (job 23) from just behind its licence gate: the stream list that
+    /// The YouTube downloader from just behind its licence gate: the stream list that
     /// ctrYouTubeDownloader.GetDataTable asks WebHelper for, and FileDownloader driven the way the
     /// control's updateDownload drives it.
     /// </summary>

@@ -1,11 +1,11 @@
 namespace AdminYourTube.Tests
 {
-    /// <summary>Jobs 17 to 22: web search, backlinks, URL rank, AdWords page and CSV, PageRank.</summary>
-    public class WebJobsTests
+    /// <summary>The web tools: web search, backlinks, URL rank, AdWords page and CSV, PageRank.</summary>
+    public class WebToolsTests
     {
         const string Guitar = "http://www.guitarlessons.example/";
 
-        // ------------------------------------------------------------ job 17, behind the WebSearch gate
+        // ------------------------------------------------------------ web search, behind the WebSearch gate
 
         [Fact]
         public void WebSearchRunsTheTickedEnginesForTheKeyword()
@@ -68,7 +68,7 @@ namespace AdminYourTube.Tests
             Assert.Equal(-1, helper.GetGoogleRankForVideos("europe", out videos, sites));
         }
 
-        // ------------------------------------------------------------ job 18
+        // ------------------------------------------------------------ backlinks
 
         [Fact]
         public void BacklinksTabListsTheMajesticRowsAndTheirTotal()
@@ -125,7 +125,7 @@ namespace AdminYourTube.Tests
             Assert.Equal(0L, table.ExtendedProperties["TotalCount"]);
         }
 
-        // ------------------------------------------------------------ job 19, behind the UrlRank gate
+        // ------------------------------------------------------------ URL rank, behind the UrlRank gate
 
         [Fact]
         public void UrlRankFileOfferedAsTextGivesRankAndBacklinksPerLine()
@@ -145,7 +145,7 @@ namespace AdminYourTube.Tests
             Assert.Equal(new[] { 3L, 2L }, rows.Select(r => r.BackLinks));
         }
 
-        // ------------------------------------------------------------ job 20
+        // ------------------------------------------------------------ AdWords page
 
         const string AdwordsPage = "<html><body><input id=\"am-fk\" value=\"guitar\"><table>"
             + "<tr id=\"resulttable_r0_0\"><td><input type=checkbox></td><td>guitar chords</td><td><div style=\"width:calc(92%);\">92%</div></td><td>1,500</td><td>300</td></tr>"
@@ -195,7 +195,7 @@ namespace AdminYourTube.Tests
             page.Dispose();
         }
 
-        // ------------------------------------------------------------ job 21
+        // ------------------------------------------------------------ AdWords CSV list
 
         [Fact]
         public void AdwordCsvListIsCheckedForAVideoOnPage1()
@@ -228,7 +228,7 @@ namespace AdminYourTube.Tests
             Close(form);
         }
 
-        // ------------------------------------------------------------ job 22
+        // ------------------------------------------------------------ PageRank
 
         [Fact]
         public void PageRankComesFromTheToolbarAnswer()
