@@ -86,31 +86,27 @@ namespace AdminYourTube
 		{
 			// Throws at once when edit settings have not been loaded, because the developer key is
 			// read from them.
-			bool flag = AyTSettings.EditSettings == null;
-			if (flag)
+			if (AyTSettings.EditSettings == null)
 			{
 				throw new Exception("Edit Settings=null");
 			}
 			// The developer key is stored encrypted and is decrypted again on every request that
 			// gets built.
-			string text = Encryption.Decrypt(AyTSettings.EditSettings.YouTubeDeveloperKey);
+			string developerKey = Encryption.Decrypt(AyTSettings.EditSettings.YouTubeDeveloperKey);
 			// An empty user name builds settings that carry only the application name and
 			// developer key, with no user credentials.
-			bool flag2 = string.IsNullOrEmpty(userName);
-            bool flag3 = flag2;
             YouTubeRequestSettings settings;
-            if (flag3)
+            if (string.IsNullOrEmpty(userName))
             {
-                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, text);
+                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, developerKey);
             }
             else
             {
-                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, text, userName, password);
+                settings = new Google.YouTube.YouTubeRequestSettings(AdministratorAppName.YouTubeAppName, developerKey, userName, password);
             }
 			YouTubeRequest youTubeRequest = new YouTubeRequest(settings);
 			youTubeRequest.Proxy = WebHelper.InitialProxy();
-			bool flag4 = EnablePaging;
-			if (flag4)
+			if (EnablePaging)
 			{
                 // One page holds exactly ResultsCount entries, and no more than that are requested
                 // in total.
@@ -151,9 +147,7 @@ namespace AdminYourTube
 			int subscribers;
 			// Each count is set only when the service value parses as an int; otherwise the row
 			// keeps its default.
-			bool flag = int.TryParse(profileEntry.Statistics.SubscriberCount, out subscribers);
-            bool flag2 = flag;
-            if (flag2)
+            if (int.TryParse(profileEntry.Statistics.SubscriberCount, out subscribers))
             {
                 userChannelInfo.Subscribers = subscribers;
             }
@@ -162,39 +156,29 @@ namespace AdminYourTube
 			userChannelInfo.Updated = profileEntry.Updated;
 			userChannelInfo.UserName = profileEntry.UserName;
 			int videoWatchCount;
-			bool flag3 = int.TryParse(profileEntry.Statistics.WatchCount, out videoWatchCount);
-            bool flag4 = flag3;
-            if (flag4)
+            if (int.TryParse(profileEntry.Statistics.WatchCount, out videoWatchCount))
             {
                 userChannelInfo.VideoWatchCount = videoWatchCount;
             }
 			int viewCount;
-			bool flag5 = int.TryParse(profileEntry.Statistics.ViewCount, out viewCount);
-            bool flag6 = flag5;
-            if (flag6)
+            if (int.TryParse(profileEntry.Statistics.ViewCount, out viewCount))
             {
                 userChannelInfo.ViewCount = viewCount;
             }
 			int favoriteCount;
-			bool flag7 = int.TryParse(profileEntry.Statistics.FavoriteCount, out favoriteCount);
-            bool flag8 = flag7;
-            if (flag8)
+            if (int.TryParse(profileEntry.Statistics.FavoriteCount, out favoriteCount))
             {
                 userChannelInfo.FavoriteCount = favoriteCount;
             }
 			userChannelInfo.Age = profileEntry.Age;
 			foreach (IExtensionElementFactory iExtensionElementFactory in profileEntry.ExtensionElements)
 			{
-				bool flag9 = !(iExtensionElementFactory is XmlExtension);
-                bool flag10 = !flag9;
-                if (flag10)
+                if (iExtensionElementFactory is XmlExtension)
                 {
                     XmlExtension xmlExtension = (XmlExtension)iExtensionElementFactory;
                     // The thumbnail name is matched without regard to case. If there are several,
                     // the last one wins; with none, the empty string set above stays.
-                    bool flag11 = string.Equals(xmlExtension.XmlName, "thumbnail", StringComparison.CurrentCultureIgnoreCase);
-                    bool flag12 = flag11;
-                    if (flag12)
+                    if (string.Equals(xmlExtension.XmlName, "thumbnail", StringComparison.CurrentCultureIgnoreCase))
                     {
                         userChannelInfo.Thumbnail = (xmlExtension.Node.Attributes["url"].Value ?? "");
                     }
@@ -232,8 +216,7 @@ namespace AdminYourTube
 		public Video GetVideo(string videoUrl)
 		{
 			string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(videoUrl);
-			bool flag = !string.IsNullOrEmpty(videoIDFromUrl);
-			if (!flag)
+			if (string.IsNullOrEmpty(videoIDFromUrl))
 			{
 				// The video id must be non-empty before any request is made.
 				throw new Exception("incorrect video url : ");
@@ -247,10 +230,9 @@ namespace AdminYourTube
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			// Nothing is sent when neither the title nor the description has changed.
-			bool flag = item.Title == newTitle && item.Description == newDescription;
-			if (!flag)
+			if (item.Title != newTitle || item.Description != newDescription)
 			{
-                string[] array = new string[]
+                string[] saved = new string[]
 				{
 					item.Title,
 					item.Description
@@ -259,22 +241,20 @@ namespace AdminYourTube
 				{
 					item.Title = newTitle;
 					item.Description = newDescription;
-					Video result = youTubeRequest.Update<Video>(item);
+					youTubeRequest.Update<Video>(item);
 					// Clearing the saved pair marks the update as successful, so the finally block
 					// leaves the new title and description in place.
-					array = null;
+					saved = null;
 				}
 				finally
 				{
-					bool flag2 = array != null;
                     // Reached only when the update threw, because a successful update clears the
                     // saved pair first; the caller's object then gets back its original title and
                     // description instead of keeping values the service never accepted.
-                    bool flag3 = flag2;
-                    if (flag3)
+                    if (saved != null)
                     {
-                        item.Title = array[0];
-                        item.Description = array[1];
+                        item.Title = saved[0];
+                        item.Description = saved[1];
                     }
                 }
             }
@@ -285,20 +265,18 @@ namespace AdminYourTube
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			// A rating is sent only when it lies between 1 and 5; 0 means "no rating". The rating
 			// is stored on the caller's video before it is sent.
-			bool flag = ratings > 0 && ratings <= 5;
-			if (flag)
+			if (ratings > 0 && ratings <= 5)
 			{
 				item.Rating = ratings;
-				Video result = youTubeRequest.Insert<Video>(item.RatingsUri, item);
+				youTubeRequest.Insert<Video>(item.RatingsUri, item);
 			}
 			// The comment is posted after the rating, so if the rating request throws, no comment
 			// is posted. A null or empty comment is skipped.
-			bool flag2 = string.IsNullOrEmpty(comments);
-			if (!flag2)
+			if (!string.IsNullOrEmpty(comments))
 			{
 				Comment comment = new Comment();
 				comment.Content = comments;
-				Comment result2 = youTubeRequest.AddComment(item, comment);
+				youTubeRequest.AddComment(item, comment);
 			}
 		}
 
@@ -312,7 +290,7 @@ namespace AdminYourTube
 		{
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			string atomUri = "http://gdata.youtube.com/feeds/api/users/default/favorites";
-			Video result = youTubeRequest.Insert<Video>(new Uri(atomUri), item);
+			youTubeRequest.Insert<Video>(new Uri(atomUri), item);
 		}
 
 		/// <summary>
@@ -348,16 +326,14 @@ namespace AdminYourTube
 			YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			Subscription subscription = new Subscription();
 			subscription.Type = type;
-			SubscriptionEntry.SubscriptionType subscriptionType = type;
-			SubscriptionEntry.SubscriptionType subscriptionType2 = subscriptionType;
 			// Channel and favorites subscriptions take the parameter as a user name, playlist
 			// takes it as a playlist id, and query takes it as a query string. Other types leave
 			// all three unset. Appending "" turns a null parameter into an empty string.
-			if (subscriptionType2 != SubscriptionEntry.SubscriptionType.channel && subscriptionType2 != SubscriptionEntry.SubscriptionType.favorites)
+			if (type != SubscriptionEntry.SubscriptionType.channel && type != SubscriptionEntry.SubscriptionType.favorites)
 			{
-				if (subscriptionType2 != SubscriptionEntry.SubscriptionType.playlist)
+				if (type != SubscriptionEntry.SubscriptionType.playlist)
 				{
-					if (subscriptionType2 == SubscriptionEntry.SubscriptionType.query)
+					if (type == SubscriptionEntry.SubscriptionType.query)
 					{
 						subscription.QueryString = (parameter + "");
 					}
@@ -394,13 +370,9 @@ namespace AdminYourTube
             YouTubeRequest youTubeRequest = this.CreateYouTubeRequest(false);
 			Feed<Playlist> playlistsFeed = youTubeRequest.GetPlaylistsFeed(UserName);
 			List<Playlist> list = new List<Playlist>();
-			using (IEnumerator<Playlist> enumerator = playlistsFeed.Entries.GetEnumerator())
+			foreach (Playlist item in playlistsFeed.Entries)
 			{
-				while (enumerator.MoveNext())
-				{
-					Playlist item = enumerator.Current;
-					list.Add(item);
-				}
+				list.Add(item);
 			}
 			return list;
 		}
@@ -551,7 +523,7 @@ namespace AdminYourTube
 		public DataTableManger ConvertYoutubeVideoClass(IEnumerable vids, string searchKeyword)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeVideo));
-			int num = 1;
+			int rank = 1;
 			foreach (Video video in vids)
 			{
                     // Entries without a watch page are dropped before any row is built, so they
@@ -564,8 +536,7 @@ namespace AdminYourTube
 				youTubeVideo.ETag = video.ETag;
 				youTubeVideo.VideoId = video.VideoId;
 				youTubeVideo.SearchKeyword = searchKeyword;
-				bool flag = video.Contents.Count > 0;
-				if (flag)
+				if (video.Contents.Count > 0)
 				{
 					youTubeVideo.ContentUrl = video.Contents[0].Url;
                 }
@@ -574,14 +545,12 @@ namespace AdminYourTube
                 youTubeVideo.Description = video.Description;
                 youTubeVideo.DescriptionLink = video.Description == null || (!video.Description.Contains("http:") && !video.Description.Contains("https:") && !video.Description.Contains("www.")) ? "False" : "True";
                 youTubeVideo.DescriptionLink = !Helper.IsContainsUrl(video.Description) ? "False" : "True";
-                bool flag2 = video.YouTubeEntry.Statistics != null;
-				if (flag2)
+				if (video.YouTubeEntry.Statistics != null)
 				{
 					youTubeVideo.Favorites = Convert.ToInt32(video.YouTubeEntry.Statistics.FavoriteCount);
 					youTubeVideo.Views = Convert.ToInt32(video.YouTubeEntry.Statistics.ViewCount);
 				}
-				bool flag3 = video.Media != null && video.Media.Duration != null;
-				if (flag3)
+				if (video.Media != null && video.Media.Duration != null)
 				{
 					youTubeVideo.Duration = TimeSpan.FromSeconds((double)Convert.ToInt32(video.Media.Duration.Seconds));
 				}
@@ -599,20 +568,18 @@ namespace AdminYourTube
 				{
 					youTubeVideo.Thumbnails.Add(mediaThumbnail.Url);
 				}
-				bool flag4 = video.YouTubeEntry.Location != null;
-				if (flag4)
+				if (video.YouTubeEntry.Location != null)
 				{
 					youTubeVideo.Latitude = video.YouTubeEntry.Location.Latitude;
 					youTubeVideo.Longitude = video.YouTubeEntry.Location.Longitude;
 				}
-				bool flag5 = !dataTableManger.IsDataRowExists(youTubeVideo);
-				if (flag5)
+				if (!dataTableManger.IsDataRowExists(youTubeVideo))
 				{
                     dataTableManger.Rows.Add(youTubeVideo);
                     // Rank counts only rows actually added, offset by the start index of this
                     // page. Example: with ResultsStartIndex 20, the third distinct video gets rank
                     // 23.
-                    youTubeVideo.Rank = num++ + this.ResultsStartIndex;
+                    youTubeVideo.Rank = rank++ + this.ResultsStartIndex;
 				}
 			}
 			return dataTableManger;
@@ -628,8 +595,7 @@ namespace AdminYourTube
 		public static string DownloadWebPage(string Url)
 		{
 			// The public overload always reads the whole response.
-			string result = WebHelper.DownloadWebPage(Url, null);
-			return result;
+			return WebHelper.DownloadWebPage(Url, null);
 		}
 
 		private static string DownloadWebPage(string Url, string FinalContentToReach)
@@ -642,19 +608,16 @@ namespace AdminYourTube
 			System.Net.WebResponse response = httpWebRequest.GetResponse();
 			Stream responseStream = response.GetResponseStream();
 			StreamReader streamReader = new StreamReader(responseStream);
-			string text = "";
+			string content = "";
 			// With a marker given, reading stops after the first line that contains it, and that
 			// line is kept. Lines are joined again with Environment.NewLine.
-			bool flag = FinalContentToReach != null;
-			if (flag)
+			if (FinalContentToReach != null)
 			{
 				while (!streamReader.EndOfStream)
 				{
-					string text2 = streamReader.ReadLine();
-					text = text + text2 + Environment.NewLine;
-					bool flag2 = text2.Contains(FinalContentToReach);
-                    bool flag3 = flag2;
-                    if (flag3)
+					string line = streamReader.ReadLine();
+					content = content + line + Environment.NewLine;
+                    if (line.Contains(FinalContentToReach))
                     {
                         break;
                     }
@@ -662,41 +625,34 @@ namespace AdminYourTube
             }
 			else
 			{
-				text = streamReader.ReadToEnd();
+				content = streamReader.ReadToEnd();
 			}
 			streamReader.Close();
 			responseStream.Close();
 			response.Close();
-			string result = text;
-			return result;
+			return content;
 		}
 
 		public DataTableManger GetBacklinks(string vidurl)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(Backlinks));
-			using (List<Dictionary<string, string>>.Enumerator enumerator = (MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl) ?? new List<Dictionary<string, string>>()).GetEnumerator())
+			foreach (Dictionary<string, string> backLink in MajesticSEO.Helper.GetBackLinks(this.ResultsCount, vidurl) ?? new List<Dictionary<string, string>>())
 			{
-				while (enumerator.MoveNext())
+				Backlinks backlinks = dataTableManger.NewRow() as Backlinks;
+				backlinks.SearchKeyword = vidurl;
+				backlinks.AnchorText = backLink["AnchorText"];
+				backlinks.URL = backLink["SourceURL"];
+				backlinks.PageRank = GooglePageRank.MyPR(backlinks.URL);
+				if (!dataTableManger.IsDataRowExists(backlinks))
 				{
-					Dictionary<string, string> backLink = enumerator.Current;
-					Backlinks backlinks = dataTableManger.NewRow() as Backlinks;
-					backlinks.SearchKeyword = vidurl;
-					backlinks.AnchorText = backLink["AnchorText"];
-					backlinks.URL = backLink["SourceURL"];
-					backlinks.PageRank = GooglePageRank.MyPR(backlinks.URL);
-					bool flag = !dataTableManger.IsDataRowExists(backlinks);
-					if (flag)
-					{
-						dataTableManger.Rows.Add(backlinks);
-					}
-					// The cap counts only distinct rows added, so duplicates do not use up the
-					// limit. Page rank is still looked up for each duplicate before it is
-					// rejected.
-					bool flag2 = dataTableManger.Rows.Count >= this.ResultsCount;
-					if (flag2)
-					{
-						break;
-					}
+					dataTableManger.Rows.Add(backlinks);
+				}
+				// The cap counts only distinct rows added, so duplicates do not use up the
+				// limit. Page rank is still looked up for each duplicate before it is
+				// rejected.
+				if (dataTableManger.Rows.Count >= this.ResultsCount)
+				{
+					break;
 				}
 			}
 			// The total comes from a separate call and can be larger than the number of rows
@@ -708,22 +664,18 @@ namespace AdminYourTube
 		public DataTableManger GetUrlRank(params string[] Urls)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(UrlRank));
-			string[] array = Urls;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string url in Urls)
 			{
-				string text = array[i];
 				UrlRank urlRank = dataTableManger.NewRow() as UrlRank;
-				urlRank.URL = text;
-				urlRank.PageRank = GooglePageRank.MyPR(text);
-				urlRank.BackLinks = MajesticSEO.Helper.GetBakLinksCount(text);
-				bool flag = !dataTableManger.IsDataRowExists(urlRank);
-				if (flag)
+				urlRank.URL = url;
+				urlRank.PageRank = GooglePageRank.MyPR(url);
+				urlRank.BackLinks = MajesticSEO.Helper.GetBakLinksCount(url);
+				if (!dataTableManger.IsDataRowExists(urlRank))
 				{
 					dataTableManger.Rows.Add(urlRank);
 				}
 				// URLs after the first ResultsCount distinct rows are never looked up.
-				bool flag2 = dataTableManger.Rows.Count >= this.ResultsCount;
-				if (flag2)
+				if (dataTableManger.Rows.Count >= this.ResultsCount)
 				{
 					break;
 				}
@@ -765,57 +717,44 @@ namespace AdminYourTube
 					ex = ex2;
 				}
 			}
-			bool flag = dictionary.Count == 0 && ex != null;
-			if (flag)
+			if (dictionary.Count == 0 && ex != null)
 			{
 				throw ex;
 			}
 			DataTableManger dataTableManger = new DataTableManger(typeof(SearchEngine));
-			using (IEnumerator<KeyValuePair<ESearchEngine, List<RankResult>>> enumerator2 = dictionary.GetEnumerator())
+			foreach (KeyValuePair<ESearchEngine, List<RankResult>> keyValuePair in dictionary)
 			{
-				while (enumerator2.MoveNext())
+				ESearchEngine key = keyValuePair.Key;
+				List<RankResult> value = keyValuePair.Value;
+				foreach (RankResult rr in value)
 				{
-					KeyValuePair<ESearchEngine, List<RankResult>> keyValuePair = enumerator2.Current;
-					ESearchEngine key = keyValuePair.Key;
-					List<RankResult> value = keyValuePair.Value;
-					using (List<RankResult>.Enumerator enumerator3 = value.GetEnumerator())
+					if (!rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase))
 					{
-						while (enumerator3.MoveNext())
+						rr.RankUrl = "http://" + rr.RankUrl;
+					}
+					if (!rr.RankUrl.EndsWith("/"))
+					{
+						rr.RankUrl += "/";
+					}
+                    SearchEngine searchEngine = dataTableManger.NewRow() as SearchEngine;
+					searchEngine.Engine = key + "";
+					searchEngine.SearchKeyword = searchKeyword;
+					searchEngine.Rank = rr.RankValue;
+					searchEngine.URL = rr.RankUrl;
+					searchEngine.PageTitle = rr.Title;
+					if (!dataTableManger.IsDataRowExists(searchEngine))
+					{
+                        dataTableManger.Rows.Add(searchEngine);
+						// Page rank and backlinks are looked up only for rows actually
+						// added, so a duplicate address costs no extra requests. The page
+						// title from the backlink lookup replaces the one from the search
+						// engine.
+						if (LoadUrlInfo)
 						{
-							RankResult rr = enumerator3.Current;
-							bool flag2 = !rr.RankUrl.StartsWith("http://", StringComparison.CurrentCultureIgnoreCase);
-							if (flag2)
-							{
-								rr.RankUrl = "http://" + rr.RankUrl;
-							}
-							bool flag3 = !rr.RankUrl.EndsWith("/");
-							if (flag3)
-							{
-								rr.RankUrl += "/";
-							}
-                            SearchEngine searchEngine = dataTableManger.NewRow() as SearchEngine;
-							searchEngine.Engine = key + "";
-							searchEngine.SearchKeyword = searchKeyword;
-							searchEngine.Rank = rr.RankValue;
-							searchEngine.URL = rr.RankUrl;
-							searchEngine.PageTitle = rr.Title;
-							bool flag4 = !dataTableManger.IsDataRowExists(searchEngine);
-							if (flag4)
-							{
-                                dataTableManger.Rows.Add(searchEngine);
-								// Page rank and backlinks are looked up only for rows actually
-								// added, so a duplicate address costs no extra requests. The page
-								// title from the backlink lookup replaces the one from the search
-								// engine.
-								bool loadUrlInfo = LoadUrlInfo;
-								if (loadUrlInfo)
-								{
-									searchEngine.PageRank = GooglePageRank.MyPR(rr.RankUrl);
-									string pageTitle;
-									searchEngine.BackLinks = MajesticSEO.Helper.GetBakLinksCount(rr.RankUrl, out pageTitle);
-									searchEngine.PageTitle = pageTitle;
-								}
-							}
+							searchEngine.PageRank = GooglePageRank.MyPR(rr.RankUrl);
+							string pageTitle;
+							searchEngine.BackLinks = MajesticSEO.Helper.GetBakLinksCount(rr.RankUrl, out pageTitle);
+							searchEngine.PageTitle = pageTitle;
 						}
 					}
 				}
@@ -827,42 +766,38 @@ namespace AdminYourTube
         {
             DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeKeyword));
             string url = "http://clients1.google.com/complete/search?client=youtube&hl=en-US&gl=US&gs_rn=23&ds=yt&cp=1&q=" + Helper.URLEncode(keyword) + "&xhr=t";
-            string s = WebHelper.DownloadWebPage(url);
-            string[] array = s.Split(new char[]
+            string reply = WebHelper.DownloadWebPage(url);
+            string[] segments = reply.Split(new char[]
             {
                 '[',
                 ']'
             });
             // The reply is split on square brackets. Segment 1 holds the suggestion texts, and
             // segment 3 holds three numbers for each suggestion.
-            string[] array2 = array[1].Replace("\"", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            string[] array3 = array[3].Replace("\"0\"", "").Replace("window.google.ac.h", "").Replace("(\"", "").Replace("\")", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            int result;
-            for (int i = 0; i < array2.Length; i++)
+            string[] titles = segments[1].Replace("\"", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] counts = segments[3].Replace("\"0\"", "").Replace("window.google.ac.h", "").Replace("(\"", "").Replace("\")", "").Split(",\"".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            int number;
+            for (int i = 0; i < titles.Length; i++)
             {
                 // The loop stops at ResultsCount suggestions, or as soon as a suggestion has no
                 // full triple of numbers behind it.
-                bool flag = i >= this.ResultsCount || i * 3 + 2 >= array3.Length;
-                bool flag2 = flag;
-                if (flag2)
+                if (i >= this.ResultsCount || i * 3 + 2 >= counts.Length)
                 {
                     break;
                 }
                 YouTubeKeyword youTubeKeyword = dataTableManger.NewRow() as YouTubeKeyword;
-                youTubeKeyword.Title = Helper.DecodeString(array2[i]);
+                youTubeKeyword.Title = Helper.DecodeString(titles[i]);
                 // Suggestion i reads its numbers from positions 3i, 3i+1 and 3i+2. Example: i = 2
                 // reads 6, 7 and 8 as broad, exact and phrase. Any number that fails to parse
                 // becomes 0.
-                youTubeKeyword.Broad = (int.TryParse(array3[i * 3], out result) ? result : 0);
-                youTubeKeyword.Exact = (int.TryParse(array3[i * 3 + 1], out result) ? result : 0);
-                youTubeKeyword.Phrase = (int.TryParse(array3[i * 3 + 2], out result) ? result : 0);
+                youTubeKeyword.Broad = (int.TryParse(counts[i * 3], out number) ? number : 0);
+                youTubeKeyword.Exact = (int.TryParse(counts[i * 3 + 1], out number) ? number : 0);
+                youTubeKeyword.Phrase = (int.TryParse(counts[i * 3 + 2], out number) ? number : 0);
                 youTubeKeyword.SearchKeyword = keyword;
                 youTubeKeyword.WordCount = Helper.CountWords(youTubeKeyword.Title);
                 youTubeKeyword.CharCount = youTubeKeyword.Title.Length;
                 youTubeKeyword.VidOnPage1 = null;
-                bool flag3 = !dataTableManger.IsDataRowExists(youTubeKeyword);
-                bool flag4 = flag3;
-                if (flag4)
+                if (!dataTableManger.IsDataRowExists(youTubeKeyword))
                 {
                     dataTableManger.Rows.Add(youTubeKeyword);
                 }
@@ -888,51 +823,29 @@ namespace AdminYourTube
 		{
             // The depth is rounded up to the nearest allowed page size: 10, 15, 20, 30, 40 or 100.
             // Example: 25 becomes 30, 41 becomes 100. Zero and negative values become 10.
-            bool flag = searchDepth <= 10;
-            bool flag2 = flag;
-            if (flag2)
+            if (searchDepth <= 10)
             {
                 searchDepth = 10;
             }
+            else if (searchDepth <= 15)
+            {
+                searchDepth = 15;
+            }
+            else if (searchDepth <= 20)
+            {
+                searchDepth = 20;
+            }
+            else if (searchDepth <= 30)
+            {
+                searchDepth = 30;
+            }
+            else if (searchDepth <= 40)
+            {
+                searchDepth = 40;
+            }
             else
             {
-                bool flag3 = searchDepth <= 15;
-                bool flag4 = flag3;
-                if (flag4)
-                {
-                    searchDepth = 15;
-                }
-                else
-                {
-                    bool flag5 = searchDepth <= 20;
-                    bool flag6 = flag5;
-                    if (flag6)
-                    {
-                        searchDepth = 20;
-                    }
-                    else
-                    {
-                        bool flag7 = searchDepth <= 30;
-                        bool flag8 = flag7;
-                        if (flag8)
-                        {
-                            searchDepth = 30;
-                        }
-                        else
-                        {
-                            bool flag9 = searchDepth <= 40;
-                            bool flag10 = flag9;
-                            if (flag10)
-                            {
-                                searchDepth = 40;
-                            }
-                            else
-                            {
-                                searchDepth = 100;
-                            }
-                        }
-                    }
-                }
+                searchDepth = 100;
             }
             return string.Format("http://uk.search.yahoo.com/search?n={0}&ei=UTF-8&y=Search&p={1}", searchDepth, HttpUtility.UrlEncode(keyword));
         }
@@ -947,9 +860,8 @@ namespace AdminYourTube
 		{
 			// Only the first 10 results are fetched, whatever the caller's search depth.
 			string googleSearchUrl = WebHelper.GetGoogleSearchUrl(keyword, 10);
-			string text = WebHelper.DownloadWebPage(googleSearchUrl);
-            int result = this.GetGoogleRankForVideosInHtml(text, out videoCount, urls);
-			return result;
+			string html = WebHelper.DownloadWebPage(googleSearchUrl);
+			return this.GetGoogleRankForVideosInHtml(html, out videoCount, urls);
 		}
 
 		private int GetGoogleRankForVideosInHtml(string webHTML, out int videoCount, IEnumerable urls)
@@ -959,30 +871,25 @@ namespace AdminYourTube
 			MatchCollection matchCollection = Regex.Matches(webHTML, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				int num = matchCollection[i].Index;
-				int num2 = webHTML.IndexOf("</a>", num);
-				bool flag = num == -1 || num2 == -1;
-				bool flag2 = flag;
-                if (flag2)
+				int start = matchCollection[i].Index;
+				int end = webHTML.IndexOf("</a>", start);
+                if (start == -1 || end == -1)
                 {
                     continue;
                 }
-				num += "<a href=".Length;
-				string text = webHTML.Substring(num, num2 - num);
-				foreach (string text2 in urls)
+				start += "<a href=".Length;
+				string anchor = webHTML.Substring(start, end - start);
+				foreach (string url in urls)
 				{
 					// Empty URLs are ignored, since every string contains "".
-					bool flag3 = text2 == "" || !text.Contains(text2);
-					bool flag4 = flag3;
-					if (flag4)
+					if (url == "" || !anchor.Contains(url))
 					{
 						continue;
 					}
 					// The result is the 1-based position of the first anchor that contains any of
 					// the URLs, or -1 if none does. Every anchor and URL pair that matches adds
 					// one to videoCount.
-					bool flag5 = result == -1;
-					if (flag5)
+					if (result == -1)
 					{
 						result = i + 1;
 					}
@@ -995,31 +902,25 @@ namespace AdminYourTube
 		public List<RankResult> GetGoogleRank(string keyword, string webUrl, int searchDepth)
 		{
 			string googleSearchUrl = WebHelper.GetGoogleSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(googleSearchUrl);
+			string html = WebHelper.DownloadWebPage(googleSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			MatchCollection matchCollection = Regex.Matches(text, "<a href=");
+			MatchCollection matchCollection = Regex.Matches(html, "<a href=");
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
-				string lastTxtBtwn = Helper.GetLastTxtBtwn(text, "<a href=\"", "\"", matchCollection[i].Index);
-                bool flag = string.IsNullOrEmpty(lastTxtBtwn);
-				bool flag2 = flag;
-                if (flag2)
+				string link = Helper.GetLastTxtBtwn(html, "<a href=\"", "\"", matchCollection[i].Index);
+                if (string.IsNullOrEmpty(link))
                 {
                     continue;
                 }
-                string txtBtwn = Helper.GetTxtBtwn(text, "\"cite", "</div>", matchCollection[i].Index);
-                bool flag3 = lastTxtBtwn.Contains(webUrl);
-                bool flag4 = flag3;
-                if (flag4)
+                string title = Helper.GetTxtBtwn(html, "\"cite", "</div>", matchCollection[i].Index);
+                if (link.Contains(webUrl))
                 {
                     // The rank is the anchor's 1-based position among every "<a href=" on the
                     // page, not only the result links. An empty webUrl matches every link.
-                    list.Add(new RankResult(lastTxtBtwn, Helper.StripHTML(txtBtwn), i + 1));
+                    list.Add(new RankResult(link, Helper.StripHTML(title), i + 1));
                 }
                 // Scanning stops once searchDepth matching links have been collected.
-                bool flag5 = list.Count >= searchDepth;
-				bool flag6 = flag5;
-				if (flag6)
+				if (list.Count >= searchDepth)
 				{
 					break;
 				}
@@ -1038,23 +939,19 @@ namespace AdminYourTube
 			Feed<Video> feed = youTubeRequest.Get<Video>(new FeedQuery(requestUrl));
 			// The rank counts every feed entry, including the ones left out because they do not
 			// contain the given video id, so it equals the position in the feed.
-			int num = 1;
+			int position = 1;
 			foreach (Video video in feed.Entries)
 			{
-				bool flag = video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl);
-				bool flag2 = flag;
-				if (flag2)
+				if (video.WatchPage.AbsoluteUri.Contains(videoIDFromUrl))
 				{
-					string text = video.WatchPage.AbsoluteUri ?? "";
-					list.Add(new RankResult(text, video.Title, num));
+					string watchUrl = video.WatchPage.AbsoluteUri ?? "";
+					list.Add(new RankResult(watchUrl, video.Title, position));
 				}
-				bool flag3 = num >= searchDepth;
-				bool flag4 = flag3;
-				if (flag4)
+				if (position >= searchDepth)
 				{
 					break;
 				}
-				num++;
+				position++;
 			}
 			return list;
 		}
@@ -1062,42 +959,34 @@ namespace AdminYourTube
 		public List<RankResult> GetBingRank(string keyword, string webUrl, int searchDepth)
 		{
 			string bingSearchUrl = WebHelper.GetBingSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(bingSearchUrl);
+			string page = WebHelper.DownloadWebPage(bingSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			string webHtml = text.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("%3a", "").Replace("%2f", "");
-			List<Match> list2 = new List<Match>();
+			string webHtml = page.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("%3a", "").Replace("%2f", "");
+			List<Match> matches = new List<Match>();
 			foreach (string pattern in new string[]
 			{
 				"<h3 class=\"sb_meta\"><cite>",
 				"<h3><a href=\""
 			})
 			{
-				foreach (object obj in Regex.Matches(webHtml, pattern + "(.+?)\""))
+				foreach (Match match in Regex.Matches(webHtml, pattern + "(.+?)\""))
 				{
-					Match item = (Match)obj;
-					list2.Add(item);
+					matches.Add(match);
 				}
 			}
 			// Matches from both patterns are sorted by their position, so ranks follow page order
 			// and not the order of the patterns.
-			list2.Sort(delegate(Match w, Match q)
+			matches.Sort(delegate(Match w, Match q)
 			{
-				int result = w.Index.CompareTo(q.Index);
-                return result;
+				return w.Index.CompareTo(q.Index);
             });
-			int num = 0;
-			using (List<Match>.Enumerator enumerator2 = list2.GetEnumerator())
+			int rank = 0;
+			foreach (Match match in matches)
 			{
-				while (enumerator2.MoveNext())
+				string value = match.Groups[1].Value;
+				if (value.Contains(webUrl))
 				{
-					Match match = enumerator2.Current;
-					string value = match.Groups[1].Value;
-					bool flag = value.Contains(webUrl);
-					bool flag2 = flag;
-					if (flag2)
-					{
-						list.Add(new RankResult(value, "", ++num));
-					}
+					list.Add(new RankResult(value, "", ++rank));
 				}
 			}
 			return list;
@@ -1121,22 +1010,18 @@ namespace AdminYourTube
 			};
 			List<RankResult> list = new List<RankResult>();
 			SearchResponse searchResponse = bingService.Search(searchRequest);
-			int num = 0;
+			int rank = 0;
 			// A response with no web results gives an empty list. Ranks count only the results
 			// that were kept.
-			bool flag = searchResponse.Web.Results == null;
-			bool flag2 = !flag;
-			if (flag2)
+			if (searchResponse.Web.Results != null)
 			{
 				WebResult[] results = searchResponse.Web.Results;
 				for (int i = 0; i < results.Length; i++)
 				{
 					WebResult webResult = results[i];
-					bool flag3 = webResult.Url.Contains(webUrl);
-					bool flag4 = flag3;
-					if (flag4)
+					if (webResult.Url.Contains(webUrl))
 					{
-						list.Add(new RankResult(webResult.Url, webResult.Title, ++num));
+						list.Add(new RankResult(webResult.Url, webResult.Title, ++rank));
 					}
 				}
 			}
@@ -1146,25 +1031,21 @@ namespace AdminYourTube
 		public List<RankResult> GetYahooRank(string keyword, string webUrl, int searchDepth)
 		{
 			string yahooSearchUrl = WebHelper.GetYahooSearchUrl(keyword, searchDepth);
-			string text = WebHelper.DownloadWebPage(yahooSearchUrl);
+			string page = WebHelper.DownloadWebPage(yahooSearchUrl);
 			List<RankResult> list = new List<RankResult>();
-			string webHtml = text.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("</B>", "").Replace("<b>", "");
+			string webHtml = page.Replace("</STRONG>", "").Replace("<STRONG>", "").Replace("</B>", "").Replace("<b>", "");
             string pattern = "class=\"yschurl\">(.+?)</span>|<span>(.+?)</span><p class=\"sh\">";
 			MatchCollection matchCollection = Regex.Matches(webHtml, pattern);
 			for (int i = 0; i < matchCollection.Count; i++)
 			{
 				string value = matchCollection[i].Groups[1].Success ? matchCollection[i].Groups[1].Value : matchCollection[i].Groups[2].Value;
                 string pageTitle = (matchCollection[i].Groups.Count > 5) ? matchCollection[i].Groups[5].Value : "";
-				bool flag = value.Contains(webUrl);
-				bool flag2 = flag;
-				if (flag2)
+				if (value.Contains(webUrl))
 				{
 					list.Add(new RankResult(value, Helper.StripHTML(pageTitle), i + 1));
 				}
 				// Scanning stops once searchDepth matching results have been collected.
-				bool flag3 = list.Count >= searchDepth;
-				bool flag4 = flag3;
-				if (flag4)
+				if (list.Count >= searchDepth)
 				{
 					break;
 				}
@@ -1178,10 +1059,8 @@ namespace AdminYourTube
 			{
 				'/'
 			});
-			bool flag = !url.ToLower().Contains("youtube.com/");
-			bool flag2 = flag;
 			string result;
-			if (flag2)
+			if (!url.ToLower().Contains("youtube.com/"))
 			{
 				// Input that is not a YouTube address is returned unchanged apart from trailing
 				// slashes, so a bare video ID passes straight through. Example: "abc/" gives
@@ -1191,25 +1070,23 @@ namespace AdminYourTube
 			else
 			{
 				url = url.Substring(url.IndexOf('/') + 1);
-				string[] array = url.Split(new char[]
+				string[] parts = url.Split(new char[]
 				{
 					'?',
 					'&'
 				});
-				string text = "";
+				string videoId = "";
 				// Among the '?' and '&'-separated pieces, the last one starting with "v=" wins:
 				// "http://www.youtube.com/watch?v=abc&feature=related" gives "abc". If there is
 				// none, the result is an empty string.
-				foreach (string text2 in array)
+				foreach (string part in parts)
 				{
-					bool flag3 = text2.StartsWith("v=");
-					bool flag4 = flag3;
-					if (flag4)
+					if (part.StartsWith("v="))
 					{
-						text = text2.Substring(text2.IndexOf("v=") + 2);
+						videoId = part.Substring(part.IndexOf("v=") + 2);
 					}
 				}
-				result = text;
+				result = videoId;
 			}
 			return result;
 		}
@@ -1249,57 +1126,45 @@ namespace AdminYourTube
 		public static DataTableManger GetYouTubeVideoUrls(params string[] videosUrls)
 		{
 			DataTableManger dataTableManger = new DataTableManger(typeof(YouTubeVideoQuality));
-			string[] array = videosUrls;
-			for (int i = 0; i < array.Length; i++)
+			foreach (string videoUrl in videosUrls)
 			{
-				string text = array[i];
-				string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(text);
-				string text2 = "";
-				text2 = WebHelper.DownloadWebPage("http://www.youtube.com/watch?v=" + videoIDFromUrl);
-				// The title comes from the watch page, before text2 may be replaced by the video info.
-				string text4 = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(text2, "<meta name=\"title\" content=\"", "\"", 0));
-				string text3 = Helper.GetTxtBtwn(text2, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
-				bool flag = text3 == "";
-				bool flag2 = flag;
-                if (flag2)
+				string videoIDFromUrl = WebHelper.GetVideoIDFromUrl(videoUrl);
+				string page = WebHelper.DownloadWebPage("http://www.youtube.com/watch?v=" + videoIDFromUrl);
+				// The title comes from the watch page, before the page may be replaced by the video info.
+				string title = HttpUtility.HtmlDecode(Helper.GetTxtBtwn(page, "<meta name=\"title\" content=\"", "\"", 0));
+				string streamMap = Helper.GetTxtBtwn(page, "\"token\": \"", "\"", 0).Replace("%253D", "=").Replace("%25253D%25253D", "==");
+                if (streamMap == "")
                 {
-                    text2 = WebHelper.DownloadWebPage("http://www.youtube.com/get_video_info?video_id=" + videoIDFromUrl + "&asv=3&el=detailpage&hl=ru_RU");
-                    text3 = HttpUtility.UrlDecode(Helper.GetTxtBtwn(text2, "token=", "\"", 0));
+                    page = WebHelper.DownloadWebPage("http://www.youtube.com/get_video_info?video_id=" + videoIDFromUrl + "&asv=3&el=detailpage&hl=ru_RU");
+                    streamMap = HttpUtility.UrlDecode(Helper.GetTxtBtwn(page, "token=", "\"", 0));
                 }
 
                 // The token is tried in three forms in turn, each used only when the one before it
                 // found nothing.
-                string text5 = Helper.GetTxtBtwn(text2, "post", "&", 0);
-                bool flag4 = text5 == "";
-				bool flag5 = flag4;
-                if (flag5)
+                string token = Helper.GetTxtBtwn(page, "post", "&", 0);
+                if (token == "")
                 {
-                    text5 = Helper.GetTxtBtwn(text2, "token=", "&", 0);
+                    token = Helper.GetTxtBtwn(page, "token=", "&", 0);
                 }
-                bool flag3 = text5 == "";
-                if (flag3)
+                if (token == "")
                 {
-                    text5 = Helper.GetTxtBtwn(text2, "&token=", "\"", 0);
+                    token = Helper.GetTxtBtwn(page, "&token=", "\"", 0);
                 }
 
-                text5 = text5.Replace("t=", "").Replace("%253D", "=").Replace("%25253D%25253D", "==").Replace("%252B", "+").Replace("%25252F", "/");
-                // Format rows are built only when the token text contains "url".
-                bool flag6 = text3.Contains("url");
-                if (flag6)
+                token = token.Replace("t=", "").Replace("%253D", "=").Replace("%25253D%25253D", "==").Replace("%252B", "+").Replace("%25252F", "/");
+                // Format rows are built only when the stream map contains "url".
+                if (streamMap.Contains("url"))
                 {
-                    string[] array4 = Helper.Split(text3, ",");
-                    for (int j = 0; j < array4.Length; j++)
+                    string[] streamItems = Helper.Split(streamMap, ",");
+                    foreach (string streamItem in streamItems)
                     {
-                        string value = array4[j];
-                        string[] array5 = Helper.Split(value, ",");
+                        string[] streamFields = Helper.Split(streamItem, ",");
                         YouTubeVideoQuality youTubeVideoQuality = dataTableManger.NewRow() as YouTubeVideoQuality;
-                        youTubeVideoQuality.VideoUrl = text;
-                        youTubeVideoQuality.VideoTitle = text4;
-                        youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(array5[0]) + "&token=" + text5;
+                        youTubeVideoQuality.VideoUrl = videoUrl;
+                        youTubeVideoQuality.VideoTitle = title;
+                        youTubeVideoQuality.DownloadUrl = HttpUtility.UrlDecode(streamFields[0]) + "&token=" + token;
                         // Only formats that SetYQuality recognises become rows.
-                        bool flag8 = WebHelper.SetYQuality(youTubeVideoQuality);
-                        bool flag9 = flag8;
-                        if (flag9)
+                        if (WebHelper.SetYQuality(youTubeVideoQuality))
                         {
                             dataTableManger.Rows.Add(youTubeVideoQuality);
                         }
@@ -1355,31 +1220,23 @@ namespace AdminYourTube
 
 		public static IWebProxy InitialProxy()
 		{
-            string value = Settingx.Instance.ProxyAddress;
-            bool flag = Settingx.Instance.UseSystemProxy;
-            bool flag2 = flag;
+            string address = Settingx.Instance.ProxyAddress;
             // When the system proxy is in use, it replaces the configured proxy address, though
             // the configured port and credentials still apply.
-            if (flag2)
+            if (Settingx.Instance.UseSystemProxy)
             {
-                value = WebHelper.GetSytemProxyAddress();
+                address = WebHelper.GetSytemProxyAddress();
             }
-            bool flag3 = string.IsNullOrEmpty(value);
-            bool flag4 = !flag3;
             IWebProxy result;
-            if (flag4)
+            if (!string.IsNullOrEmpty(address))
             {
-                bool flag5 = !string.IsNullOrEmpty(Settingx.Instance.ProxyPort);
-                bool flag6 = flag5;
-                if (flag6)
+                if (!string.IsNullOrEmpty(Settingx.Instance.ProxyPort))
                 {
                     // Example: address "host" with port "8080" gives "host:8080".
-                    value = value + ":" + Settingx.Instance.ProxyPort;
+                    address = address + ":" + Settingx.Instance.ProxyPort;
                 }
-                WebProxy webProxy = new WebProxy(value);
-                bool flag7 = !string.IsNullOrEmpty(Settingx.Instance.ProxyUserName);
-                bool flag8 = flag7;
-                if (flag8)
+                WebProxy webProxy = new WebProxy(address);
+                if (!string.IsNullOrEmpty(Settingx.Instance.ProxyUserName))
                 {
                     webProxy.Credentials = new NetworkCredential(Settingx.Instance.ProxyUserName, Settingx.Instance.ProxyPassword, Settingx.Instance.ProxyDomain);
                 }
@@ -1403,10 +1260,8 @@ namespace AdminYourTube
 		private static string GetSytemProxyAddress()
 		{
             IWebProxy defaultWebProxy = System.Net.WebRequest.DefaultWebProxy;
-            bool flag = defaultWebProxy == null;
-            bool flag2 = flag;
             string result;
-            if (flag2)
+            if (defaultWebProxy == null)
             {
                 result = null;
             }
@@ -1415,9 +1270,7 @@ namespace AdminYourTube
                 WebProxy webProxy = null;
                 // The default proxy is often a wrapper rather than a WebProxy, so its "WebProxy"
                 // property is read through reflection, public or not.
-                bool flag3 = !(defaultWebProxy is WebProxy);
-                bool flag4 = flag3;
-                if (flag4)
+                if (!(defaultWebProxy is WebProxy))
                 {
                     Type type = defaultWebProxy.GetType();
                     object value = type.GetProperty("WebProxy", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(defaultWebProxy, null);
@@ -1427,9 +1280,7 @@ namespace AdminYourTube
                 {
                     webProxy = (defaultWebProxy as WebProxy);
                 }
-                bool flag5 = webProxy == null || webProxy.Address == null || string.IsNullOrEmpty(webProxy.Address.AbsolutePath);
-                bool flag6 = flag5;
-                if (flag6)
+                if (webProxy == null || webProxy.Address == null || string.IsNullOrEmpty(webProxy.Address.AbsolutePath))
                 {
                     result = null;
                 }
