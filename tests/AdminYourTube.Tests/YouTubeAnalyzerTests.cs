@@ -67,7 +67,7 @@ namespace AdminYourTube.Tests
 
             // Closing the tab stops the two loaders, which otherwise loop for ever.
             form.CloseTab(control);
-            Assert.True(StandIn.WaitFor(() => new[] { "detailsBackgroundWorker", "deleteBackgroundWorker" }.All(w => !Field<BackgroundWorker>(control, w).IsBusy)));
+            Assert.True(StandIn.WaitFor(() => new[] { "thumbnailWorker", "pageRankWorker" }.All(w => !Field<BackgroundWorker>(control, w).IsBusy)));
             form.Close();
             ClearTabs();
         }
@@ -167,7 +167,7 @@ namespace AdminYourTube.Tests
             control.Project.WebHelper.ResultsCount = 25;
             typeof(ctrYouTubeVideo).GetProperty("TotalFeedResult").SetValue(control, 53, null);
             Assert.Equal(3, control.PagesCount);
-            var pageBox = Field<ToolStripTextBox>(control, "filterToolStripTextBox");
+            var pageBox = Field<ToolStripTextBox>(control, "tsTextPage");
             foreach (var typed in new[] { Tuple.Create("9", 2, 50), Tuple.Create("2", 1, 25), Tuple.Create("0", 0, 0) })
             {
                 pageBox.Text = typed.Item1;

@@ -67,9 +67,9 @@ namespace AdminYourTube.UserControls
             selectionContextMenuStrip = new ContextMenuStrip(components);
             selectionToolStripMenuItem1 = new ToolStripMenuItem();
             selectionToolStripMenuItem2 = new ToolStripMenuItem();
-            exportSaveFileDialog = new SaveFileDialog();
-            detailsBackgroundWorker = new AbortableBackgroundWorker();
-            menuBackgroundWorker = new AbortableBackgroundWorker();
+            sfdThumnails = new SaveFileDialog();
+            thumbnailWorker = new AbortableBackgroundWorker();
+            bwLoadThumbnails = new AbortableBackgroundWorker();
             mainSplitContainer = new SplitContainer();
             contentSplitContainer = new SplitContainer();
             listSplitContainer = new SplitContainer();
@@ -99,7 +99,7 @@ namespace AdminYourTube.UserControls
             toolStripSeparator1 = new ToolStripSeparator();
             moveLastToolStripButton = new ToolStripButton();
             moveNextToolStripButton = new ToolStripButton();
-            filterToolStripTextBox = new ToolStripTextBox();
+            tsTextPage = new ToolStripTextBox();
             movePreviousToolStripButton = new ToolStripButton();
             moveFirstToolStripButton = new ToolStripButton();
             propertiesLinkLabel = new LinkLabel();
@@ -113,8 +113,8 @@ namespace AdminYourTube.UserControls
             detailsCloseLinkLabel = new LinkLabel();
             statusCloseLinkLabel = new LinkLabel();
             statusLabel = new Label();
-            pingBackgroundWorker = new AbortableBackgroundWorker();
-            deleteBackgroundWorker = new AbortableBackgroundWorker();
+            bwGetPlayLists = new AbortableBackgroundWorker();
+            pageRankWorker = new AbortableBackgroundWorker();
             videoContextMenuStrip.SuspendLayout();
             ratingContextMenuStrip.SuspendLayout();
             selectionContextMenuStrip.SuspendLayout();
@@ -549,19 +549,19 @@ namespace AdminYourTube.UserControls
             selectionToolStripMenuItem2.Size = new Size(156, 22);
             selectionToolStripMenuItem2.Text = StringTable.Get(486335);
             // 
-            // detailsBackgroundWorker
+            // thumbnailWorker
             // 
-            detailsBackgroundWorker.WorkerReportsProgress = true;
-            detailsBackgroundWorker.WorkerSupportsCancellation = true;
-            detailsBackgroundWorker.DoWork += new DoWorkEventHandler(thumbnailWorker_DoWork);
+            thumbnailWorker.WorkerReportsProgress = true;
+            thumbnailWorker.WorkerSupportsCancellation = true;
+            thumbnailWorker.DoWork += new DoWorkEventHandler(thumbnailWorker_DoWork);
             // 
-            // menuBackgroundWorker
+            // bwLoadThumbnails
             // 
-            menuBackgroundWorker.WorkerReportsProgress = true;
-            menuBackgroundWorker.WorkerSupportsCancellation = true;
-            menuBackgroundWorker.DoWork += new DoWorkEventHandler(bw_DoWork);
-            menuBackgroundWorker.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
-            menuBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+            bwLoadThumbnails.WorkerReportsProgress = true;
+            bwLoadThumbnails.WorkerSupportsCancellation = true;
+            bwLoadThumbnails.DoWork += new DoWorkEventHandler(bw_DoWork);
+            bwLoadThumbnails.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
+            bwLoadThumbnails.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             // 
             // mainSplitContainer
             // 
@@ -890,7 +890,7 @@ namespace AdminYourTube.UserControls
                 toolStripSeparator1,
                 moveLastToolStripButton,
                 moveNextToolStripButton,
-                filterToolStripTextBox,
+                tsTextPage,
                 movePreviousToolStripButton,
                 moveFirstToolStripButton});
             toolStripVideos.Location = new Point(0, 0);
@@ -942,15 +942,15 @@ namespace AdminYourTube.UserControls
             moveNextToolStripButton.Tag = "";
             moveNextToolStripButton.Text = StringTable.Get(486977);
             // 
-            // filterToolStripTextBox
+            // tsTextPage
             // 
-            filterToolStripTextBox.Alignment = ToolStripItemAlignment.Right;
-            filterToolStripTextBox.Name = StringTable.Get(486996);
-            filterToolStripTextBox.Size = new Size(30, 23);
-            filterToolStripTextBox.ToolTipText = StringTable.Get(487047);
-            filterToolStripTextBox.KeyPress += new KeyPressEventHandler(tsTextPage_KeyPress);
-            filterToolStripTextBox.MouseEnter += new EventHandler(tsTextPage_MouseHover);
-            filterToolStripTextBox.Leave += new EventHandler(tsTextPage_Leave);
+            tsTextPage.Alignment = ToolStripItemAlignment.Right;
+            tsTextPage.Name = StringTable.Get(486996);
+            tsTextPage.Size = new Size(30, 23);
+            tsTextPage.ToolTipText = StringTable.Get(487047);
+            tsTextPage.KeyPress += new KeyPressEventHandler(tsTextPage_KeyPress);
+            tsTextPage.MouseEnter += new EventHandler(tsTextPage_MouseHover);
+            tsTextPage.Leave += new EventHandler(tsTextPage_Leave);
             // 
             // movePreviousToolStripButton
             // 
@@ -1107,18 +1107,18 @@ namespace AdminYourTube.UserControls
             statusLabel.Size = new Size(749, 70);
             statusLabel.TabIndex = 29;
             // 
-            // pingBackgroundWorker
+            // bwGetPlayLists
             // 
-            pingBackgroundWorker.WorkerReportsProgress = true;
-            pingBackgroundWorker.WorkerSupportsCancellation = true;
-            pingBackgroundWorker.DoWork += new DoWorkEventHandler(bwGetPlayLists_DoWork);
-            pingBackgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGetPlayLists_RunWorkerCompleted);
+            bwGetPlayLists.WorkerReportsProgress = true;
+            bwGetPlayLists.WorkerSupportsCancellation = true;
+            bwGetPlayLists.DoWork += new DoWorkEventHandler(bwGetPlayLists_DoWork);
+            bwGetPlayLists.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwGetPlayLists_RunWorkerCompleted);
             // 
-            // deleteBackgroundWorker
+            // pageRankWorker
             // 
-            deleteBackgroundWorker.WorkerReportsProgress = true;
-            deleteBackgroundWorker.WorkerSupportsCancellation = true;
-            deleteBackgroundWorker.DoWork += new DoWorkEventHandler(pageRankWorker_DoWork);
+            pageRankWorker.WorkerReportsProgress = true;
+            pageRankWorker.WorkerSupportsCancellation = true;
+            pageRankWorker.DoWork += new DoWorkEventHandler(pageRankWorker_DoWork);
             // 
             // ctrYouTubeVideo
             // 
@@ -1207,9 +1207,9 @@ namespace AdminYourTube.UserControls
         private ContextMenuStrip selectionContextMenuStrip;
         private ToolStripMenuItem selectionToolStripMenuItem1;
         private ToolStripMenuItem selectionToolStripMenuItem2;
-        private SaveFileDialog exportSaveFileDialog;
-        private AbortableBackgroundWorker detailsBackgroundWorker;
-        private AbortableBackgroundWorker menuBackgroundWorker;
+        private SaveFileDialog sfdThumnails;
+        private AbortableBackgroundWorker thumbnailWorker;
+        private AbortableBackgroundWorker bwLoadThumbnails;
         private SplitContainer mainSplitContainer;
         private SplitContainer contentSplitContainer;
         private SplitContainer listSplitContainer;
@@ -1225,7 +1225,7 @@ namespace AdminYourTube.UserControls
         private ToolStripButton toggleToolStripButton;
         private ToolStripButton moveLastToolStripButton;
         private ToolStripButton moveNextToolStripButton;
-        private ToolStripTextBox filterToolStripTextBox;
+        private ToolStripTextBox tsTextPage;
         private ToolStripButton movePreviousToolStripButton;
         private ToolStripButton moveFirstToolStripButton;
         private LinkLabel propertiesLinkLabel;
@@ -1239,7 +1239,7 @@ namespace AdminYourTube.UserControls
         private LinkLabel detailsCloseLinkLabel;
         private LinkLabel statusCloseLinkLabel;
         private Label statusLabel;
-        private AbortableBackgroundWorker pingBackgroundWorker;
-        private AbortableBackgroundWorker deleteBackgroundWorker;
+        private AbortableBackgroundWorker bwGetPlayLists;
+        private AbortableBackgroundWorker pageRankWorker;
     }
 }

@@ -125,14 +125,14 @@ namespace AdminYourTube.UserControls
         {
             // Paging controls are enabled only when the results exceed one page.
             bool enabled = TotalFeedResult > Project.WebHelper.ResultsCount;
-            filterToolStripTextBox.Enabled = enabled;
+            tsTextPage.Enabled = enabled;
 
             moveFirstToolStripButton.Enabled = enabled && PageIndex > 0;
             moveNextToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
             movePreviousToolStripButton.Enabled = enabled && PageIndex > 0;
             moveLastToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
 
-            filterToolStripTextBox.Text = (PageIndex + 1) + "";
+            tsTextPage.Text = (PageIndex + 1) + "";
             toggleToolStripButton.Enabled = enabled;
 
 
@@ -155,7 +155,7 @@ namespace AdminYourTube.UserControls
                 if (e.KeyChar == (char)13)
                 {
                     // An empty box makes Parse throw, and the catch below shows the error.
-                    int toolStripTextPage = int.Parse(filterToolStripTextBox.Text) - 1;
+                    int toolStripTextPage = int.Parse(tsTextPage.Text) - 1;
 
 
                     if (toolStripTextPage < 0)
@@ -189,12 +189,12 @@ namespace AdminYourTube.UserControls
         }
         void tsTextPage_Leave(object sender, EventArgs e)
         {
-            if (filterToolStripTextBox.Text == "")
-                filterToolStripTextBox.Text = "1";
+            if (tsTextPage.Text == "")
+                tsTextPage.Text = "1";
         }
         void tsTextPage_MouseHover(object sender, EventArgs e)
         {
-            filterToolStripTextBox.ToolTipText = "Pages Count is " + PagesCount;
+            tsTextPage.ToolTipText = "Pages Count is " + PagesCount;
         }
         void tsbPNavigation_Click(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -221,7 +221,7 @@ namespace AdminYourTube.UserControls
                         }
                         else
                             return;
-            filterToolStripTextBox.Text = (toolStripTextPage + 1) + "";
+            tsTextPage.Text = (toolStripTextPage + 1) + "";
             // Putting the one-based target in the box and simulating Enter reuses its clamping and
             // loading. Previous from page 0 gives -1, which is clamped to 0.
             tsTextPage_KeyPress(null, new KeyPressEventArgs((char)13));
@@ -297,10 +297,10 @@ namespace AdminYourTube.UserControls
             }
 
             // A load already running is cancelled here and then starts again on the new thumbnails.
-            if (!menuBackgroundWorker.IsBusy)
-                menuBackgroundWorker.RunWorkerAsync();
+            if (!bwLoadThumbnails.IsBusy)
+                bwLoadThumbnails.RunWorkerAsync();
             else
-                menuBackgroundWorker.CancelAsync();
+                bwLoadThumbnails.CancelAsync();
         }
         void cmsThumbnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -450,9 +450,9 @@ namespace AdminYourTube.UserControls
                 else
                     if (e.ClickedItem == selectionToolStripMenuItem2)
                     {
-                        exportSaveFileDialog.FileName = Path.GetFileName(pictBox.Tag + "");
-                        if (System.Windows.Forms.DialogResult.OK == exportSaveFileDialog.ShowDialog(this))
-                            pictBox.Image.Save(exportSaveFileDialog.FileName);
+                        sfdThumnails.FileName = Path.GetFileName(pictBox.Tag + "");
+                        if (System.Windows.Forms.DialogResult.OK == sfdThumnails.ShowDialog(this))
+                            pictBox.Image.Save(sfdThumnails.FileName);
                     }
             }
             catch (Exception ex)

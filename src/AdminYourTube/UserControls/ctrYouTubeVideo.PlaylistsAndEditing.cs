@@ -36,7 +36,7 @@ namespace AdminYourTube.UserControls
                         pb.SizeMode = PictureBoxSizeMode.CenterImage;
                     });
                 }
-                if (menuBackgroundWorker.CancellationPending)
+                if (bwLoadThumbnails.CancellationPending)
                     break;
             }
         }
@@ -50,7 +50,7 @@ namespace AdminYourTube.UserControls
             // Thumbnails shown while a load ran (cancelled, or just ending) get a new run.
             if (e.Cancelled || (e.Error == null && thumbnailsFlowLayoutPanel.Controls.Cast<PictureBox>().Any(pb => pb.Image == null)))
             {
-                menuBackgroundWorker.RunWorkerAsync();
+                bwLoadThumbnails.RunWorkerAsync();
             }
         }
 
@@ -92,9 +92,9 @@ namespace AdminYourTube.UserControls
                 col.Add(addToPlaylistLoadingToolStripMenuItem);
             }
             ToolStrip owner = addToPlaylistLoadingToolStripMenuItem.Owner;
-            if ((owner != null) && (!pingBackgroundWorker.IsBusy))
+            if ((owner != null) && (!bwGetPlayLists.IsBusy))
             {
-                pingBackgroundWorker.RunWorkerAsync();
+                bwGetPlayLists.RunWorkerAsync();
                 return;
             }
             if (col.Count > 1)
@@ -203,8 +203,8 @@ namespace AdminYourTube.UserControls
         protected override void Dispose(bool disposing)
         {
             // The thumbnail and page-rank loops never end on their own: they stop with the control.
-            detailsBackgroundWorker.Abort();
-            deleteBackgroundWorker.Abort();
+            thumbnailWorker.Abort();
+            pageRankWorker.Abort();
             if (disposing && (components != null))
             {
                 components.Dispose();

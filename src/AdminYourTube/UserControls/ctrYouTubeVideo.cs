@@ -56,8 +56,8 @@ namespace AdminYourTube.UserControls
             videoContextMenuStrip.Items.Insert(12, exportMenuBuilder.ExportItem);
 
             Control.CheckForIllegalCrossThreadCalls = false;
-            detailsBackgroundWorker.RunWorkerAsync();
-            deleteBackgroundWorker.RunWorkerAsync();
+            thumbnailWorker.RunWorkerAsync();
+            pageRankWorker.RunWorkerAsync();
 
             // All side panels start collapsed. They are opened later on demand.
             mainSplitContainer.Panel2Collapsed = listSplitContainer.Panel2Collapsed = contentSplitContainer.Panel2Collapsed = gridSplitContainer.Panel2Collapsed = true;
