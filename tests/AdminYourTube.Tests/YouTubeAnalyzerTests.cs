@@ -86,7 +86,7 @@ namespace AdminYourTube.Tests
             // Rate: the first star item is five stars.
             int raters = video.NumRaters;
             double average = video.RatingAverage;
-            Call(control, "cmsVideoMenu_ItemClicked", control, Clicked(control, "rating10ToolStripMenuItem"));
+            Call(control, "ratingContextMenuStrip_ItemClicked", control, Clicked(control, "rating10ToolStripMenuItem"));
             Assert.Equal(raters + 1, video.NumRaters);
             Assert.Equal(Math.Round((average * raters + 5) / (raters + 1), 2), video.RatingAverage);
 
@@ -94,15 +94,15 @@ namespace AdminYourTube.Tests
             string user = Globals.YoutubeUserName;
             Globals.YoutubeUserName = "tubeadmin";
             var addToPlaylist = Field<ToolStripMenuItem>(control, "addToPlaylistToolStripMenuItem");
-            Call(control, "msInfo_Opening", addToPlaylist, EventArgs.Empty);
+            Call(control, "addToPlaylistToolStripMenuItem_DropDownOpening", addToPlaylist, EventArgs.Empty);
             Assert.True(StandIn.WaitFor(() => addToPlaylist.DropDownItems.Cast<ToolStripItem>().Any(i => i.Tag is Google.YouTube.Playlist)));
             Globals.YoutubeUserName = user;
             var item = addToPlaylist.DropDownItems.Cast<ToolStripItem>().First(i => i.Tag is Google.YouTube.Playlist);
-            Call(control, "msInfo_ItemClicked", addToPlaylist, new ToolStripItemClickedEventArgs(item));
+            Call(control, "addToPlaylistToolStripMenuItem_DropDownItemClicked", addToPlaylist, new ToolStripItemClickedEventArgs(item));
             Assert.Contains(me.Playlists, p => p.Title == item.Text && p.Videos.Contains("tokyoNight10"));
 
             // The account actions sit behind the AnalyzerManage gate, which refuses unlicensed use.
-            Assert.Throws<Exception>(() => Call(control, "tsAnalyzer_ItemClicked", control, Clicked(control, "tsmiAddToFavorites")));
+            Assert.Throws<Exception>(() => Call(control, "tsmiAccountAction_DropDownItemClicked", control, Clicked(control, "tsmiAddToFavorites")));
             Assert.DoesNotContain("tokyoNight10", me.Favorites);
             Assert.DoesNotContain(me.Subscriptions, s => s.Value == "travelbug");
 

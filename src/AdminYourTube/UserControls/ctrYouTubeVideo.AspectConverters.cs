@@ -93,7 +93,7 @@ namespace AdminYourTube.UserControls
 		{
 			return "";
 		}
-		private void trTagListSelectorBackgroundWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		private void ShowPlayListEditor(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 
 			// let the user pick the playlists.

@@ -224,8 +224,8 @@ namespace AdminYourTube.UserControls
             tsmiAccountAction.Name = StringTable.Get(482872);
             tsmiAccountAction.Size = new Size(199, 22);
             tsmiAccountAction.Text = StringTable.Get(482919);
-            tsmiAccountAction.DropDownOpening += new EventHandler(videoMenu_DropDownOpening);
-            tsmiAccountAction.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsAnalyzer_ItemClicked);
+            tsmiAccountAction.DropDownOpening += new EventHandler(tsmiAccountAction_DropDownOpening);
+            tsmiAccountAction.DropDownItemClicked += new ToolStripItemClickedEventHandler(tsmiAccountAction_DropDownItemClicked);
             // 
             // tsmiAddToFavorites
             // 
@@ -248,8 +248,8 @@ namespace AdminYourTube.UserControls
             addToPlaylistToolStripMenuItem.Name = StringTable.Get(482992);
             addToPlaylistToolStripMenuItem.Size = new Size(234, 22);
             addToPlaylistToolStripMenuItem.Text = StringTable.Get(483053);
-            addToPlaylistToolStripMenuItem.DropDownOpening += new EventHandler(msInfo_Opening);
-            addToPlaylistToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(msInfo_ItemClicked);
+            addToPlaylistToolStripMenuItem.DropDownOpening += new EventHandler(addToPlaylistToolStripMenuItem_DropDownOpening);
+            addToPlaylistToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(addToPlaylistToolStripMenuItem_DropDownItemClicked);
             // 
             // addToPlaylistLoadingToolStripMenuItem
             // 
@@ -283,7 +283,7 @@ namespace AdminYourTube.UserControls
             ratingContextMenuStrip.Name = StringTable.Get(483301);
             ratingContextMenuStrip.OwnerItem = rateToolStripMenuItem;
             ratingContextMenuStrip.Size = new Size(146, 114);
-            ratingContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsVideoMenu_ItemClicked);
+            ratingContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(ratingContextMenuStrip_ItemClicked);
             // 
             // rating10ToolStripMenuItem
             // 
@@ -533,7 +533,7 @@ namespace AdminYourTube.UserControls
                 selectionToolStripMenuItem2});
             selectionContextMenuStrip.Name = StringTable.Get(486023);
             selectionContextMenuStrip.Size = new Size(157, 48);
-            selectionContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(vlvThumnails_ItemClicked);
+            selectionContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(selectionContextMenuStrip_ItemClicked);
             // 
             // selectionToolStripMenuItem1
             // 
@@ -559,9 +559,9 @@ namespace AdminYourTube.UserControls
             // 
             bwLoadThumbnails.WorkerReportsProgress = true;
             bwLoadThumbnails.WorkerSupportsCancellation = true;
-            bwLoadThumbnails.DoWork += new DoWorkEventHandler(bw_DoWork);
-            bwLoadThumbnails.ProgressChanged += new ProgressChangedEventHandler(bw_ProgressChanged);
-            bwLoadThumbnails.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
+            bwLoadThumbnails.DoWork += new DoWorkEventHandler(bwLoadThumbnails_DoWork);
+            bwLoadThumbnails.ProgressChanged += new ProgressChangedEventHandler(bwLoadThumbnails_ProgressChanged);
+            bwLoadThumbnails.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bwLoadThumbnails_RunWorkerCompleted);
             // 
             // mainSplitContainer
             // 
@@ -1025,7 +1025,7 @@ namespace AdminYourTube.UserControls
             thumbnailsToolStrip.Size = new Size(118, 25);
             thumbnailsToolStrip.TabIndex = 1;
             thumbnailsToolStrip.Text = StringTable.Get(23807);
-            thumbnailsToolStrip.ItemClicked += new ToolStripItemClickedEventHandler(cmsThumbnails_ItemClicked);
+            thumbnailsToolStrip.ItemClicked += new ToolStripItemClickedEventHandler(thumbnailsToolStrip_ItemClicked);
             // 
             // thumbnailsToolStripButton1
             // 
@@ -1063,7 +1063,7 @@ namespace AdminYourTube.UserControls
             hideToolStripButton.Name = StringTable.Get(28829);
             hideToolStripButton.Size = new Size(23, 22);
             hideToolStripButton.Text = StringTable.Get(34566);
-            hideToolStripButton.Click += new EventHandler(tsbRefreshThumbnails_Click);
+            hideToolStripButton.Click += new EventHandler(hideToolStripButton_Click);
             // 
             // detailsCloseLinkLabel
             // 

@@ -141,10 +141,10 @@ namespace AdminYourTube.UserControls
 
 
         /// <summary>
-        /// Toolbar clicks are routed through the context-menu handler, so both surfaces share one
-        /// set of actions.
+        /// The account submenu's clicks are routed through the context-menu handler, so both share
+        /// one set of actions.
         /// </summary>
-        private void tsAnalyzer_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void tsmiAccountAction_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             bool dd = Permissions.Test(AdminYourTubeService.EQuery.AnalyzerManage, true);
 
@@ -187,7 +187,7 @@ namespace AdminYourTube.UserControls
             tsmiUpload.Visible = SelectCount == 0 && IsMyVideos;
         }
 
-        void videoMenu_DropDownOpening(object sender, EventArgs e)
+        void tsmiAccountAction_DropDownOpening(object sender, EventArgs e)
         {
             try
             {// initial context menu before show

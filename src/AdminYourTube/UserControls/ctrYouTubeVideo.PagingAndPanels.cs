@@ -227,7 +227,7 @@ namespace AdminYourTube.UserControls
             tsTextPage_KeyPress(null, new KeyPressEventArgs((char)13));
 
         }
-        void cmsVideoMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void ratingContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
@@ -302,7 +302,7 @@ namespace AdminYourTube.UserControls
             else
                 bwLoadThumbnails.CancelAsync();
         }
-        void cmsThumbnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void thumbnailsToolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
@@ -434,7 +434,7 @@ namespace AdminYourTube.UserControls
 
         #endregion
 
-        void vlvThumnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void selectionContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {

@@ -14,7 +14,7 @@ namespace AdminYourTube.UserControls
 {
     public partial class ctrYouTubeVideo : IControl
     {
-        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        private void bwLoadThumbnails_DoWork(object sender, DoWorkEventArgs e)
         {
             foreach (PictureBox pb in thumbnailsFlowLayoutPanel.Controls)
             {
@@ -41,11 +41,11 @@ namespace AdminYourTube.UserControls
             }
         }
 
-        private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void bwLoadThumbnails_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
         }
 
-        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bwLoadThumbnails_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Thumbnails shown while a load ran (cancelled, or just ending) get a new run.
             if (e.Cancelled || (e.Error == null && thumbnailsFlowLayoutPanel.Controls.Cast<PictureBox>().Any(pb => pb.Image == null)))
@@ -65,7 +65,7 @@ namespace AdminYourTube.UserControls
             }
         }
 
-        private void tsbRefreshThumbnails_Click(object sender, EventArgs e)
+        private void hideToolStripButton_Click(object sender, EventArgs e)
         {
             ShowThumbnails(null, false);
         }
@@ -83,7 +83,7 @@ namespace AdminYourTube.UserControls
             return ct;
         }
 
-        private void msInfo_Opening(object sender, EventArgs e)
+        private void addToPlaylistToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
             ToolStripItemCollection col = addToPlaylistToolStripMenuItem.DropDownItems;
 
@@ -129,7 +129,7 @@ namespace AdminYourTube.UserControls
             {
                 try
                 {
-                    trTagListSelectorBackgroundWorkerCompleted(_sender, e);
+                    ShowPlayListEditor(_sender, e);
                 }
                 catch (Exception ex)
                 {
@@ -139,7 +139,7 @@ namespace AdminYourTube.UserControls
 
         }
 
-        private void msInfo_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void addToPlaylistToolStripMenuItem_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
