@@ -49,7 +49,7 @@ namespace AdminYourTube.UserControls
 			// add some ...'s if we are not in details mode
 			if (olvVideos.View != View.Details)
 			{
-				return sDisplay = sDisplay + My.Resources.General.Message_Truncated;
+				return sDisplay + My.Resources.General.Message_Truncated;
 			}
 
 			return sDisplay;

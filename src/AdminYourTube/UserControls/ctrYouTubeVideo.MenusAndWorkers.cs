@@ -62,7 +62,7 @@ namespace AdminYourTube.UserControls
                     }
                     else if (e.ClickedItem == tsmiBackLinks)
                     {// backlink video
-                        var x = Forms.Form1.Instance.NewTab(false, new ctrBackLinks(), y.URL);
+                        Forms.Form1.Instance.NewTab(false, new ctrBackLinks(), y.URL);
                     }
                     else if (e.ClickedItem == tsmiThumbnails)
                     {// view thumbnails
@@ -81,7 +81,7 @@ namespace AdminYourTube.UserControls
                         foreach (System.Data.DataRowView dataRow in x)
                             bag.Add(dataRow[EncodedStrings.Get(37)] + "");
 
-                        var v = Forms.Form1.Instance.NewTab(true, typeof(ctrYouTubeDownloader), new Parameters(bag.ToArray()));
+                        Forms.Form1.Instance.NewTab(true, typeof(ctrYouTubeDownloader), new Parameters(bag.ToArray()));
                     }
                     else if (e.ClickedItem == tsmiWatch)
                     {// Watch
@@ -128,7 +128,7 @@ namespace AdminYourTube.UserControls
                     }
                     else if (e.ClickedItem == tsmiSubscribe)
                     {//subscribe
-                        Google.YouTube.Subscription s = new WebHelper().AddSubscription(Google.GData.YouTube.SubscriptionEntry.SubscriptionType.channel, y.User);
+                        new WebHelper().AddSubscription(Google.GData.YouTube.SubscriptionEntry.SubscriptionType.channel, y.User);
                         Forms.Form1.Instance.SetStatusText(EncodedStrings.Get(41142) + y.User + EncodedStrings.Get(41346), null);
                     }
                 }
@@ -183,7 +183,7 @@ namespace AdminYourTube.UserControls
             // ctrUserChannelInfo.
             tsmiReload.Visible = SelectCount == 0 && c != null;
             tsmiProperties.Visible = propertiesSeparator.Visible = SelectCount == 1;
-            tsmiAccountAction.Visible = Globals.IsLoggedIn ? SelectCount == 1 : false;
+            tsmiAccountAction.Visible = Globals.IsLoggedIn && SelectCount == 1;
             tsmiUpload.Visible = SelectCount == 0 && IsMyVideos;
         }
 
@@ -197,7 +197,7 @@ namespace AdminYourTube.UserControls
 
                 // Edit and delete stay hidden unless the enclosing channel is the user's own.
                 // Outside a channel they are always hidden.
-                tsmiEdit.Visible = tsmiDelete.Visible = (c != null) ? c.IsMyChannel : false;
+                tsmiEdit.Visible = tsmiDelete.Visible = c != null && c.IsMyChannel;
                 tsmiAddToFavorites.Visible = !IsMyFavorite;
                 tsmiSubscribe.Visible = !IsMyVideo;
             }
@@ -323,7 +323,7 @@ namespace AdminYourTube.UserControls
                                 break;               
 
                             var dataRow = Project.DataTableView[rowIndex];
-                            if ((olvVideos.IsFiltering) ? olvVideos.ModelFilter.Filter(dataRow) : true)
+                            if (!olvVideos.IsFiltering || olvVideos.ModelFilter.Filter(dataRow))
                             {
                                 var v = dataRow.Row as YouTubeVideo;
                                 // Both image lists are keyed by URL. A video that already has a
@@ -366,7 +366,7 @@ namespace AdminYourTube.UserControls
                         {                     
                             var dataRow = Project.DataTableView[rowIndex];
 
-                            if ((olvVideos.IsFiltering) ? olvVideos.ModelFilter.Filter(dataRow) : true)
+                            if (!olvVideos.IsFiltering || olvVideos.ModelFilter.Filter(dataRow))
                             {
                                 var v = dataRow.Row as YouTubeVideo;
                                 // The rank is fetched here and written to the bound row on the UI thread.

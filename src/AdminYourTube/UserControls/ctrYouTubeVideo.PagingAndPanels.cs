@@ -45,14 +45,14 @@ namespace AdminYourTube.UserControls
         /// Ceiling division, so a partial last page still counts. For example, 53 results at 25 per
         /// page gives (53 + 24) / 25 = 3 pages. With no results it is 0.
         /// </summary>
-        public int PagesCount { get { int r = (TotalFeedResult + Project.WebHelper.ResultsCount - 1) / Project.WebHelper.ResultsCount; return r; } }
+        public int PagesCount { get { return (TotalFeedResult + Project.WebHelper.ResultsCount - 1) / Project.WebHelper.ResultsCount; } }
         public int PageIndex
         {
             get
             {
                 // The zero-based page is derived from the start index. For example, a start index
                 // of 50 at 25 per page gives page 2, and setting page 2 writes back 50.
-                int r = Project.WebHelper.ResultsStartIndex / Project.WebHelper.ResultsCount; return r;
+                return Project.WebHelper.ResultsStartIndex / Project.WebHelper.ResultsCount;
             }
             set { Project.WebHelper.ResultsStartIndex = (value) * Project.WebHelper.ResultsCount; }
         }
@@ -101,9 +101,7 @@ namespace AdminYourTube.UserControls
             // off.
             TotalFeedResult = videoFeed != null ? (int)videoFeed.GetType().GetProperty("TotalResults").GetValue(videoFeed, null) : 0;
 
-            var _dataTable = Manager.ConvertYoutubeVideoClass(feedVideos, config);
-
-            return _dataTable;
+            return Manager.ConvertYoutubeVideoClass(feedVideos, config);
         }
         public override void FillData(bool appendData, DataTableManger list)
         {
@@ -169,7 +167,7 @@ namespace AdminYourTube.UserControls
                     // the start index moves.
                     if (Project.ExtendedProperties["parameters"] is Parameters)
                     {
-                        var f = FillDataAsy(
+                        FillDataAsy(
                             toggleToolStripButton.Checked,
                             true, Project.ExtendedProperties["parameters"] as Parameters
                                             );
@@ -264,11 +262,10 @@ namespace AdminYourTube.UserControls
                 return;
             var _row = row as System.Data.DataRowView;
 
-            // The loop runs at most once and unwraps a DataRowView to its underlying row.
-            while (_row != null)//even if its dataRowView
+            // A DataRowView is unwrapped to its underlying row.
+            if (_row != null)//even if its dataRowView
             {
                 row = _row.Row;
-                break;
             }
 
 
@@ -343,10 +340,9 @@ namespace AdminYourTube.UserControls
                 return;
             var _row = row as System.Data.DataRowView;
 
-            while (_row != null)//even if its dataRowView
+            if (_row != null)//even if its dataRowView
             {
                 row = _row.Row;
-                break;
             }
 
 
@@ -380,10 +376,9 @@ namespace AdminYourTube.UserControls
             if (YesNo)
             {
                 var _row = row as System.Data.DataRowView;
-                while (_row != null)//even if its dataRowView
+                if (_row != null)//even if its dataRowView
                 {
                     row = _row.Row;
-                    break;
                 }
                 var v = row as YouTubeVideo;
 

@@ -93,10 +93,10 @@ namespace AdminYourTube.UserControls
             // PageRank 8 gives index 3. Rows that are not a YouTubeVideo get index 0.
             olvColumn4.ImageGetter = delegate(object row)
                                              {
-                                                 YouTubeVideo ytChannel =
+                                                 YouTubeVideo video =
                                                      (((DataRowView)row).Row as YouTubeVideo);
-                                                 if (ytChannel != null)
-                                                     return (ytChannel.PageRank / 2) - 1;
+                                                 if (video != null)
+                                                     return (video.PageRank / 2) - 1;
                                                  return 0;
                                              }
                                              ;
@@ -104,10 +104,10 @@ namespace AdminYourTube.UserControls
             // 4.5 gives 2 and Rating 3 gives 1.
             olvColumn10.ImageGetter = delegate(object row)
                                            {
-                                               YouTubeVideo ytChannel =
+                                               YouTubeVideo video =
                                                    (((DataRowView)row).Row as YouTubeVideo);
-                                               if (ytChannel != null)
-                                                   return (int)(ytChannel.Rating / 1.5) - 1;
+                                               if (video != null)
+                                                   return (int)(video.Rating / 1.5) - 1;
                                                return 0;
                                            }
                                            ;
