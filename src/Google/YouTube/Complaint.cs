@@ -35,7 +35,7 @@ namespace Google.YouTube
 		/// <summary>accessor to get/set the complaint description</summary>
 		public string ComplaintDescription
 		{
-			get { return (this.ComplaintEntry != null) ? (string)this.ComplaintEntry.Complaint : null; }
+			get { return (this.ComplaintEntry != null) ? this.ComplaintEntry.Complaint : null; }
 			set { this.EnsureInnerObject(); this.ComplaintEntry.Complaint = value; }
 		}
 

@@ -48,8 +48,7 @@ namespace Google.GData.Client
         {
             get
             {
-                AtomEntry entry = this._entry;
-                return entry;
+                return this._entry;
             }
         }
 
@@ -60,8 +59,7 @@ namespace Google.GData.Client
         {
             get
             {
-                bool permanentDelete = this._permanentDelete;
-                return permanentDelete;
+                return this._permanentDelete;
             }
         }
 
