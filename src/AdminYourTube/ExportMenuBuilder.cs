@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms.VisualStyles;
 using AdminYourTube.UserControls;
 using System.Data;
-using AdminYourTube.YtApiV2.XmlNodes;
 
 namespace AdminYourTube
 {

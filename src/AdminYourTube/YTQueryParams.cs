@@ -19,16 +19,3 @@ namespace AdminYourTube
         }
     }
 }
-
-// WebHelper and ExportMenuBuilder import these namespaces; nothing they use lives in them.
-namespace AdminYourTube.YouTubeClasses
-{
-}
-
-namespace AdminYourTube.AppSetting
-{
-}
-
-namespace AdminYourTube.YtApiV2.XmlNodes
-{
-}
