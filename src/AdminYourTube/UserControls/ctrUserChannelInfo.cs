@@ -280,9 +280,7 @@ namespace AdminYourTube.UserControls
 		{
 			get 
 			{
-				UserChannelInfo Info;
 				if (this.Project.DataTable.Rows.Count == 0) { return null; }
-				Info = this.Project.DataTable.Rows[0] as UserChannelInfo;
 				if (this.GetVisibleControl() != null)
 				{
 					return this.GetVisibleControl().ProjectListView;
@@ -297,7 +295,6 @@ namespace AdminYourTube.UserControls
 		public override void ExportData()
 		{
 			if (this.Project.DataTable.Rows.Count == 0) { return; }
-			UserChannelInfo Info = this.Project.DataTable.Rows[0] as UserChannelInfo;
 			if (this.GetVisibleControl() != null)
 			{
 				this.GetVisibleControl().ExportData();
@@ -504,8 +501,7 @@ namespace AdminYourTube.UserControls
 				{
 					ctrYouTubeVideo ctrl = new ctrYouTubeVideo();
 					ctrl.Text = Info.UserName + "的频道";
-					ctrVideos = ctrl;
-					Form1.Instance.NewTab(false, ctrVideos, "user:" + Info.UserName);
+					Form1.Instance.NewTab(false, ctrl, "user:" + Info.UserName);
 					return;
 				}
 				#region Button Click
@@ -533,8 +529,7 @@ namespace AdminYourTube.UserControls
 				{
 					ctrYouTubeVideo ctrl = new ctrYouTubeVideo();
 					ctrl.Text = Info.UserName + "的频道";
-					ctrVideos = ctrl;
-					Form1.Instance.NewTab(false, ctrVideos, "fav:" + Info.UserName);
+					Form1.Instance.NewTab(false, ctrl, "fav:" + Info.UserName);
 					return;
 				}
 
