@@ -388,23 +388,20 @@ namespace AdminYourTube.UserControls
 
 			this.toolStripMenuItem6.Visible = this.subscribeList.SelectedItems.Count > 0;
 
-			bool Visible = (this.IsMyChannel == false && Helper.IsLogin) && (this.subscribeList.SelectedItems.Count > 0);
-			this.toolStripMenuItem7.Visible = Visible;
-			bool _toolStripMenuItem7Visible = Visible;
+			bool canSubscribe = (this.IsMyChannel == false && Helper.IsLogin) && (this.subscribeList.SelectedItems.Count > 0);
+			this.toolStripMenuItem7.Visible = canSubscribe;
 
-			Visible = (this.IsMyChannel == true) && (this.subscribeList.SelectedItems.Count > 0);
-			this.toolStripMenuItem8.Visible = Visible;
-			bool _toolStripMenuItem8Visible = Visible;
+			bool canUnsubscribe = (this.IsMyChannel == true) && (this.subscribeList.SelectedItems.Count > 0);
+			this.toolStripMenuItem8.Visible = canUnsubscribe;
 
 			// Load more shows while fewer names are listed than the total, e.g. 25 of 60, and
 			// hides while a fetch runs.
-			Visible = this.SubscribeListBackgroundWorker.IsBusy == false && this.subscribeList.Items.Count < (int)this.labelDynamic.Tag;
-			this.toolStripMenuItem17.Visible = Visible;
-			bool _toolStripMenuItem17Visible = Visible;
+			bool canLoadMore = this.SubscribeListBackgroundWorker.IsBusy == false && this.subscribeList.Items.Count < (int)this.labelDynamic.Tag;
+			this.toolStripMenuItem17.Visible = canLoadMore;
 
 			// Each separator shows only when items sit on both sides of it.
-			this.toolStripSeparator20.Visible = _toolStripMenuItem7Visible || _toolStripMenuItem8Visible;
-			this.toolStripSeparator21.Visible = (_toolStripMenuItem7Visible || _toolStripMenuItem8Visible) && _toolStripMenuItem17Visible;
+			this.toolStripSeparator20.Visible = canSubscribe || canUnsubscribe;
+			this.toolStripSeparator21.Visible = (canSubscribe || canUnsubscribe) && canLoadMore;
 		}
 
 		/// <summary>
