@@ -387,19 +387,16 @@ namespace AdminYourTube.UserControls
             DataTypes.YouTubeKeyword video = view.Row as DataTypes.YouTubeKeyword;
             if (e.ClickedItem != this.openSelectItemToolStripMenuItem)
                 return;
-            var v = Forms.Form1.Instance.NewTab(false, new UserControls.ctrYouTubeVideo(), video.Title);
-            return;
+            Forms.Form1.Instance.NewTab(false, new UserControls.ctrYouTubeVideo(), video.Title);
         }
 
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ToolStripMenuItem copy = this.copyColumnsToolStripMenuItem;
-            ToolStripMenuItem openSelect = this.openSelectItemToolStripMenuItem;
-            bool show = false;
             // All three items are shown only when at least one row is selected.
-            exportMenu.ExportItem.Visible = show = this.dataListView1.SelectedItems.Count > 0;
-            openSelect.Visible = show = show;
-            copy.Visible = show;
+            bool show = this.dataListView1.SelectedItems.Count > 0;
+            exportMenu.ExportItem.Visible = show;
+            this.openSelectItemToolStripMenuItem.Visible = show;
+            this.copyColumnsToolStripMenuItem.Visible = show;
         }
         private void dataListView1_HyperlinkClicked(object sender, HyperlinkClickedEventArgs e)
         {
