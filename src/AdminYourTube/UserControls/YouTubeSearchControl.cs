@@ -127,7 +127,7 @@ namespace AdminYourTube.UserControls
 			this.button.TabIndex = 19;
 			this.button.TabStop = false;
 			this.button.UseVisualStyleBackColor = true;
-			this.button.Click += new EventHandler(this.pictureBox_Click);
+			this.button.Click += new EventHandler(this.button_Click);
 			// 
 			// label1
 			// 
@@ -209,7 +209,7 @@ namespace AdminYourTube.UserControls
 			this.OnKeyPress(e);
 		}
 
-		private void pictureBox_Click(object sender, EventArgs e)
+		private void button_Click(object sender, EventArgs e)
 		{
 			try
 			{

@@ -312,7 +312,7 @@ namespace AdminYourTube.UserControls
 			// 
 			this.backgroundWorker1.WorkerReportsProgress = true;
 			this.backgroundWorker1.WorkerSupportsCancellation = true;
-			this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ValidateTotal);
+			this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.FetchFileSizes);
 			// 
 			// panel1
 			// 

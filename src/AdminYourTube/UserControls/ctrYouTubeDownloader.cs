@@ -599,7 +599,7 @@ namespace AdminYourTube.UserControls
 			e.Cancel = true; 
 		}
 
-		private void ValidateTotal(object sender, DoWorkEventArgs e)
+		private void FetchFileSizes(object sender, DoWorkEventArgs e)
 		{
 			DataView dataView = DataListeView.DataSource as DataView;
 			if (dataView == null)
