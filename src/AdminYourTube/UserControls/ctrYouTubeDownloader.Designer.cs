@@ -37,7 +37,7 @@ namespace AdminYourTube.UserControls
 			this.urlColumn = new BrightIdeasSoftware.OLVColumn();
 			this.qualityColumn = new BrightIdeasSoftware.OLVColumn();
 			this.fileSizeColumn = new BrightIdeasSoftware.OLVColumn();
-			this.durationColumn = new BrightIdeasSoftware.OLVColumn();
+			this.speedColumn = new BrightIdeasSoftware.OLVColumn();
 			this.progressColumn = new BrightIdeasSoftware.OLVColumn();
 			this.barRenderer1 = new BrightIdeasSoftware.BarRenderer();
 			this.downloadColumn = new BrightIdeasSoftware.OLVColumn();
@@ -72,7 +72,7 @@ namespace AdminYourTube.UserControls
 			this.DataListeView.AllColumns.Add(this.urlColumn);
 			this.DataListeView.AllColumns.Add(this.qualityColumn);
 			this.DataListeView.AllColumns.Add(this.fileSizeColumn);
-			this.DataListeView.AllColumns.Add(this.durationColumn);
+			this.DataListeView.AllColumns.Add(this.speedColumn);
 			this.DataListeView.AllColumns.Add(this.progressColumn);
 			this.DataListeView.AllColumns.Add(this.downloadColumn);
 			this.DataListeView.AllColumns.Add(this.stopColumn);
@@ -82,7 +82,7 @@ namespace AdminYourTube.UserControls
             this.formatColumn,
             this.qualityColumn,
             this.fileSizeColumn,
-            this.durationColumn,
+            this.speedColumn,
             this.progressColumn,
             this.downloadColumn,
             this.stopColumn});
@@ -162,17 +162,17 @@ namespace AdminYourTube.UserControls
 			this.fileSizeColumn.UseFiltering = false;
 			this.fileSizeColumn.Width = 54;
 			// 
-			// durationColumn
+			// speedColumn
 			// 
-			this.durationColumn.AspectName = "DownloadSpead";
-			this.durationColumn.Groupable = false;
-			this.durationColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.durationColumn.IsEditable = false;
-			this.durationColumn.Searchable = false;
-			this.durationColumn.Text = "";
-			this.durationColumn.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.durationColumn.UseFiltering = false;
-			this.durationColumn.Width = 55;
+			this.speedColumn.AspectName = "DownloadSpead";
+			this.speedColumn.Groupable = false;
+			this.speedColumn.HeaderTextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			this.speedColumn.IsEditable = false;
+			this.speedColumn.Searchable = false;
+			this.speedColumn.Text = "";
+			this.speedColumn.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			this.speedColumn.UseFiltering = false;
+			this.speedColumn.Width = 55;
 			// 
 			// progressColumn
 			// 
@@ -373,7 +373,7 @@ namespace AdminYourTube.UserControls
 		private BrightIdeasSoftware.OLVColumn pathColumn;
 		private BrightIdeasSoftware.OLVColumn qualityColumn;
 		private BrightIdeasSoftware.OLVColumn fileSizeColumn;
-		private BrightIdeasSoftware.OLVColumn durationColumn;
+		private BrightIdeasSoftware.OLVColumn speedColumn;
 		private BrightIdeasSoftware.OLVColumn progressColumn;
 		private BrightIdeasSoftware.BarRenderer barRenderer1;
 		private BrightIdeasSoftware.OLVColumn downloadColumn;

@@ -66,8 +66,8 @@ namespace AdminYourTube.UserControls
 				// plus HD.
 				return ((Size)size).Height + (((Size)size).Height < 720 ? "" : Resources.HD);
 			};
-			durationColumn.AspectToStringConverter = fileSizeColumn.AspectToStringConverter = delegate(object ts) {
-				// Shared by duration and size. Only a boxed long zero is blanked; an int 0 would
+			speedColumn.AspectToStringConverter = fileSizeColumn.AspectToStringConverter = delegate(object ts) {
+				// Shared by speed and size. Only a boxed long zero is blanked; an int 0 would
 				// not equal 0L.
 				if (ts == null || ts == DBNull.Value || object.Equals(ts, 0L))
 					return "";
