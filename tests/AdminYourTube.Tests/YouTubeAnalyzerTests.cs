@@ -67,7 +67,7 @@ namespace AdminYourTube.Tests
 
             // Closing the tab stops the two loaders, which otherwise loop for ever.
             form.CloseTab(control);
-            Assert.True(StandIn.WaitFor(() => new[] { "detailsBackgroundWorker", "deleteBackgroundWorker" }.All(w => !Field<BackgroundWorker>(control, w).IsBusy)));
+            Assert.True(StandIn.WaitFor(() => new[] { "thumbnailWorker", "pageRankWorker" }.All(w => !Field<BackgroundWorker>(control, w).IsBusy)));
             form.Close();
             ClearTabs();
         }
@@ -86,7 +86,7 @@ namespace AdminYourTube.Tests
             // Rate: the first star item is five stars.
             int raters = video.NumRaters;
             double average = video.RatingAverage;
-            Call(control, "cmsVideoMenu_ItemClicked", control, Clicked(control, "rating10ToolStripMenuItem"));
+            Call(control, "ratingContextMenuStrip_ItemClicked", control, Clicked(control, "rating10ToolStripMenuItem"));
             Assert.Equal(raters + 1, video.NumRaters);
             Assert.Equal(Math.Round((average * raters + 5) / (raters + 1), 2), video.RatingAverage);
 
@@ -94,15 +94,15 @@ namespace AdminYourTube.Tests
             string user = Globals.YoutubeUserName;
             Globals.YoutubeUserName = "tubeadmin";
             var addToPlaylist = Field<ToolStripMenuItem>(control, "addToPlaylistToolStripMenuItem");
-            Call(control, "msInfo_Opening", addToPlaylist, EventArgs.Empty);
+            Call(control, "addToPlaylistToolStripMenuItem_DropDownOpening", addToPlaylist, EventArgs.Empty);
             Assert.True(StandIn.WaitFor(() => addToPlaylist.DropDownItems.Cast<ToolStripItem>().Any(i => i.Tag is Google.YouTube.Playlist)));
             Globals.YoutubeUserName = user;
             var item = addToPlaylist.DropDownItems.Cast<ToolStripItem>().First(i => i.Tag is Google.YouTube.Playlist);
-            Call(control, "msInfo_ItemClicked", addToPlaylist, new ToolStripItemClickedEventArgs(item));
+            Call(control, "addToPlaylistToolStripMenuItem_DropDownItemClicked", addToPlaylist, new ToolStripItemClickedEventArgs(item));
             Assert.Contains(me.Playlists, p => p.Title == item.Text && p.Videos.Contains("tokyoNight10"));
 
             // The account actions sit behind the AnalyzerManage gate, which refuses unlicensed use.
-            Assert.Throws<Exception>(() => Call(control, "tsAnalyzer_ItemClicked", control, Clicked(control, "tsmiAddToFavorites")));
+            Assert.Throws<Exception>(() => Call(control, "tsmiAccountAction_DropDownItemClicked", control, Clicked(control, "tsmiAddToFavorites")));
             Assert.DoesNotContain("tokyoNight10", me.Favorites);
             Assert.DoesNotContain(me.Subscriptions, s => s.Value == "travelbug");
 
@@ -167,7 +167,7 @@ namespace AdminYourTube.Tests
             control.Project.WebHelper.ResultsCount = 25;
             typeof(ctrYouTubeVideo).GetProperty("TotalFeedResult").SetValue(control, 53, null);
             Assert.Equal(3, control.PagesCount);
-            var pageBox = Field<ToolStripTextBox>(control, "filterToolStripTextBox");
+            var pageBox = Field<ToolStripTextBox>(control, "tsTextPage");
             foreach (var typed in new[] { Tuple.Create("9", 2, 50), Tuple.Create("2", 1, 25), Tuple.Create("0", 0, 0) })
             {
                 pageBox.Text = typed.Item1;

@@ -45,14 +45,14 @@ namespace AdminYourTube.UserControls
         /// Ceiling division, so a partial last page still counts. For example, 53 results at 25 per
         /// page gives (53 + 24) / 25 = 3 pages. With no results it is 0.
         /// </summary>
-        public int PagesCount { get { int r = (TotalFeedResult + Project.WebHelper.ResultsCount - 1) / Project.WebHelper.ResultsCount; return r; } }
+        public int PagesCount { get { return (TotalFeedResult + Project.WebHelper.ResultsCount - 1) / Project.WebHelper.ResultsCount; } }
         public int PageIndex
         {
             get
             {
                 // The zero-based page is derived from the start index. For example, a start index
                 // of 50 at 25 per page gives page 2, and setting page 2 writes back 50.
-                int r = Project.WebHelper.ResultsStartIndex / Project.WebHelper.ResultsCount; return r;
+                return Project.WebHelper.ResultsStartIndex / Project.WebHelper.ResultsCount;
             }
             set { Project.WebHelper.ResultsStartIndex = (value) * Project.WebHelper.ResultsCount; }
         }
@@ -101,9 +101,7 @@ namespace AdminYourTube.UserControls
             // off.
             TotalFeedResult = videoFeed != null ? (int)videoFeed.GetType().GetProperty("TotalResults").GetValue(videoFeed, null) : 0;
 
-            var _dataTable = Manager.ConvertYoutubeVideoClass(feedVideos, config);
-
-            return _dataTable;
+            return Manager.ConvertYoutubeVideoClass(feedVideos, config);
         }
         public override void FillData(bool appendData, DataTableManger list)
         {
@@ -125,14 +123,14 @@ namespace AdminYourTube.UserControls
         {
             // Paging controls are enabled only when the results exceed one page.
             bool enabled = TotalFeedResult > Project.WebHelper.ResultsCount;
-            filterToolStripTextBox.Enabled = enabled;
+            tsTextPage.Enabled = enabled;
 
             moveFirstToolStripButton.Enabled = enabled && PageIndex > 0;
             moveNextToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
             movePreviousToolStripButton.Enabled = enabled && PageIndex > 0;
             moveLastToolStripButton.Enabled = enabled && PageIndex < PagesCount - 1;
 
-            filterToolStripTextBox.Text = (PageIndex + 1) + "";
+            tsTextPage.Text = (PageIndex + 1) + "";
             toggleToolStripButton.Enabled = enabled;
 
 
@@ -155,7 +153,7 @@ namespace AdminYourTube.UserControls
                 if (e.KeyChar == (char)13)
                 {
                     // An empty box makes Parse throw, and the catch below shows the error.
-                    int toolStripTextPage = int.Parse(filterToolStripTextBox.Text) - 1;
+                    int toolStripTextPage = int.Parse(tsTextPage.Text) - 1;
 
 
                     if (toolStripTextPage < 0)
@@ -169,7 +167,7 @@ namespace AdminYourTube.UserControls
                     // the start index moves.
                     if (Project.ExtendedProperties["parameters"] is Parameters)
                     {
-                        var f = FillDataAsy(
+                        FillDataAsy(
                             toggleToolStripButton.Checked,
                             true, Project.ExtendedProperties["parameters"] as Parameters
                                             );
@@ -189,12 +187,12 @@ namespace AdminYourTube.UserControls
         }
         void tsTextPage_Leave(object sender, EventArgs e)
         {
-            if (filterToolStripTextBox.Text == "")
-                filterToolStripTextBox.Text = "1";
+            if (tsTextPage.Text == "")
+                tsTextPage.Text = "1";
         }
         void tsTextPage_MouseHover(object sender, EventArgs e)
         {
-            filterToolStripTextBox.ToolTipText = "Pages Count is " + PagesCount;
+            tsTextPage.ToolTipText = "Pages Count is " + PagesCount;
         }
         void tsbPNavigation_Click(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -221,13 +219,13 @@ namespace AdminYourTube.UserControls
                         }
                         else
                             return;
-            filterToolStripTextBox.Text = (toolStripTextPage + 1) + "";
+            tsTextPage.Text = (toolStripTextPage + 1) + "";
             // Putting the one-based target in the box and simulating Enter reuses its clamping and
             // loading. Previous from page 0 gives -1, which is clamped to 0.
             tsTextPage_KeyPress(null, new KeyPressEventArgs((char)13));
 
         }
-        void cmsVideoMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void ratingContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
@@ -264,11 +262,10 @@ namespace AdminYourTube.UserControls
                 return;
             var _row = row as System.Data.DataRowView;
 
-            // The loop runs at most once and unwraps a DataRowView to its underlying row.
-            while (_row != null)//even if its dataRowView
+            // A DataRowView is unwrapped to its underlying row.
+            if (_row != null)//even if its dataRowView
             {
                 row = _row.Row;
-                break;
             }
 
 
@@ -297,12 +294,12 @@ namespace AdminYourTube.UserControls
             }
 
             // A load already running is cancelled here and then starts again on the new thumbnails.
-            if (!menuBackgroundWorker.IsBusy)
-                menuBackgroundWorker.RunWorkerAsync();
+            if (!bwLoadThumbnails.IsBusy)
+                bwLoadThumbnails.RunWorkerAsync();
             else
-                menuBackgroundWorker.CancelAsync();
+                bwLoadThumbnails.CancelAsync();
         }
-        void cmsThumbnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void thumbnailsToolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
@@ -343,10 +340,9 @@ namespace AdminYourTube.UserControls
                 return;
             var _row = row as System.Data.DataRowView;
 
-            while (_row != null)//even if its dataRowView
+            if (_row != null)//even if its dataRowView
             {
                 row = _row.Row;
-                break;
             }
 
 
@@ -380,10 +376,9 @@ namespace AdminYourTube.UserControls
             if (YesNo)
             {
                 var _row = row as System.Data.DataRowView;
-                while (_row != null)//even if its dataRowView
+                if (_row != null)//even if its dataRowView
                 {
                     row = _row.Row;
-                    break;
                 }
                 var v = row as YouTubeVideo;
 
@@ -434,7 +429,7 @@ namespace AdminYourTube.UserControls
 
         #endregion
 
-        void vlvThumnails_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        void selectionContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             try
             {
@@ -450,9 +445,9 @@ namespace AdminYourTube.UserControls
                 else
                     if (e.ClickedItem == selectionToolStripMenuItem2)
                     {
-                        exportSaveFileDialog.FileName = Path.GetFileName(pictBox.Tag + "");
-                        if (System.Windows.Forms.DialogResult.OK == exportSaveFileDialog.ShowDialog(this))
-                            pictBox.Image.Save(exportSaveFileDialog.FileName);
+                        sfdThumnails.FileName = Path.GetFileName(pictBox.Tag + "");
+                        if (System.Windows.Forms.DialogResult.OK == sfdThumnails.ShowDialog(this))
+                            pictBox.Image.Save(sfdThumnails.FileName);
                     }
             }
             catch (Exception ex)
