@@ -59,10 +59,10 @@ namespace AdminYourTube.UserControls
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.olvCategory = new BrightIdeasSoftware.OLVColumn();
             this.dataListView1 = new BrightIdeasSoftware.DataListView();
-            this.olvClosedDate = new BrightIdeasSoftware.OLVColumn();
-            this.olvVVideos = new BrightIdeasSoftware.OLVColumn();
-            this.olvAVisitDay = new BrightIdeasSoftware.OLVColumn();
-            this.olvMonthlyVisit = new BrightIdeasSoftware.OLVColumn();
+            this.olvTitle = new BrightIdeasSoftware.OLVColumn();
+            this.olvBroad = new BrightIdeasSoftware.OLVColumn();
+            this.olvExact = new BrightIdeasSoftware.OLVColumn();
+            this.olvPhrase = new BrightIdeasSoftware.OLVColumn();
             this.olvVidOnPage = new BrightIdeasSoftware.OLVColumn();
             this.olvWordCount = new BrightIdeasSoftware.OLVColumn();
             this.olvCharCount = new BrightIdeasSoftware.OLVColumn();
@@ -132,10 +132,10 @@ namespace AdminYourTube.UserControls
             // 
             // dataListView1
             // 
-            this.dataListView1.AllColumns.Add(this.olvClosedDate);
-            this.dataListView1.AllColumns.Add(this.olvVVideos);
-            this.dataListView1.AllColumns.Add(this.olvAVisitDay);
-            this.dataListView1.AllColumns.Add(this.olvMonthlyVisit);
+            this.dataListView1.AllColumns.Add(this.olvTitle);
+            this.dataListView1.AllColumns.Add(this.olvBroad);
+            this.dataListView1.AllColumns.Add(this.olvExact);
+            this.dataListView1.AllColumns.Add(this.olvPhrase);
             this.dataListView1.AllColumns.Add(this.olvWordCount);
             this.dataListView1.AllColumns.Add(this.olvCharCount);
             this.dataListView1.AllColumns.Add(this.olvVidOnPage);
@@ -143,10 +143,10 @@ namespace AdminYourTube.UserControls
             this.dataListView1.AlternateRowBackColor = System.Drawing.Color.GhostWhite;
             this.dataListView1.CheckedAspectName = "";
             this.dataListView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.olvClosedDate,
-            this.olvVVideos,
-            this.olvAVisitDay,
-            this.olvMonthlyVisit,
+            this.olvTitle,
+            this.olvBroad,
+            this.olvExact,
+            this.olvPhrase,
             this.olvWordCount,
             this.olvCharCount,
             this.olvVidOnPage});
@@ -178,45 +178,45 @@ namespace AdminYourTube.UserControls
             this.dataListView1.View = System.Windows.Forms.View.Details;
             this.dataListView1.HyperlinkClicked += new System.EventHandler<BrightIdeasSoftware.HyperlinkClickedEventArgs>(this.dataListView1_HyperlinkClicked);
             // 
-            // olClosedDate
+            // olvTitle
             // 
-            this.olvClosedDate.AspectName = "Title";
-            this.olvClosedDate.Groupable = false;
-            this.olvClosedDate.Hyperlink = true;
-            this.olvClosedDate.IsEditable = false;
-            this.olvClosedDate.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvClosedDate)).Text = "Title";
-            this.olvClosedDate.Width = 131;
+            this.olvTitle.AspectName = "Title";
+            this.olvTitle.Groupable = false;
+            this.olvTitle.Hyperlink = true;
+            this.olvTitle.IsEditable = false;
+            this.olvTitle.IsTileViewColumn = true;
+            ((System.Windows.Forms.ColumnHeader)(this.olvTitle)).Text = "Title";
+            this.olvTitle.Width = 131;
             // 
-            // olvVVideos
+            // olvBroad
             // 
-            this.olvVVideos.AspectName = "Broad";
-            this.olvVVideos.AspectToStringFormat = "{0:N0}";
-            this.olvVVideos.Groupable = false;
-            this.olvVVideos.IsEditable = false;
-            this.olvVVideos.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvVVideos)).Text = "Broad";
-            this.olvVVideos.Width = 75;
+            this.olvBroad.AspectName = "Broad";
+            this.olvBroad.AspectToStringFormat = "{0:N0}";
+            this.olvBroad.Groupable = false;
+            this.olvBroad.IsEditable = false;
+            this.olvBroad.IsTileViewColumn = true;
+            ((System.Windows.Forms.ColumnHeader)(this.olvBroad)).Text = "Broad";
+            this.olvBroad.Width = 75;
             // 
-            // olvAVisitDay
+            // olvExact
             // 
-            this.olvAVisitDay.AspectName = "Exact";
-            this.olvAVisitDay.AspectToStringFormat = "{0:N0}";
-            this.olvAVisitDay.Groupable = false;
-            this.olvAVisitDay.IsEditable = false;
-            this.olvAVisitDay.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvAVisitDay)).Text = "Exact";
-            this.olvAVisitDay.Width = 88;
+            this.olvExact.AspectName = "Exact";
+            this.olvExact.AspectToStringFormat = "{0:N0}";
+            this.olvExact.Groupable = false;
+            this.olvExact.IsEditable = false;
+            this.olvExact.IsTileViewColumn = true;
+            ((System.Windows.Forms.ColumnHeader)(this.olvExact)).Text = "Exact";
+            this.olvExact.Width = 88;
             // 
-            // olvMonthlyVisit
+            // olvPhrase
             // 
-            this.olvMonthlyVisit.AspectName = "Phrase";
-            this.olvMonthlyVisit.AspectToStringFormat = "{0:N0}";
-            this.olvMonthlyVisit.Groupable = false;
-            this.olvMonthlyVisit.IsEditable = false;
-            this.olvMonthlyVisit.IsTileViewColumn = true;
-            ((System.Windows.Forms.ColumnHeader)(this.olvMonthlyVisit)).Text = "Phrase";
-            this.olvMonthlyVisit.Width = 84;
+            this.olvPhrase.AspectName = "Phrase";
+            this.olvPhrase.AspectToStringFormat = "{0:N0}";
+            this.olvPhrase.Groupable = false;
+            this.olvPhrase.IsEditable = false;
+            this.olvPhrase.IsTileViewColumn = true;
+            ((System.Windows.Forms.ColumnHeader)(this.olvPhrase)).Text = "Phrase";
+            this.olvPhrase.Width = 84;
             // 
             // olvWordCount
             // 
@@ -265,10 +265,10 @@ namespace AdminYourTube.UserControls
         private System.Windows.Forms.ToolStripMenuItem openSelectItemToolStripMenuItem;
         private BrightIdeasSoftware.MappedImageRenderer rankRender;
         private System.Windows.Forms.ImageList imageList1;
-        private BrightIdeasSoftware.OLVColumn olvClosedDate;
-        private BrightIdeasSoftware.OLVColumn olvVVideos;
-        private BrightIdeasSoftware.OLVColumn olvAVisitDay;
-        private BrightIdeasSoftware.OLVColumn olvMonthlyVisit;
+        private BrightIdeasSoftware.OLVColumn olvTitle;
+        private BrightIdeasSoftware.OLVColumn olvBroad;
+        private BrightIdeasSoftware.OLVColumn olvExact;
+        private BrightIdeasSoftware.OLVColumn olvPhrase;
         private BrightIdeasSoftware.OLVColumn olvVidOnPage;
         private BrightIdeasSoftware.OLVColumn olvWordCount;
         private BrightIdeasSoftware.OLVColumn olvCharCount;
