@@ -3,7 +3,7 @@ using Google.YouTube;
 
 namespace AdminYourTube.Tests
 {
-    /// <summary>Jobs 14 (YouTube channel), 15 (playlist editor, behind its gate) and 16 (similar keywords).</summary>
+    /// <summary>The YouTube channel, the playlist editor (behind its gate) and similar keywords.</summary>
     public class ChannelPlaylistKeywordTests
     {
         static void Ok(Form box)
