@@ -197,7 +197,6 @@ namespace AdminYourTube.UserControls
 			// Child lists were loaded for the previous channel; they are disposed (their loaders
 			// stop), not only removed.
 			while (this.splitContainer1.Panel2.Controls.Count > 0) { this.splitContainer1.Panel2.Controls[0].Dispose(); }
-			this.splitContainer1.Panel2.Controls.Clear();
 			this.btnSubscribe.Visible = this.IsMyChannel == false;
 
 			// A refill while the picture worker is still running does not start a second run.

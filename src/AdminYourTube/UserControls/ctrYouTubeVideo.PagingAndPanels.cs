@@ -278,7 +278,6 @@ namespace AdminYourTube.UserControls
             // The old picture boxes are released, not only removed.
             while (thumbnailsFlowLayoutPanel.Controls.Count > 0)
                 thumbnailsFlowLayoutPanel.Controls[0].Dispose();
-            thumbnailsFlowLayoutPanel.Controls.Clear();
 
             foreach (var item in v.Thumbnails)
             {
