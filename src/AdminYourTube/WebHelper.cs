@@ -603,7 +603,18 @@ namespace AdminYourTube
 			// agent.
 			httpWebRequest.Proxy = WebHelper.InitialProxy();
 			httpWebRequest.UserAgent = AppBase.UserAgent;
-			System.Net.WebResponse response = httpWebRequest.GetResponse();
+			System.Net.WebResponse response;
+			try
+			{
+				response = httpWebRequest.GetResponse();
+			}
+			catch
+			{
+				// A stopped tab aborts this thread; Mono's GetResponse then leaves the request
+				// running, and its reply would hold one of the proxy's two connections for good.
+				httpWebRequest.Abort();
+				throw;
+			}
 			Stream responseStream = response.GetResponseStream();
 			StreamReader streamReader = new StreamReader(responseStream);
 			string content = "";

@@ -35,17 +35,19 @@ namespace System.ComponentModel {
             // The thread is recorded before the handler runs so that Abort can reach it while work
             // is in progress. It is taken back under Abort's lock before the try is left, also when
             // the handler throws, so an abort lands only inside the try and never on a thread that
-            // has moved on.
+            // has moved on. An abort is known by the thread's state, not by the exception's type:
+            // Mono's GetResponse hands it on as a WebException, and if that were taken as the
+            // handler's error, the runtime would raise the abort again after the try was left.
             this.workerThread = Thread.CurrentThread;
             ExceptionDispatchInfo error = null;
             try {
                 try {
                     base.OnDoWork(e);
-                } catch (Exception ex) when (!(ex is ThreadAbortException)) {
+                } catch (Exception ex) when ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) == 0) {
                     error = ExceptionDispatchInfo.Capture(ex);
                 }
                 lock (this.abortLock) this.workerThread = null;
-            } catch (ThreadAbortException) {
+            } catch (Exception) when ((Thread.CurrentThread.ThreadState & ThreadState.AbortRequested) != 0) {
                 e.Cancel = true; //We must set Cancel property to true!
                 Thread.ResetAbort(); //Prevents ThreadAbortException propagation
             }

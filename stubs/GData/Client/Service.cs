@@ -261,6 +261,13 @@ namespace Google.GData.Client
             {
                 throw new GDataRequestException("Execution of request failed: " + uri, e);
             }
+            catch (Exception)
+            {
+                // A stopped tab aborts this thread; Mono's GetResponse then leaves the request
+                // running, and its reply would hold one of the proxy's two connections for good.
+                r.Abort();
+                throw;
+            }
         }
 
         internal static string ReadText(WebResponse response)
