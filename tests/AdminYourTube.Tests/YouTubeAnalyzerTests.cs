@@ -134,6 +134,21 @@ namespace AdminYourTube.Tests
         }
 
         [Fact]
+        public void RestoredPatternsWithACategoryShowTheAdvancedFieldsAndSendTheCategoryAgain()
+        {
+            Assert.NotNull(StandIn.Server);
+            var searchControl = new YouTubeSearchControl();
+            var split = Field<SplitContainer>(searchControl, "splitContainer1");
+            object howto = Field<ComboBox>(searchControl, "comboBox2").Items.Cast<CBItem>().First(c => c.Text.StartsWith("Howto ")).Value;
+            var patterns = new Parameters("pasta");
+            patterns["category"] = howto;
+            searchControl.SetSearchPatterns(patterns);
+            Assert.True(split.Panel1Collapsed);
+            Assert.False(split.Panel2Collapsed);
+            Assert.Equal(howto, searchControl.GetSearchPatterns()["category"]);
+        }
+
+        [Fact]
         public void QueryIsBuiltFromTheSearchFieldsAndPrefixesAndPagingClampsToThePages()
         {
             Assert.NotNull(StandIn.Server);

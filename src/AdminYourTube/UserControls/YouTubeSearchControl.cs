@@ -215,13 +215,20 @@ namespace AdminYourTube.UserControls
 			{
 				Permissions.Test(AdminYourTubeService.EQuery.AnalyzerAdvancedSearch, true);
 
-				// Panel1 collapsed means the advanced filters are showing. Collapsing one panel
-				// expands the other, so each click swaps them. A failed permission test throws
-				// first and leaves the layout unchanged.
+				// Panel1 collapsed means the advanced filters are showing. Each click collapses one
+				// panel and opens the other, so the two swap; Mono's SplitContainer does not open
+				// the other by itself. A failed permission test throws first and leaves the layout
+				// unchanged.
 				if (this.splitContainer1.Panel1Collapsed)
+				{
 					this.splitContainer1.Panel2Collapsed = true;
+					this.splitContainer1.Panel1Collapsed = false;
+				}
 				else if (this.splitContainer1.Panel2Collapsed)
+				{
 					this.splitContainer1.Panel1Collapsed = true;
+					this.splitContainer1.Panel2Collapsed = false;
+				}
 			}
 			catch (Exception ex) { Helper.ShowErrorMessage(ex); }
 		}
@@ -297,7 +304,10 @@ namespace AdminYourTube.UserControls
 			// Open the advanced section so a restored category is visible and is sent again by
 			// GetSearchPatterns.
 			if (SearchPatterns.ContainsKey("category"))
+			{
 				splitContainer1.Panel1Collapsed = true;
+				splitContainer1.Panel2Collapsed = false;
+			}
 		}
 
 		public override void SetSearchHistory(System.Collections.Specialized.StringCollection list)
