@@ -611,7 +611,7 @@ namespace AdminYourTube
 			catch
 			{
 				// A stopped tab aborts this thread; Mono's GetResponse then leaves the request
-				// running, and its reply would hold one of the proxy's two connections for good.
+				// running, and its reply would keep one of the two connections allowed per host for good.
 				httpWebRequest.Abort();
 				throw;
 			}
