@@ -202,7 +202,7 @@ namespace AdminYourTube.Tests
         {
             var form = StartForm();
             var menu = Field<ContextMenuStrip>(form, "contextMenuStrip1");
-            // Two open replies hold the proxy's two connections, so each search waits in GetResponse.
+            // Two open replies hold the two connections allowed per host, so each search waits in GetResponse.
             var held = Enumerable.Range(0, 2).Select(i => System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/users/guitarguru").GetResponse()).ToList();
             foreach (string text in new[] { "cooking", "guitar" })
             {
