@@ -204,18 +204,25 @@ namespace AdminYourTube.Tests
             var menu = Field<ContextMenuStrip>(form, "contextMenuStrip1");
             // Two open replies hold the two connections allowed per host, so each search waits in GetResponse.
             var held = Enumerable.Range(0, 2).Select(i => System.Net.WebRequest.Create("http://gdata.youtube.com/feeds/api/users/guitarguru").GetResponse()).ToList();
-            foreach (string text in new[] { "cooking", "guitar" })
+            try
             {
-                var stopped = new ctrYouTubeVideo();
-                form.NewTab(false, stopped, new Parameters(text));
-                var worker = Field<Dictionary<object, int>>(stopped, "DicIsBusy").Keys.OfType<AbortableBackgroundWorker>().Single();
-                Assert.True(StandIn.WaitFor(() => (Field<Thread>(worker, "workerThread").ThreadState & ThreadState.WaitSleepJoin) != 0));
-                menu.Tag = form.GetControlTab(stopped, false);
-                Call(form, "contextMenuStrip1_ItemClicked", menu, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(form, "stopToolStripMenuItem")));
-                Assert.True(StandIn.WaitFor(() => !stopped.IsBusy, 10));
-                Assert.Empty(form.OpenedTabs);
+                foreach (string text in new[] { "cooking", "guitar" })
+                {
+                    var stopped = new ctrYouTubeVideo();
+                    form.NewTab(false, stopped, new Parameters(text));
+                    var worker = Field<Dictionary<object, int>>(stopped, "DicIsBusy").Keys.OfType<AbortableBackgroundWorker>().Single();
+                    Assert.True(StandIn.WaitFor(() => (Field<Thread>(worker, "workerThread")?.ThreadState & ThreadState.WaitSleepJoin) == ThreadState.WaitSleepJoin));
+                    Thread.Sleep(300);
+                    menu.Tag = form.GetControlTab(stopped, false);
+                    Call(form, "contextMenuStrip1_ItemClicked", menu, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(form, "stopToolStripMenuItem")));
+                    Assert.True(StandIn.WaitFor(() => !stopped.IsBusy, 10));
+                    Assert.Empty(form.OpenedTabs);
+                }
             }
-            held.ForEach(r => r.Close());
+            finally
+            {
+                held.ForEach(r => r.Close());
+            }
             var search = new ctrYouTubeVideo();
             form.NewTab(false, search, new Parameters("travel"));
             Assert.True(StandIn.WaitFor(() => !search.IsBusy && search.Project.DataTable.Rows.Count > 0, 20));
