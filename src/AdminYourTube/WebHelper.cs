@@ -611,7 +611,8 @@ namespace AdminYourTube
 			catch
 			{
 				// A stopped tab aborts this thread; Mono's GetResponse then leaves the request
-				// running, and its reply would keep one of the two connections allowed per host for good.
+				// running, and its reply would keep one of the two connections allowed per host
+				// for good.
 				httpWebRequest.Abort();
 				throw;
 			}

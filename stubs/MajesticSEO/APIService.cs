@@ -37,10 +37,21 @@ namespace TubeRankster.Projects.MajesticSEO
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
             request.ContentLength = data.Length;
-            using (Stream stream = request.GetRequestStream())
-                stream.Write(data, 0, data.Length);
-
-            using (WebResponse response = request.GetResponse())
+            WebResponse reply;
+            try
+            {
+                using (Stream stream = request.GetRequestStream())
+                    stream.Write(data, 0, data.Length);
+                reply = request.GetResponse();
+            }
+            catch
+            {
+                // As in the GData client: a stopped tab aborts this thread, and Mono then leaves
+                // the request running and holding a connection.
+                request.Abort();
+                throw;
+            }
+            using (WebResponse response = reply)
             using (Stream stream = response.GetResponseStream())
             {
                 XmlDocument document = new XmlDocument();

@@ -264,7 +264,8 @@ namespace Google.GData.Client
             catch (Exception)
             {
                 // A stopped tab aborts this thread; Mono's GetResponse then leaves the request
-                // running, and its reply would keep one of the two connections allowed per host for good.
+                // running, and its reply would keep one of the two connections allowed per host
+                // for good.
                 r.Abort();
                 throw;
             }
